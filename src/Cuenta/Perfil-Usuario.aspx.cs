@@ -1,0 +1,537 @@
+using DevExpress.Web;
+using Sistema_web.Modelo;
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+
+namespace Sistema_web.Cuenta
+{
+    public partial class Perfil_Usuario : System.Web.UI.Page
+    {
+        private HttpContext context = HttpContext.Current;
+
+        private bool DisponibleCodigoEmpresa = false;
+        private int idEntidadFederativa = 0;
+        EVDARIATools.Herramientas oHerr = new EVDARIATools.Herramientas();
+
+        Modelo.OpeUsuarios oUsuario;
+        private System.IO.FileInfo fileInfo;
+        private static string fileName;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (context.Session["OIDEmpresa"] == null && context.Session["OIDUsuario"] == null)
+            {
+                Response.Redirect("~/Default.aspx");
+            }
+            oUsuario = context.Session["UsuarioLogeado"] as Modelo.OpeUsuarios;
+            if (!IsPostBack)
+            {
+
+                hiddenComprobantePago["hiddenComprobantePago"] = 0;
+
+                fncCargarDatosEmpresa();
+                fncCargarDatosUsuario();
+                fncCargarTema();
+            }
+        }
+        private void fncCargarTema()
+        {
+            using (MyClubEntities db = new MyClubEntities())
+            {
+                int OIDTema = Convert.ToInt32(context.Session["OIDTema"].ToString());
+                var oTema = db.CatTemas.FirstOrDefault(ss => ss.OIDTema == OIDTema);
+                if (oUsuario != null)
+                {
+                    txtColorPrincipal.Text = "#" + oTema.HexaPrincipalColor;
+                    txtColorScundario.Text = "#" + oTema.HexaSecondColor;
+                }
+            }
+        }
+        private void fncCargarDatosUsuario()
+        {
+            EVDARIATools.Herramientas oHerr = new EVDARIATools.Herramientas();
+            if (context.Session["OIDUsuario"] != null)
+            {
+                int OIDUsuario = 0;
+                OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
+
+                using (MyClubEntities db = new MyClubEntities())
+                {
+                    var oUsuario = db.OpeUsuarios.FirstOrDefault(ss => ss.OIDUsuario == OIDUsuario);
+                    if (oUsuario != null)
+                    {
+
+                        txtNombre.Text = oUsuario.Nombre == null ? "" : oUsuario.Nombre.Trim();
+                        txtAPaterno.Text = oUsuario.ApePaterno == null ? "" : oUsuario.ApePaterno.Trim();
+                        txtAMaterno.Text = oUsuario.ApeMaterno == null ? "" : oUsuario.ApeMaterno.Trim();
+                        txtCorreoUsuario.Text = oUsuario.Correo == null ? "" : oUsuario.Correo.Trim();
+                        txtTelefonoUsuario.Text = oUsuario.Telefono == null ? "" : oUsuario.Telefono.Trim();
+                    }
+                }
+            }
+        }
+        private void fncCargarDatosEmpresa()
+        {
+            EVDARIATools.Herramientas oHerr = new EVDARIATools.Herramientas();
+            if (context.Session["OIDEmpresa"] != null)
+            {
+                int OIDEmpresa = 0;
+                OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
+
+                using (MyClubEntities db = new MyClubEntities())
+                {
+                    var getDatosEmpresa = db.ClubClubs.SingleOrDefault(ss => ss.OidClub == OIDEmpresa);
+                    ////Cargamos la información del CLUB
+
+                    imgPerfil.ImageUrl = getDatosEmpresa.LogoTipo == null ? "~/Content/img/DEFAULT.jpeg" : oHerr.ByteArrayToUrl(getDatosEmpresa.LogoTipo);
+                    imgProducto.ImageUrl = getDatosEmpresa.LogoTipo == null ? "~/Content/img/DEFAULT.jpeg" : oHerr.ByteArrayToUrl(getDatosEmpresa.LogoTipo);
+                    txtNombreEmpresa.Text = getDatosEmpresa.Nombre.Trim();
+
+                    if (getDatosEmpresa.OidDisciplina != null)
+                    {
+                        var DatosDisciplina = db.CatDisciplinas.FirstOrDefault(ss => ss.OIDDiciplinas == getDatosEmpresa.OidDisciplina);
+                        ddlDsciplina.Value = getDatosEmpresa.OidDisciplina.Value;
+                        ddlDsciplina.Text = DatosDisciplina.Nombre.Trim();
+                    }
+
+                    txtCodigoPostal.Text = getDatosEmpresa.CP == 0 ? "" : getDatosEmpresa.CP.ToString();
+                    txtCorreo.Text = getDatosEmpresa.CorreoElectronico == null ? "" : getDatosEmpresa.CorreoElectronico.Trim();
+                    txtTelefono.Text = getDatosEmpresa.TelMovil == null ? "" : getDatosEmpresa.TelMovil.Trim();
+                    txtTelefonoFijo.Text = getDatosEmpresa.TelFijo == null ? "" : getDatosEmpresa.TelFijo.Trim();
+
+                    ////CARGAMOS LA INFORMACION DEL SIDE BAR
+                    lblUsuario.Text = getDatosEmpresa.Nombre.Trim();
+                    lblTelefono.Text = getDatosEmpresa.TelMovil == null ? "" : getDatosEmpresa.TelMovil.Trim();
+                    lblCorreo.Text = getDatosEmpresa.CorreoElectronico == null ? "" : getDatosEmpresa.CorreoElectronico.Trim();
+                    txtCodigoClub.Text = getDatosEmpresa.CodigoClub == null ? "" : getDatosEmpresa.CodigoClub.Trim();
+                    lblCodigoPostal.Text = getDatosEmpresa.CP == 0 ? "@CP" : getDatosEmpresa.CP.ToString();
+                    int idEntidadFederativa = 0;
+                    int idClaveEntidadFederativa = 0;
+                    int idMunicipio = 0;
+                    //*******Cargamos la entidad federativa
+                    if (getDatosEmpresa.OIDEntidadFederativa != null)
+                    {
+                        idEntidadFederativa = Convert.ToInt32(getDatosEmpresa.OIDEntidadFederativa);
+                        var listaEntidadFederetiva = db.CatEntidadFederativa.FirstOrDefault(s => s.IdEntidadFederativa == idEntidadFederativa);
+
+                        cmbEstado.Value = listaEntidadFederetiva.IdEntidadFederativa;
+                        cmbEstado.Text = listaEntidadFederetiva.Descripcion;
+                        lblEstado.Text = listaEntidadFederetiva.Descripcion;
+                        idClaveEntidadFederativa = Convert.ToInt32(listaEntidadFederetiva.ClaveEntidad);
+                        if (getDatosEmpresa.OIDMunicipio != null)
+                        {
+                            idMunicipio = Convert.ToInt32(getDatosEmpresa.OIDMunicipio);
+
+                            cmbMunicipios.DataSource = db.CatMunicipios.Where(ss => ss.ClaveEntidad == idClaveEntidadFederativa).ToList();
+                            cmbMunicipios.DataBind();
+                            cmbMunicipios.ValueField = ("idMunicipio");
+                            cmbMunicipios.TextField = ("Municipio");
+
+                            var listaMunicipios = db.CatMunicipios.Where(s => s.idMunicipio == idMunicipio).FirstOrDefault();
+                            var munincipioDescripcion = listaMunicipios.Municipio.Trim();
+                            lblMunicipio.Text = munincipioDescripcion;
+                            cmbMunicipios.Value = listaMunicipios.idMunicipio;
+                            cmbMunicipios.Text = listaMunicipios.Municipio;
+                        }
+                    }
+                    //*******Cargamos la entidad federativa
+                    ////Cargamos la información del USUARIO
+                    int OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
+                    var DatosUsuario = db.OpeUsuarios.FirstOrDefault(ss => ss.OIDUsuario == OIDUsuario);
+                    txtNombre.Text = DatosUsuario.Nombre == null ? "" : DatosUsuario.Nombre.Trim();
+                    txtAPaterno.Text = DatosUsuario.ApePaterno == null ? "" : DatosUsuario.ApePaterno.Trim();
+                    txtAMaterno.Text = DatosUsuario.ApeMaterno != null ? DatosUsuario.ApeMaterno.Trim() : "";
+                    txtCorreoUsuario.Text = DatosUsuario.Correo == null ? "" : DatosUsuario.Correo.Trim();
+                    txtTelefonoUsuario.Text = DatosUsuario.Telefono != null ? DatosUsuario.Telefono.Trim() : "";
+                }
+            }
+        }
+        protected void btnGuardar_Click(object sender, EventArgs e)
+        {
+            using (MyClubEntities db = new MyClubEntities())
+            {
+                try
+                {
+                    //ACTUALIZAMOS LOS DATOS DEL USUARIO
+                    var oUsuario = db.OpeUsuarios.FirstOrDefault(ss => ss.OIDUsuario == this.oUsuario.OIDUsuario);
+                    oUsuario.Correo = txtCorreo.Text.Trim() == "" ? "" : txtCorreo.Text.Trim();
+                    oUsuario.Telefono = txtTelefono.Text.Trim() == "" ? "" : txtTelefono.Text.Trim();
+                    db.SaveChanges();
+                    //ACTUALIZAMOS LOS DATOS DEL CLUB
+                    var oEmpresa = db.ClubClubs.FirstOrDefault(ss => ss.OidClub == this.oUsuario.OIDEmpresa);
+
+                    if (txtCodigoPostal.Text.Trim() != "")
+                    {
+                        oEmpresa.CP = Convert.ToInt32(txtCodigoPostal.Text);
+                    }
+                    oEmpresa.CorreoElectronico = txtCorreo.Text.Trim() == "" ? "" : txtCorreo.Text.Trim();
+                    oEmpresa.Nombre = txtNombreEmpresa.Text.Trim();
+                    if (ddlDsciplina.SelectedItem != null)
+                    {
+                        oEmpresa.OidDisciplina = Convert.ToInt32(ddlDsciplina.SelectedItem.Value);
+                    }
+                    oEmpresa.CodigoClub = txtCodigoClub.Text.Trim() == "" ? null : txtCodigoClub.Text.Trim();
+                    oEmpresa.TelMovil = txtTelefono.Text.Trim() == "" ? "" : txtTelefono.Text.Trim();
+                    oEmpresa.TelFijo = txtTelefonoFijo.Text.Trim() == "" ? "" : txtTelefonoFijo.Text.Trim();
+
+                    var listaEntidadFederativa = db.CatEntidadFederativa.FirstOrDefault(ss => ss.Descripcion.Trim() == cmbEstado.Text.Trim());
+                    oEmpresa.OIDEntidadFederativa = listaEntidadFederativa.IdEntidadFederativa;
+                    oEmpresa.OIDMunicipio = Convert.ToInt32(cmbMunicipios.Value);
+
+                    if (duImagenEmpresa.FileBytes.Length != 0)
+                    {
+                        oEmpresa.LogoTipo = duImagenEmpresa.FileBytes;
+                    }
+                    db.SaveChanges();
+                }
+                catch (System.Data.Entity.Validation.DbEntityValidationException dbEx)
+                {
+                    foreach (var validationErrors in dbEx.EntityValidationErrors)
+                    {
+                        foreach (var validationError in validationErrors.ValidationErrors)
+                        {
+                            Console.WriteLine("Property: {0} Error: {1}",
+                                                    validationError.PropertyName,
+                                                    validationError.ErrorMessage);
+                        }
+                    }
+                }
+                oUsuario.Telefono = txtTelefono.Text.Trim() == "" ? "" : txtTelefono.Text.Trim();
+                oUsuario.Correo = txtCorreo.Text.Trim() == "" ? "" : txtCorreo.Text.Trim();
+            }
+            Response.Redirect("~/Cuenta/Perfil-Usuario.aspx");
+        }
+        protected void cmbEstado_TextChanged1(object sender, EventArgs e)
+        {
+            //*******Cargamos la entidad federativa
+            try
+            {
+                int claveEntidad = 0;
+                try
+                {
+                    idEntidadFederativa = Convert.ToInt32(cmbEstado.Value);
+                }
+                catch (Exception)
+                {
+                }
+                try
+                {
+                    cmbMunicipios.Items.Clear();
+                    cmbMunicipios.DataSource = null;
+                    cmbMunicipios.Text = "";
+                }
+                catch (Exception)
+                {
+                }
+                Modelo.CatEntidadFederativa oEntidadFederativa = new Modelo.CatEntidadFederativa();
+                using (MyClubEntities db = new MyClubEntities())
+                {
+                    oEntidadFederativa = db.CatEntidadFederativa.Where(s => s.IdEntidadFederativa == idEntidadFederativa).FirstOrDefault();
+                    claveEntidad = Convert.ToInt32(oEntidadFederativa.ClaveEntidad);
+                    cmbMunicipios.EnableViewState = true;
+
+                    cmbMunicipios.DataSource = db.spListadoMunicipiosCP(claveEntidad);
+                    cmbMunicipios.DataBind();
+
+
+                    cmbMunicipios.ValueField = ("idMunicipio");
+                    cmbMunicipios.TextField = ("Municipio");
+                }
+            }
+            catch (Exception)
+            { }
+            //*******Cargamos la entidad federativa
+
+
+        }
+
+        protected void btnGuardarDatosUsuario_Click(object sender, EventArgs e)
+        {
+            EVDARIATools.Herramientas oHerr = new EVDARIATools.Herramientas();
+            if (context.Session["OIDUsuario"] != null)
+            {
+                int OIDUsuario = 0;
+                OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
+
+                using (MyClubEntities db = new MyClubEntities())
+                {
+                    var estabanNulos = false;
+                    var oUsuario = db.OpeUsuarios.FirstOrDefault(ss => ss.OIDUsuario == OIDUsuario);
+                    if (oUsuario != null)
+                    {
+                        estabanNulos = oUsuario.Nombre == null ? true : false; //Si el nombre viene vacio, actualizamos el responsable del club
+
+                        //Actualizan datos
+                        oUsuario.Nombre = txtNombre.Text.Trim();
+                        oUsuario.ApePaterno = txtAPaterno.Text.Trim();
+                        oUsuario.ApeMaterno = txtAMaterno.Text.Trim();
+                        oUsuario.Correo = txtCorreoUsuario.Text.Trim();
+                        oUsuario.Telefono = txtTelefonoUsuario.Text.Trim();
+
+                        db.SaveChanges();
+
+                        if (estabanNulos)
+                        {
+                            var oResponsableClub = db.ClubClubs.FirstOrDefault(ss => ss.OidClub == oUsuario.OIDEmpresa);
+                            oResponsableClub.Responsable = txtNombre.Text.Trim() + " " + txtAPaterno.Text.Trim();
+                            db.SaveChanges();
+                        }
+                    }
+                }
+            }
+        }
+
+        protected void btnResetearPassword_Click(object sender, EventArgs e)
+        {
+
+            EVDARIATools.Herramientas oHerr = new EVDARIATools.Herramientas();
+            if (context.Session["OIDUsuario"] != null)
+            {
+                int OIDUsuario = 0;
+                OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
+
+                using (MyClubEntities db = new MyClubEntities())
+                {
+                    var oUsuario = db.OpeUsuarios.FirstOrDefault(ss => ss.OIDUsuario == OIDUsuario);
+                    if (oUsuario != null)
+                    {
+                        //Actualizan la Password
+                        oUsuario.Password = oHerr.StringToBase64(txtContraseniaNueva.Text.Trim());
+                        db.SaveChanges();
+
+                    }
+                }
+            }
+        }
+
+        protected void btnConfigurarTema_Click(object sender, EventArgs e)
+        {
+            //Mandamos a llamar al id de la empresa guardado en la session "OIDEmpresa"
+            int OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
+            //Generamos un nuevo GUID para poder consultar el tema
+            var _Guid = Guid.NewGuid().ToString("N");
+            using (MyClubEntities db = new MyClubEntities())
+            {
+                //Mandamos a llamar la consulta de la empresa
+                var oEmpresa = db.ClubClubs.FirstOrDefault(ss => ss.OidClub == OIDEmpresa);
+
+                if (oEmpresa != null)
+                {
+                    //Preguntamos si el tema es predeterminado o no.
+                    if (oEmpresa.OIDTema == 1)
+                    {
+                        try
+                        {
+                            //Si el tema es predeterminado, insertamos uno nuevo
+                            CatTemas oNuevoRegistro = new CatTemas();
+
+                            string hexPrimario = txtColorPrincipal.Text.Trim();
+                            string hexSecundario = txtColorScundario.Text.Trim();
+                            //Al colocar el valor para la mayoría de las opciones, quitamos el #
+                            hexPrimario = hexPrimario.Replace("#", "");
+                            hexSecundario = hexSecundario.Replace("#", "");
+
+                            //Creamos un nuevo tema, el cual es customizado para ese club y lo insertamos en la tala de temas.
+                            oNuevoRegistro.Guid = _Guid;//1
+                            oNuevoRegistro.HexaPrincipalColor = hexPrimario;//2
+                            oNuevoRegistro.HexaSecondColor = hexSecundario;//3
+                            oNuevoRegistro.HexaDropdownBackground = hexSecundario;//4
+                            oNuevoRegistro.HexaDropdownFont = "3F3F3F";//5
+                            oNuevoRegistro.HexaDropdownHoverBackground = hexPrimario;//6
+                            oNuevoRegistro.HexaDropdownHoverFont = "FFFFFF";//7
+                            oNuevoRegistro.HexaDropdownFocusBackground = hexSecundario;//8
+                            oNuevoRegistro.HexaDropdownFocusFont = "FFFFFF";//9
+                            oNuevoRegistro.HexaBannerSuperior = hexPrimario;//10
+                            oNuevoRegistro.HexaBannerInferior = hexSecundario;//11
+                            oNuevoRegistro.HexaBannerLabel = "FFFFFF";//12
+                            oNuevoRegistro.HexaBannerLabelHover = "f22300";//13
+                            oNuevoRegistro.HexaBarrSupMensajes = "f22300";//14
+                            oNuevoRegistro.HexaBarrSupModalLogOut = hexSecundario;//15
+                            oNuevoRegistro.HexaBarrSupModalLabelLogOut = "3F3F3F";//16
+                            oNuevoRegistro.HexaButtonCancel = "f22300";//17
+                            oNuevoRegistro.HexaButtonCancelHover = "f22300";//18
+                            oNuevoRegistro.HexaButtonLogOut = hexPrimario;//19
+                            oNuevoRegistro.HexaButtonLogOutHover = hexPrimario;//20
+                            oNuevoRegistro.HexaLink = "f22300";//21
+                            oNuevoRegistro.HexaLinkHover = "f22300";//22
+                            oNuevoRegistro.HexaMenu1 = "FFFFFF";//23
+                            oNuevoRegistro.HexaMenu2 = hexSecundario;//24
+                            oNuevoRegistro.HexaMenuLabel = hexPrimario;//25
+                            oNuevoRegistro.HexaMenuIcons = hexSecundario;//26
+                            oNuevoRegistro.HexaMenuHeading = "f22300";//27
+                            oNuevoRegistro.HexaMenuDivider = hexPrimario;//28
+                            oNuevoRegistro.HexaMenuToggle = hexPrimario;//29
+                            oNuevoRegistro.HexaMenuToggleIcons = "FFFFFF";//30
+                            oNuevoRegistro.HexaMenuLabelHover = hexSecundario;//31
+                            oNuevoRegistro.HexaMenuIconHover = hexPrimario;//32
+                            oNuevoRegistro.HexaMenuLabelSelected = hexPrimario;//33
+                            oNuevoRegistro.HexaMenuIconSelected = hexSecundario;//34
+                            oNuevoRegistro.HexaSubMenu = hexPrimario;//35
+                            oNuevoRegistro.HexaSubMenuLabel = "FFFFFF";//36
+                            oNuevoRegistro.HexaSubMenuLabelSelected = hexSecundario;//37
+                            oNuevoRegistro.HexaSubMenuLabelHover = "FFFFFF";//38
+                            oNuevoRegistro.HexaSubMenuHover = hexPrimario;//39
+                            oNuevoRegistro.Heading = "FFFFFF";//40
+                            oNuevoRegistro.HexaDatosFont = hexPrimario;//41
+                            oNuevoRegistro.HexaCardFotoBorder = hexSecundario;//42
+                            oNuevoRegistro.HexaCardHeaderBackground = hexSecundario;//43
+                            oNuevoRegistro.HexaCardHeaderBorder = hexSecundario;//44
+                            oNuevoRegistro.HexaCardHeaderFont = "FFFFFF";//45
+                            oNuevoRegistro.HexaButtonFollowBackground = "f22300";//46
+                            oNuevoRegistro.HexaButtonFollowBorder = "f22300";//47
+                            oNuevoRegistro.HexaButtonFollowFont = "FFFFFF";//48
+                            oNuevoRegistro.HexaNavPillsActiveBackground = hexPrimario;//49
+                            oNuevoRegistro.HexaNavPillsHoverBackground = "FFFFFF";//50
+                            oNuevoRegistro.HexaNavPillsFont = "FFFFFF";//51
+                            oNuevoRegistro.HexaNavPillsHoverFont = "3F3F3F";//52
+                            oNuevoRegistro.HexaRegistroHeaderColor1 = hexPrimario;//53
+                            oNuevoRegistro.HexaRegistroHeaderColor2 = hexSecundario;//54
+                            oNuevoRegistro.HexaRegistroFont = hexPrimario;//55
+                            oNuevoRegistro.HexaRegistroButtonBackground = hexPrimario;//56
+                            oNuevoRegistro.HexaRegistroButtonFont = "FFFFFF";//57
+                            oNuevoRegistro.HexaFrecuenciaBannerBackgrount = hexPrimario;//58
+                            oNuevoRegistro.HexaFrecuenciaBannerFont = "FFFFFF";//59
+                            oNuevoRegistro.HexaPopupBannerBackground = hexSecundario;//60
+                            oNuevoRegistro.HexaPopupBannerFont = "FFFFFF";//61
+                            oNuevoRegistro.HexaPopupFormBackground = "FFFFFF";//62
+                            oNuevoRegistro.HexaPopupFormFont = hexPrimario;//63
+                            oNuevoRegistro.HexaPopupButtonBackground = hexPrimario;//64
+                            oNuevoRegistro.HexaPopupButtonFont = "FFFFFF";//65
+
+                            db.CatTemas.Add(oNuevoRegistro);
+                            db.SaveChanges();
+
+                            //Realizamos la consutla para validar el último tema ingresado, para asignarlo de forma inmediata al club
+                            var nuevoTema = db.CatTemas.FirstOrDefault(ss => ss.Guid == _Guid);
+
+                            var oIDTema = nuevoTema.OIDTema;
+
+                            var realizarConsultaEmpresa = db.ClubClubs.FirstOrDefault(ss => ss.OidClub == OIDEmpresa);
+                            if (realizarConsultaEmpresa != null)
+                            {
+                                realizarConsultaEmpresa.OIDTema = oIDTema;
+                                db.SaveChanges();
+                            }
+                        }
+                        catch (System.Data.Entity.Validation.DbEntityValidationException dbEx)
+                        {
+                            foreach (var validationErrors in dbEx.EntityValidationErrors)
+                            {
+                                foreach (var validationError in validationErrors.ValidationErrors)
+                                {
+                                    Console.WriteLine("Property: {0} Error: {1}",
+                                                            validationError.PropertyName,
+                                                            validationError.ErrorMessage);
+                                }
+                            }
+                        }
+
+                    }
+                    else
+                    {
+                        try
+                        {
+                            //Si el tema NO es predeterminado realizamos un update
+                            var realizarConsultaEmpresa = db.CatTemas.FirstOrDefault(ss => ss.OIDTema == oEmpresa.OIDTema);
+                            if (realizarConsultaEmpresa != null)
+                            {
+                                string hexPrimario = txtColorPrincipal.Text.Trim();
+                                string hexSecundario = txtColorScundario.Text.Trim();
+                                //Al colocar el valor para la mayoría de las opciones, quitamos el #
+                                hexPrimario = hexPrimario.Replace("#", "");
+                                hexSecundario = hexSecundario.Replace("#", "");
+
+                                realizarConsultaEmpresa.Guid = _Guid;
+                                realizarConsultaEmpresa.HexaPrincipalColor = hexPrimario;
+                                realizarConsultaEmpresa.HexaSecondColor = hexSecundario;
+                                realizarConsultaEmpresa.HexaDropdownBackground = hexSecundario;
+                                realizarConsultaEmpresa.HexaDropdownFont = "3F3F3F";
+                                realizarConsultaEmpresa.HexaDropdownHoverBackground = hexPrimario;
+                                realizarConsultaEmpresa.HexaDropdownHoverFont = "FFFFFF";
+                                realizarConsultaEmpresa.HexaDropdownFocusBackground = hexSecundario;
+                                realizarConsultaEmpresa.HexaDropdownFocusFont = "FFFFFF";
+                                realizarConsultaEmpresa.HexaBannerSuperior = hexPrimario;
+                                realizarConsultaEmpresa.HexaBannerInferior = hexSecundario;
+                                realizarConsultaEmpresa.HexaBannerLabel = "FFFFFF";
+                                realizarConsultaEmpresa.HexaBannerLabelHover = "f22300";
+                                realizarConsultaEmpresa.HexaBarrSupMensajes = "f22300";
+                                realizarConsultaEmpresa.HexaBarrSupModalLogOut = hexSecundario;
+                                realizarConsultaEmpresa.HexaBarrSupModalLabelLogOut = "3F3F3F";
+                                realizarConsultaEmpresa.HexaButtonCancel = "f22300";
+                                realizarConsultaEmpresa.HexaButtonCancelHover = "f22300";
+                                realizarConsultaEmpresa.HexaButtonLogOut = hexPrimario;
+                                realizarConsultaEmpresa.HexaButtonLogOutHover = hexPrimario;
+                                realizarConsultaEmpresa.HexaLink = "f22300";
+                                realizarConsultaEmpresa.HexaLinkHover = "f22300";
+                                realizarConsultaEmpresa.HexaMenu1 = "FFFFFF";
+                                realizarConsultaEmpresa.HexaMenu2 = hexSecundario;
+                                realizarConsultaEmpresa.HexaMenuLabel = hexPrimario;
+                                realizarConsultaEmpresa.HexaMenuIcons = hexSecundario;
+                                realizarConsultaEmpresa.HexaMenuHeading = "f22300";
+                                realizarConsultaEmpresa.HexaMenuDivider = hexPrimario;
+                                realizarConsultaEmpresa.HexaMenuToggle = hexPrimario;
+                                realizarConsultaEmpresa.HexaMenuToggleIcons = "FFFFFF";
+                                realizarConsultaEmpresa.HexaMenuLabelHover = hexSecundario;
+                                realizarConsultaEmpresa.HexaMenuIconHover = hexPrimario;
+                                realizarConsultaEmpresa.HexaMenuLabelSelected = hexPrimario;
+                                realizarConsultaEmpresa.HexaMenuIconSelected = hexSecundario;
+                                realizarConsultaEmpresa.HexaSubMenu = hexPrimario;
+                                realizarConsultaEmpresa.HexaSubMenuLabel = "FFFFFF";
+                                realizarConsultaEmpresa.HexaSubMenuLabelSelected = hexSecundario;
+                                realizarConsultaEmpresa.HexaSubMenuLabelHover = "FFFFFF";
+                                realizarConsultaEmpresa.HexaSubMenuHover = hexPrimario;
+                                realizarConsultaEmpresa.Heading = "FFFFFF";
+                                realizarConsultaEmpresa.HexaDatosFont = hexPrimario;
+                                realizarConsultaEmpresa.HexaCardFotoBorder = hexSecundario;
+                                realizarConsultaEmpresa.HexaCardHeaderBackground = hexSecundario;
+                                realizarConsultaEmpresa.HexaCardHeaderBorder = hexSecundario;
+                                realizarConsultaEmpresa.HexaCardHeaderFont = "FFFFFF";
+                                realizarConsultaEmpresa.HexaButtonFollowBackground = "f22300";
+                                realizarConsultaEmpresa.HexaButtonFollowBorder = "f22300";
+                                realizarConsultaEmpresa.HexaButtonFollowFont = "FFFFFF";
+                                realizarConsultaEmpresa.HexaNavPillsActiveBackground = hexPrimario;
+                                realizarConsultaEmpresa.HexaNavPillsHoverBackground = "FFFFFF";
+                                realizarConsultaEmpresa.HexaNavPillsFont = "FFFFFF";
+                                realizarConsultaEmpresa.HexaNavPillsHoverFont = "3F3F3F";
+                                realizarConsultaEmpresa.HexaRegistroHeaderColor1 = hexPrimario;
+                                realizarConsultaEmpresa.HexaRegistroHeaderColor2 = hexSecundario;
+                                realizarConsultaEmpresa.HexaRegistroFont = hexPrimario;
+                                realizarConsultaEmpresa.HexaRegistroButtonBackground = hexPrimario;
+                                realizarConsultaEmpresa.HexaRegistroButtonFont = "FFFFFF";
+                                realizarConsultaEmpresa.HexaFrecuenciaBannerBackgrount = hexPrimario;
+                                realizarConsultaEmpresa.HexaFrecuenciaBannerFont = "FFFFFF";
+                                realizarConsultaEmpresa.HexaPopupBannerBackground = hexSecundario;
+                                realizarConsultaEmpresa.HexaPopupBannerFont = "FFFFFF";
+                                realizarConsultaEmpresa.HexaPopupFormBackground = "FFFFFF";
+                                realizarConsultaEmpresa.HexaPopupFormFont = hexPrimario;
+                                realizarConsultaEmpresa.HexaPopupButtonBackground = hexPrimario;
+                                realizarConsultaEmpresa.HexaPopupButtonFont = "FFFFFF";
+
+                                //Commit a la base de datos
+                                db.SaveChanges();
+                            }
+                        }
+                        catch (System.Data.Entity.Validation.DbEntityValidationException dbEx)
+                        {
+                            foreach (var validationErrors in dbEx.EntityValidationErrors)
+                            {
+                                foreach (var validationError in validationErrors.ValidationErrors)
+                                {
+                                    Console.WriteLine("Property: {0} Error: {1}",
+                                                            validationError.PropertyName,
+                                                            validationError.ErrorMessage);
+                                }
+                            }
+                        }
+                        //Fin else
+
+                    }
+                }
+            }
+        }
+    }
+}

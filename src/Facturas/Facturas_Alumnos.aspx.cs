@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.IO;
+using System.Net.Mail;
+
+using Sistema_web.Modelo;
+
+using DevExpress.XtraPrinting;
+using DevExpress.Web;
+using DevExpress.XtraReports.UI;
+
+namespace Sistema_web.Facturas
+{
+    public partial class Facturas_Alumnos : System.Web.UI.Page
+    {
+        private HttpContext context = HttpContext.Current;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (context.Session["OIDEmpresa"] == null)
+            { Response.Redirect("~/Cuenta/Iniciar-Sesion.aspx"); }
+
+            if (!IsPostBack && !IsCallback)
+            {
+                hiddenPago["hiddenPago"] = 0;
+            }
+        }
+
+        protected void uploadComprobante_GenerateFileNameInStorage(object sender, GenerateFileNameInStorageEventArgs e)
+        {
+            string SourceComp = e.OriginalFileName;
+            string Extension = Path.GetExtension(SourceComp);
+            string nameStorage = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString() + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString();
+            context.Session["NameStorage"] = nameStorage + Extension;
+
+            e.FileNameInStorage = nameStorage + Extension;
+        }
+
+        protected void uploadComprobante_FileUploadComplete(object sender, FileUploadCompleteEventArgs e)
+        {
+            string _NameStorage = context.Session["NameStorage"].ToString();
+            string Extension = Path.GetExtension(_NameStorage);
+
+            Int32 _OIDClub = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
+            Int32 _OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
+            Int32 _OIDPago = Convert.ToInt32(hiddenPago["hiddenPago"].ToString());
+
+            using (MyClubEntities context = new MyClubEntities())
+            {
+                ClubComprobantePago clubComprobante = new ClubComprobantePago();
+                clubComprobante.Archivo = _NameStorage;
+                clubComprobante.FechaPago = System.DateTime.Now;
+                clubComprobante.OIDClub = _OIDClub;
+                clubComprobante.OIDPagoAcademia = _OIDPago;
+                clubComprobante.OIDUsuario = _OIDUsuario;
+                clubComprobante.TipoComprobante = "A";
+                context.ClubComprobantePago.Add(clubComprobante);
+                context.SaveChanges();
+
+
+                ClubAlumnosCargosAbonos oPagoAcademia = context.ClubAlumnosCargosAbonos.FirstOrDefault(ss => ss.OIDAlumno == _OIDPago && ss.OIDClub ==_OIDClub);
+                if (oPagoAcademia != null)
+                {
+                    //Busca al usuario
+                    OpeUsuarios oUsuario = this.context.Session["UsuarioLogeado"] as OpeUsuarios;
+                    oPagoAcademia.PagoVerificado = true;
+                    oPagoAcademia.Usuario = oUsuario.Correo.Trim();                    
+                    oPagoAcademia.Archivo = _NameStorage;
+                    context.SaveChanges();
+                    //Va a generar un nuevo registro para aumentar su saldo
+                    ClubAlumnosCargosAbonos abono = new ClubAlumnosCargosAbonos();
+                    abono.Usuario = oUsuario.Correo.Trim();                   
+                    abono.Archivo = _NameStorage;
+                    abono.Concepto = "Comprobante de pago";
+                    abono.Fecha = System.DateTime.Now;
+                    abono.FechaRegistro = System.DateTime.Now;
+                    abono.Folio = oPagoAcademia.Folio;
+                    abono.Importe = oPagoAcademia.Importe;
+                    abono.OIDAlumno = oPagoAcademia.OIDAlumno;
+                    abono.OIDClub = oPagoAcademia.OIDClub;
+                    abono.Origen = "Plataforma Mas control";
+                    abono.PagoVerificado = true;
+                    abono.Referencia = _NameStorage;
+                    abono.TipoCargo = "A";
+                    context.ClubAlumnosCargosAbonos.Add(abono);
+                    context.SaveChanges();
+                }
+            }
+            context.Session.Remove("NameStorage");
+            Response.Redirect(Request.RawUrl);
+        }
+
+        protected void linkDownloadDoc_Click(object sender, EventArgs e)
+        {
+            string filepath = "";
+            filepath = context.Server.MapPath("~/AlumnosySocios/Comprobantes/" + (sender as LinkButton).CommandArgument);
+            FileInfo file = new FileInfo(filepath);
+            if (file.Exists)
+            {
+                Response.Clear();
+                Response.AddHeader("Content-Disposition", "attachment; filename=" + file.Name);
+                Response.AddHeader("Content-Length", file.Length.ToString());
+                Response.ContentType = "application/octet-stream";
+                Response.WriteFile(file.FullName);
+                Response.End();
+            }
+            Response.Redirect(Request.RawUrl);
+        }
+
+        protected void btnEnviar_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        protected void btnImprimir_Click(object sender, EventArgs e)
+        {
+            string _NIDR = System.Guid.NewGuid().ToString("N");
+            DateTime _FechaDesde = Convert.ToDateTime(fechaD.Value);
+            DateTime _FechaHasta = Convert.ToDateTime(fechaH.Value);
+
+            Int32 _OIDClub = Convert.ToInt32(context.Session["OIDClub"].ToString());
+            Int32 _OIDUsuario = Convert.ToInt32(context.Session["OIDAlumno"].ToString());
+
+            using (MyClubEntities context = new MyClubEntities())
+            {
+                ClubRegistroConsultas oRegistro = new ClubRegistroConsultas();
+                oRegistro.FechaCreacion = System.DateTime.Now;
+                oRegistro.FechaDesde = _FechaDesde;
+                oRegistro.FechaHasta = _FechaHasta;
+                oRegistro.Codigo = _NIDR;
+                oRegistro.OIDAlumno = _OIDUsuario;
+                oRegistro.OIDClub = _OIDClub;
+                context.ClubRegistroConsultas.Add(oRegistro);
+                context.SaveChanges();
+            }
+            Response.Redirect("~/Reportes/EstadoCuentaAlumnoViewer.aspx?NIDR=" + _NIDR);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Sistema_web.Facturas
+{
+    public partial class Pago_exito
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

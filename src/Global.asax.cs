@@ -1,0 +1,39 @@
+using System;
+using System.Web;
+using System.Web.SessionState;
+using DevExpress.XtraReports.Web;
+using Sistema_web.Modelo;
+
+namespace Sistema_web {
+    public class Global : System.Web.HttpApplication {
+
+        protected void Application_Start(object sender, EventArgs e) {
+            // Инициализация статических классов
+            ASPxWebDocumentViewer.StaticInitialize();
+        }
+
+        protected void Session_Start(object sender, EventArgs e) {
+            
+        }
+
+        protected void Application_BeginRequest(object sender, EventArgs e) {
+
+        }
+
+        protected void Application_AuthenticateRequest(object sender, EventArgs e) {
+
+        }
+
+        protected void Application_Error(object sender, EventArgs e) {
+            string err = sender.ToString();
+        }
+
+        protected void Session_End(object sender, EventArgs e) {
+
+        }
+
+        protected void Application_End(object sender, EventArgs e) {
+
+        }
+    }
+}

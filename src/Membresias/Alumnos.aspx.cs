@@ -1,0 +1,396 @@
+#region
+
+using System;
+using System.Linq;
+using DevExpress.Web;
+using Sistema_web.Class;
+using Sistema_web.Modelo;
+using Convert = System.Convert;
+
+#endregion
+
+namespace Sistema_web.Membresias
+{
+    public partial class Alumnos : System.Web.UI.Page
+    {
+        private System.Web.HttpContext context = System.Web.HttpContext.Current;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (context.Session["OIDEmpresa"] == null)
+            {
+                Response.Redirect("~/Default.aspx");
+            }
+            else
+            {
+                CargarTemaBase(); // Actualizar Tema
+                if (!IsPostBack)
+                {
+                    hiddenAlumno["hiddenAlumno"] = 0;
+                }
+
+                var ra = new Random();
+                txtNumControl.Text = ra.Next(1000, 9999).ToString();
+            }
+        }
+
+        private void CargarTemaBase()
+        {
+            var cls = new Temas();
+            var objTema = context.Session["BaseColors"] as CatTemas;
+
+            var toolbarButtonList = new System.Collections.Generic.List<string>(7);
+            toolbarButtonList.Add("btnAplicarCargos");
+            toolbarButtonList.Add("btnNuevo");
+            toolbarButtonList.Add("btnEditar");
+            toolbarButtonList.Add("btnEliminar");
+            toolbarButtonList.Add("btnSuspender");
+            toolbarButtonList.Add("btnBaja");
+            toolbarButtonList.Add("ExportarExcel");
+
+            cls.fncCargarTemaBase(objTema, gridAlumnosMembrecias, "toolbarMAlumnos", toolbarButtonList);
+            cls.fncCargarTemaBasePopup(objTema, popupBaja);
+            cls.fncCargarTemaBasePopup(objTema, popupSuspender);
+            cls.fncCargarTemaBasePopup(objTema, popupNuevo);
+        }
+
+        protected void callBackSuspension_Callback(object sender, CallbackEventArgsBase e)
+        {
+            var _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
+            var OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
+            var _OIDAlumno = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
+            using (var dbContext = new MyClubEntities())
+            {
+                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid==_OIDAlumno);
+                if (membresiaSuspencion != null)
+                {
+                    if (membresiaSuspencion.Suspendido != null)
+                    {
+                        if (membresiaSuspencion.Suspendido.Value == true)
+                        {
+                            txtFechaSuspension.Text = membresiaSuspencion.FechaSuspension.ToString();
+                            txtMotivoSuspension.Text = membresiaSuspencion.MotivoSuspension.ToString().Trim();
+                        }
+                        else
+                        {
+                            var user = context.Session["UsuarioLogeado"] as OpeUsuarios;
+                            txtFechaSuspension.Text = DateTime.Now.ToShortDateString();
+                            txtUsuarioSuspension.Text = user.Correo.Trim();
+                            txtMotivoSuspension.Text = "";
+                        }
+                    }
+                    else
+                    {
+                        var user = context.Session["UsuarioLogeado"] as OpeUsuarios;
+                        txtFechaSuspension.Text = DateTime.Now.ToShortDateString();
+                        txtUsuarioSuspension.Text = user.Correo.Trim();
+                        txtMotivoSuspension.Text = "";
+                    }
+                }
+            }
+        }
+
+        protected void gridAlumnosMembrecias_DataBound(object sender, EventArgs e)
+        {
+        }
+
+        protected void btnAgregarEditar_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        protected void btnSuspender_Click(object sender, EventArgs e)
+        {
+            var _OIDRegistro = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
+            using (var dbContext = new MyClubEntities())
+            {
+                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid == _OIDRegistro);
+                if (membresiaSuspencion != null)
+                {
+                    var OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
+                    membresiaSuspencion.FechaSuspension = DateTime.Now;
+                    membresiaSuspencion.MotivoSuspension = txtMotivoSuspension.Text.Trim();
+                    membresiaSuspencion.Suspendido = true;
+                    membresiaSuspencion.Activo = false;
+                    membresiaSuspencion.UsuarioSuspension = OIDUsuario;
+                    dbContext.SaveChanges();
+                }
+            }
+            Response.Redirect(Request.RawUrl);
+        }
+
+        protected void btnEliminarTutor_Click(object sender, EventArgs e)
+        {
+            var _OIDRegistro = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
+            using (var dbContext = new MyClubEntities())
+            {
+                var oMembreciasAlumno = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid == _OIDRegistro);
+                if (oMembreciasAlumno != null)
+                {
+                    //Verificamos si alumno tiene movimientos
+                    var OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
+                    var oCargosAbonos =
+                        dbContext.ClubAlumnosCargosAbonos.Where(ss => ss.OIDAlumno == oMembreciasAlumno.OidAlumno).
+                            ToList();
+                    if (oCargosAbonos.Count > 0)
+                    {
+                        oMembreciasAlumno.FechaSuspension = DateTime.Now;
+                        oMembreciasAlumno.MotivoSuspension = txtMotivoSuspension.Text.Trim();
+                        oMembreciasAlumno.Suspendido = true;
+                        oMembreciasAlumno.Activo = false;
+                        oMembreciasAlumno.UsuarioSuspension = OIDUsuario;
+                        dbContext.SaveChanges();
+                    }
+                    else
+                    {
+                        dbContext.ClubMembresiasAlumnos.Remove(oMembreciasAlumno);
+                        dbContext.SaveChanges();
+                    }
+                }
+            }
+            Response.Redirect(Request.RawUrl);
+        }
+
+        protected void callbackBaja_Callback(object sender, CallbackEventArgsBase e)
+        {
+            var _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
+            var OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
+            var _OIDAlumno = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
+            using (var dbContext = new MyClubEntities())
+            {
+                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid==_OIDAlumno);
+                if (membresiaSuspencion != null)
+                {
+                    if (membresiaSuspencion.Baja != null)
+                    {
+                        if (membresiaSuspencion.Baja.Value == true)
+                        {
+                            txtFechaBaja.Text = membresiaSuspencion.FechaBaja.ToString();
+                            txtMotivoBaja.Text = membresiaSuspencion.MotivoBaja.ToString().Trim();
+                        }
+                        else
+                        {
+                            var user = context.Session["UsuarioLogeado"] as OpeUsuarios;
+                            txtFechaBaja.Text = DateTime.Now.ToShortDateString();
+                            txtUsuarioBaja.Text = user.Correo.Trim();
+                            txtMotivoBaja.Text = "";
+                        }
+                    }
+                    else
+                    {
+                        var user = context.Session["UsuarioLogeado"] as OpeUsuarios;
+                        txtFechaBaja.Text = DateTime.Now.ToShortDateString();
+                        txtUsuarioBaja.Text = user.Correo.Trim();
+                        txtMotivoBaja.Text = "";
+                    }
+                }
+            }
+        }
+
+        protected void btnConfirmarBaja_Click(object sender, EventArgs e)
+        {
+            using (var dbContext = new MyClubEntities())
+            {
+                var _OIDRegistro = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
+                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid == _OIDRegistro);
+                if (membresiaSuspencion != null)
+                {
+                    var OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
+                    membresiaSuspencion.FechaBaja = DateTime.Now;
+                    membresiaSuspencion.MotivoBaja = txtMotivoBaja.Text.Trim();
+                    membresiaSuspencion.Baja = true;
+                    membresiaSuspencion.Activo = false;
+                    membresiaSuspencion.UsuarioBaja = OIDUsuario;
+                    dbContext.SaveChanges();
+                }
+            }
+            Response.Redirect(Request.RawUrl);
+        }
+
+        protected void gridAlumnosMembrecias_RowUpdating(object sender, DevExpress.Web.Data.ASPxDataUpdatingEventArgs e)
+        {
+            var Activo = Convert.ToBoolean(e.OldValues["Activo"].ToString());
+            var Baja = Convert.ToBoolean(e.NewValues["Baja"].ToString());
+            var Suspendido = Convert.ToBoolean(e.OldValues["Suspendido"].ToString());
+            if (Baja && Activo)
+            {
+                e.NewValues["Activo"] = false;
+            }
+            if (Suspendido && Activo)
+            {
+                e.NewValues["Activo"] = false;
+            }
+        }
+
+        protected void gridAlumnosMembrecias_StartRowEditing(object sender, DevExpress.Web.Data.ASPxStartRowEditingEventArgs e)
+        {
+
+        }
+
+        protected void gridAlumnosMembrecias_CellEditorInitialize(object sender, DevExpress.Web.ASPxGridViewEditorEventArgs e)
+        {
+            if (e.Column.FieldName == "NumeroControlAsistencia")
+            {
+                e.Editor.SetClientSideEventHandler("Init", @"function(s, e) { s.Focus(); }");
+            }
+            if (e.Column.FieldName == "Baja")
+            {
+                if (e.Value.ToString() != "")
+                {
+                    var Editar = Convert.ToBoolean(e.Value);
+                    context.Session["MemAlumBaja"] = Editar;
+                }
+                else
+                {
+                    context.Session["MemAlumBaja"] = false;
+                }
+            }
+            if (e.Column.FieldName == "Suspendido")
+            {
+                if (e.Value != null)
+                {
+                    var Editar = Convert.ToBoolean(e.Value);
+                    context.Session["MemAlumSuspendido"] = Editar;
+                }
+                else
+                {
+                    context.Session["MemAlumSuspendido"] = false;
+                }
+            }
+
+            if (e.Column.FieldName == "MotivoSuspension")
+            {
+                if (e.Value != null)
+                {
+                    var Editar = Convert.ToBoolean(context.Session["MemAlumSuspendido"]);
+                    if (Editar)
+                    {
+                        e.Editor.ReadOnly = false;
+                    }
+                    else
+                    {
+                        e.Editor.ReadOnly = true;
+                    }
+                }
+            }
+
+            if (e.Column.FieldName == "FechaSuspension")
+            {
+                if (e.Value != null)
+                {
+                    var Editar = Convert.ToBoolean(context.Session["MemAlumSuspendido"]);
+                    if (Editar)
+                    {
+                        e.Editor.ReadOnly = false;
+                    }
+                    else
+                    {
+                        e.Editor.ReadOnly = true;
+                    }
+                }
+            }
+
+            if (e.Column.FieldName == "MotivoBaja")
+            {
+                if (e.Value != null)
+                {
+                    var Editar = Convert.ToBoolean(context.Session["MemAlumBaja"]);
+                    if (Editar)
+                    {
+                        e.Editor.ReadOnly = false;
+                    }
+                    else
+                    {
+                        e.Editor.ReadOnly = true;
+                    }
+                }
+            }
+
+            if (e.Column.FieldName == "FechaBaja")
+            {
+                if (e.Value != null)
+                {
+                    var Editar = Convert.ToBoolean(context.Session["MemAlumBaja"]);
+                    if (Editar)
+                    {
+                        e.Editor.ReadOnly = false;
+                    }
+                    else
+                    {
+                        e.Editor.ReadOnly = true;
+                    }
+                }
+            }
+
+            if (e.Column.FieldName == "UsuarioBaja")
+            {
+                if (e.Value != null)
+                {
+                    var Editar = Convert.ToBoolean(context.Session["MemAlumBaja"]);
+                    if (Editar)
+                    {
+                        var OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
+                        e.Editor.ReadOnly = true;
+                        e.Editor.Value = OIDUsuario;
+                    }
+                    else
+                    {
+                        e.Editor.ReadOnly = true;
+                    }
+                }
+            }
+
+            if (e.Column.FieldName == "UsuarioSuspendido")
+            {
+                if (e.Value != null)
+                {
+                    var Editar = Convert.ToBoolean(context.Session["MemAlumSuspendido"]);
+                    if (Editar)
+                    {
+                        var OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
+                        e.Editor.ReadOnly = true;
+                        e.Editor.Value = OIDUsuario;
+                    }
+                    else
+                    {
+                        e.Editor.ReadOnly = true;
+                    }
+                }
+            }
+        }
+
+        private void SaveNesMembreciasAbonos()
+        {
+            using (var dbContext = new MyClubEntities())
+            {
+                var oMembrecias = new ClubMembresiasAlumnos();
+                oMembrecias.OidAlumno = Convert.ToInt32(ddlAlumnes.SelectedItem.Value);
+                oMembrecias.OidClub = 0;
+                oMembrecias.OidMembresia = Convert.ToInt32(ddlTipoMembrecia.SelectedItem.Value);
+                oMembrecias.Activo = chkActivo.Checked;
+                oMembrecias.Baja = false;
+                oMembrecias.FechaAlta = DateTime.Now;
+                oMembrecias.FechaRegistro = DateTime.Now;
+                oMembrecias.NumeroControlAsistencia = Convert.ToInt32(txtNumControl.Text.Trim());
+                oMembrecias.Suspendido = false;
+                oMembrecias.MontoDescuentoAutorizado = Convert.ToDecimal(txtDescuentoAutorizado.Text);
+                dbContext.ClubMembresiasAlumnos.Add(oMembrecias);
+                dbContext.SaveChanges();
+            }
+        }
+
+        protected void ASPxButton1_Click(object sender, EventArgs e)
+        {
+            SaveNesMembreciasAbonos();
+        }
+
+        protected void btnConfirmar23_Click(object sender, System.Web.UI.ImageClickEventArgs e)
+        {
+            using (var dbContext = new MyClubEntities())
+            {
+                var _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
+                dbContext.Sp_ClubCargosAutomaticosPorAcademia(_OIDEmpresa);
+            }
+        }
+    }
+}

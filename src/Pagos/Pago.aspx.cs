@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using Sistema_web.Modelo;
+using System.Data;
+
+namespace Sistema_web.Pagos
+{
+    public partial class Pago : System.Web.UI.Page
+    {
+        private HttpContext context = HttpContext.Current;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (Request.QueryString["imp"] != null)
+            {
+                decimal importe = Convert.ToDecimal(Request.QueryString["imp"].ToString());
+                lblimp.Text = importe.ToString("c");
+
+                if (Request.QueryString["imp"].ToString() == "0")
+                {
+                    lblDescripcion.Text = "Saldo total pendiente por uso de la academia";
+                }
+                else
+                {
+                    lblDescripcion.Text = "Saldo diarios elegido por uso de la academia";
+                }
+
+                //Folio
+                int Folio = 1;
+
+                int _OIDAlumno = Convert.ToInt32(context.Session["OIDAlumno"].ToString());
+                int _OIDClub = Convert.ToInt32(context.Session["OIDClub"].ToString());
+                string email = "";
+                string nombre = "";
+
+                string detrasRef = string.Format("{0,7:D7}", Folio);
+
+                string refYear = string.Format("{0,4:D4}", DateTime.Now.Year);
+                string refMonth = string.Format("{0,2:D2}", DateTime.Now.Month);
+                string refDay = string.Format("{0,2:D2}", DateTime.Now.Day);
+                int fol = 0;
+
+                using (var db = new MyClubEntities())
+                {
+                    var folfold = db.ClubAlumnosCargosAbonos.OrderByDescending(ss => ss.Folio).FirstOrDefault();
+                    if (folfold == null)
+                    {
+                        fol = 1;
+                    }
+                    else
+                    {
+                        fol = ((int)folfold.Folio) + 1;
+                    }
+
+                    EVDARIATools.Herramientas herramientas = new EVDARIATools.Herramientas();
+                    ClubClubs clubDatos = db.ClubClubs.FirstOrDefault(ss => ss.OidClub == _OIDClub);
+                    if (clubDatos.LogoTipo == null)
+                    {
+                        imgLogo.ImageUrl = "../Content/images/MasControlCLUB.png";
+                    }
+                    else
+                    {
+                        imgLogo.ImageUrl = herramientas.ByteArrayToUrl(clubDatos.LogoTipo);
+                    }
+                    lblDescripcion.Text = "Cargos pendientes al  " + DateTime.Now.ToShortDateString();
+                    var alumnodatos = db.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == _OIDAlumno);
+                    if (alumnodatos != null)
+                    {
+                        email = alumnodatos.CorreoElectronico.Trim();
+                        nombre = alumnodatos.Nombre.Trim();
+                    }
+
+                }
+
+                string reference = refYear + refMonth + refDay + " " + fol + " " + Request.QueryString["imp"].ToString() + " " +
+                                    _OIDClub + " MC A " + _OIDAlumno + " A";
+                string urlExito = "https://portal.example/Pagos/Pago-exito.aspx";
+                string urlFallido = "https://portal.example/Pagos/Pago-fallido.aspx";
+                lblNombreClubDeportivo.Text = context.Session["NombreClub"].ToString();
+                nom.Value = nombre;
+                con.Value = context.Session["NombreClub"].ToString();
+                @ref.Value = reference;
+                imp.Value = Request.QueryString["imp"].ToString();
+                ema.Value = email;
+                urlOk.Value = urlExito;
+                urlKo.Value = urlFallido;
+                autoBack.Value = "1";
+
+
+            }
+            else
+            {
+                this.Response.Redirect("~/Cuenta/Iniciar-sesion-alumnos.aspx");
+            }
+        }
+    }
+}

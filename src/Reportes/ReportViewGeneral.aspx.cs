@@ -1,0 +1,24 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using DevExpress.XtraPrinting;
+
+namespace Sistema_web.Reportes
+{
+    public partial class ReportViewGeneral : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            int _OIDEmpresa = Convert.ToInt32(Request.QueryString["OIDEmpresa"]);
+            int _Anio = Convert.ToInt32(Request.QueryString["Anio"]);
+            int _Mes = Convert.ToInt32(Request.QueryString["Mes"]);
+            
+            var reportGeneral = new xtraReportGeneral(_OIDEmpresa, _Mes, _Anio);
+            reportGeneral.Name = "Reporte Semanal";
+            reportGeneral.ExportToPdf(HttpContext.Current.Server.MapPath("~/Temp/" + "ReporteGeneral-" + _OIDEmpresa +"-"+ _Anio +"-"+ _Mes + ".pdf"));
+            this.ASPxWebDocumentViewer1.OpenReport(reportGeneral);
+
+        }
+    }
+}
