@@ -15,7 +15,6 @@ namespace Sistema_web
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            Page.UnobtrusiveValidationMode = System.Web.UI.UnobtrusiveValidationMode.None;
             if (context.Session["OIDEmpresa"] == null)
             {
                 CerrarSesion();

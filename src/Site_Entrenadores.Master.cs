@@ -13,7 +13,6 @@ namespace Sistema_web
         private HttpContext context = HttpContext.Current;
         protected void Page_Load(object sender, EventArgs e)
         {
-            Page.UnobtrusiveValidationMode = UnobtrusiveValidationMode.None;
 
             if (context.Session["OIDClub"] == null)
             {

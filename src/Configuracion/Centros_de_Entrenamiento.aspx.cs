@@ -1,6 +1,5 @@
 using DevExpress.Web;
 using Sistema_web.Class;
-using Sistema_web.Language;
 using Sistema_web.Modelo;
 using System;
 using System.Collections.Generic;

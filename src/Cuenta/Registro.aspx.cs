@@ -1,4 +1,3 @@
-using Sistema_web.Language;
 using System;
 using System.Linq;
 using System.Web;
@@ -21,7 +20,6 @@ namespace Sistema_web.Cuenta
 		#region Init
 		protected void Page_Load(object sender, EventArgs e)
         {
-			Page.UnobtrusiveValidationMode = UnobtrusiveValidationMode.None;
 
 			if (Request.QueryString["company"] != null)
 			{

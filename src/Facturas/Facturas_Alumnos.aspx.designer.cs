@@ -9,15 +9,15 @@ namespace Sistema_web.Facturas
         protected global::DevExpress.Web.ASPxUploadControl uploadComprobante;
         protected global::DevExpress.Web.ASPxLoadingPanel LoadingPanel;
         protected global::DevExpress.Web.ASPxPopupControl popupImprimir;
-        protected global::System.Web.UI.HtmlControls.HtmlInputGenericControl fechaD;
-        protected global::System.Web.UI.HtmlControls.HtmlInputGenericControl fechaH;
+        protected global::System.Web.UI.HtmlControls.HtmlInputText fechaD;
+        protected global::System.Web.UI.HtmlControls.HtmlInputText fechaH;
         protected global::DevExpress.Web.ASPxButton btnImprimir;
         protected global::DevExpress.Web.ASPxPopupControl popupCorreo;
         protected global::System.Web.UI.WebControls.TextBox txtPara;
         protected global::System.Web.UI.WebControls.TextBox txtCC;
         protected global::System.Web.UI.WebControls.TextBox txtAsunto;
-        protected global::System.Web.UI.HtmlControls.HtmlInputGenericControl txtDesdeCuandoCorreo;
-        protected global::System.Web.UI.HtmlControls.HtmlInputGenericControl txtHastaCuandoCorreo;
+        protected global::System.Web.UI.HtmlControls.HtmlInputText txtDesdeCuandoCorreo;
+        protected global::System.Web.UI.HtmlControls.HtmlInputText txtHastaCuandoCorreo;
         protected global::DevExpress.Web.ASPxButton btnEnviar;
         protected global::DevExpress.Web.ASPxButton btnCancelar;
     }

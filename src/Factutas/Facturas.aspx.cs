@@ -10,7 +10,6 @@ using Sistema_web.Class;
 using System.Collections.Generic;
 using EVDARIATools;
 using DevExpress.Web;
-using DevExpress.Utils.Drawing.Helpers;
 
 namespace Sistema_web.Factutas
 {

@@ -11,7 +11,7 @@ namespace Sistema_web.Factutas
         protected global::DevExpress.Web.ASPxPopupControl popupDocumentacion;
         protected global::DevExpress.Web.ASPxCallbackPanel callbackComprobante;
         protected global::System.Web.UI.WebControls.Image imgDocumento;
-        protected global::System.Web.UI.HtmlControls.HtmlIframe iframeDocumento;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl iframeDocumento;
         protected global::System.Web.UI.WebControls.FileUpload uploadComprobante;
         protected global::System.Web.UI.WebControls.Button btnGuardarImagenPdf;
     }

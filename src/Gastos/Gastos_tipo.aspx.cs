@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using DevExpress.Web;
-using DevExpress.XtraPrinting.Native;
 using Sistema_web.Class;
 using Sistema_web.Modelo;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using DevExpress.Web;
-using DevExpress.XtraPrinting.Native;
-using Microsoft.AspNet.Identity;
 using Sistema_web.Class;
 using Sistema_web.Modelo;
 

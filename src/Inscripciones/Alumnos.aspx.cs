@@ -14,7 +14,6 @@ namespace Sistema_web.Inscripciones
         private TCITools.Herramientas oHerra = new TCITools.Herramientas();
         protected void Page_Load(object sender, EventArgs e)
         {
-            Page.UnobtrusiveValidationMode = System.Web.UI.UnobtrusiveValidationMode.None;
             if (!IsPostBack)
             {
                 if (Request.QueryString["Club"] == "" || Request.QueryString["Club"] == null)

@@ -31,7 +31,7 @@ namespace Sistema_web.Inscripciones
         protected global::System.Web.UI.HtmlControls.HtmlGenericControl divMembreciaPersonalizado;
         protected global::System.Web.UI.WebControls.DropDownList ddlMembreciaPersonalizada;
         protected global::System.Web.UI.WebControls.Image imgFotoAlumno;
-        protected global::System.Web.UI.HtmlControls.HtmlIframe iframeFotoAlumno;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl iframeFotoAlumno;
         protected global::System.Web.UI.WebControls.FileUpload fuFotoAlumno;
         protected global::System.Web.UI.WebControls.TextBox txtTelefonoMovil;
         protected global::System.Web.UI.WebControls.RequiredFieldValidator reqtxtTelefonoMovil;
@@ -39,13 +39,13 @@ namespace Sistema_web.Inscripciones
         protected global::System.Web.UI.WebControls.RequiredFieldValidator reqtxtTelefonoFijo;
         protected global::System.Web.UI.WebControls.TextBox txtFechaIngreso;
         protected global::System.Web.UI.WebControls.Image imgCurp;
-        protected global::System.Web.UI.HtmlControls.HtmlIframe iframeCurp;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl iframeCurp;
         protected global::System.Web.UI.WebControls.FileUpload fileUpCurp;
         protected global::System.Web.UI.WebControls.Image imgActaNacimiento;
-        protected global::System.Web.UI.HtmlControls.HtmlIframe iframeActaNacimiento;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl iframeActaNacimiento;
         protected global::System.Web.UI.WebControls.FileUpload fileUpActaNacimiento;
         protected global::System.Web.UI.WebControls.Image imgIdentificacion;
-        protected global::System.Web.UI.HtmlControls.HtmlIframe iframeIdentificacion;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl iframeIdentificacion;
         protected global::System.Web.UI.WebControls.FileUpload fuIdentificacion;
         protected global::System.Web.UI.HtmlControls.HtmlButton siguientepaso2;
         protected global::System.Web.UI.WebControls.TextBox txtNombreTutor;
@@ -53,7 +53,7 @@ namespace Sistema_web.Inscripciones
         protected global::System.Web.UI.WebControls.TextBox txtTelefonoMovilTutor;
         protected global::System.Web.UI.WebControls.TextBox txtCorreoElectronicoTutor;
         protected global::System.Web.UI.WebControls.Image imgINETutor;
-        protected global::System.Web.UI.HtmlControls.HtmlIframe iframeINETutor;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl iframeINETutor;
         protected global::System.Web.UI.WebControls.FileUpload fuINETutor;
         protected global::System.Web.UI.WebControls.TextBox txtComentariosTutor;
         protected global::System.Web.UI.WebControls.TextBox txtTipoServiciosMedicos;

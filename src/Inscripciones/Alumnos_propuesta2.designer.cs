@@ -136,7 +136,7 @@ namespace Sistema_web.Inscripciones {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::System.Web.UI.HtmlControls.HtmlInputGenericControl Text5;
+        protected global::System.Web.UI.HtmlControls.HtmlInputText Text5;
         
         /// <summary>
         /// div1 control.

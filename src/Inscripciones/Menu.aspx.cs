@@ -12,7 +12,6 @@ namespace Sistema_web.Inscripciones
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            Page.UnobtrusiveValidationMode = UnobtrusiveValidationMode.None;
 
         }
 

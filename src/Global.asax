@@ -1,0 +1,1 @@
+<%@ Application Inherits="Sistema_web.Global" Language="C#" %>
