@@ -348,7 +348,7 @@ namespace DevExpress.Web
         OrderedDictionary PostedValues()
         {
             var values = new OrderedDictionary();
-            foreach (GridViewDataColumn c in DataColumns.Where(c => c.EditFormSettings.Visible && c.FieldName != KeyFieldName))
+            foreach (GridViewDataColumn c in DataColumns.Where(c => c.EditFormSettings.Visible && !c.ReadOnly && c.FieldName != KeyFieldName))
             {
                 string name = UniqueID + "$edit$" + c.FieldName;
                 object value = c.Parse(posted[name]);

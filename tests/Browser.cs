@@ -77,6 +77,23 @@ namespace Sistema_web.Tests
             return WebUtility.HtmlDecode(m.Groups[1].Value);
         }
 
+        /// <summary>Opens the grid's edit form ("new" or "edit:KEY"), types the values and saves.</summary>
+        public Browser GridSave(string grid, string command, Dictionary<string, string> values)
+        {
+            string uid = Name(grid + "$focus");
+            uid = uid.Substring(0, uid.Length - "$focus".Length);
+            Post(new Dictionary<string, string>(), uid, command);
+            var typed = new Dictionary<string, string>();
+            foreach (var v in values) typed[uid + "$edit$" + v.Key] = v.Value;
+            return Post(typed, uid, "save");
+        }
+
+        /// <summary>What a delete popup does: the hidden field gets the chosen key, then the popup's button posts.</summary>
+        public Browser Delete(string hiddenField, string key, object value, string button)
+        {
+            return Post(new Dictionary<string, string> { [Name(hiddenField)] = key + "=" + value, [Name(button)] = "Eliminar" });
+        }
+
         static string Attr(string tag, string attr)
         {
             var m = Regex.Match(tag, "\\s" + attr + "=\"([^\"]*)\"");
@@ -110,5 +127,8 @@ namespace Sistema_web.Tests
         }
 
         public static long Count(string sql, params object[] args) { return Convert.ToInt64(Scalar(sql, args)); }
+
+        /// <summary>The signed-in club of a registered e-mail.</summary>
+        public static long Club(string email) { return Count("SELECT OIDEmpresa FROM OpeUsuarios WHERE Correo = @p0", email); }
     }
 }
