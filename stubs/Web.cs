@@ -204,6 +204,13 @@ grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.g
         public event ListBoxItemTextCellPreparedEventHandler ItemTextCellPrepared;
         public event EventHandler ValueChanged { add { SelectedIndexChanged += value; } remove { SelectedIndexChanged -= value; } }
 
+        /// <summary>A new selection changes the combo's text too (Mono's list controls never raise TextChanged).</summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            OnTextChanged(e);
+        }
+
         public object Value
         {
             get { return SelectedItem == null ? null : SelectedItem.Value; }

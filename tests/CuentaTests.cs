@@ -9,6 +9,8 @@ namespace Sistema_web.Tests
         public void RegisteredClubSignsInToItsThemedDashboardAndSignsOut()
         {
             var b = Browser.SignedInClub("registro@club.mx");
+            Assert.EndsWith("/Cuenta/Perfil-Usuario.aspx", b.Url);
+            b.Get("/Informacion/Dashboard.aspx");
             Assert.EndsWith("/Informacion/Dashboard.aspx", b.Url);
             Assert.Contains(".bg-gradient-primary { background-color: #0090BF", b.Html);
             Assert.Contains("registro@club.mx", b.Html);

@@ -130,6 +130,7 @@ namespace Sistema_web.Cuenta
 
                         context.Session["UsuarioLogeado"] = oGenUsuarios;
                         context.Session["OIDEmpresa"] = oGenUsuarios.OIDEmpresa;
+                        context.Session["OIDEmpresaLogeada"] = oGenUsuarios.OIDEmpresa;
                         context.Session["OIDUsuario"] = oGenUsuarios.OIDUsuario;
                         context.Session["OIDRol"] = oGenUsuarios.OIDRol;
                         context.Session["OIDTema"] = oEmpresa.OIDTema;
