@@ -173,6 +173,7 @@ namespace Sistema_web.Cuenta
 
         private void fncVerificarImagenEmpresa()
         {
+            int bExiste = 1;
             try
             {
                 int OIDEmpresa = 0;
@@ -180,11 +181,7 @@ namespace Sistema_web.Cuenta
 
                 using (MyClubEntities db = new MyClubEntities())
                 {
-                    int bExiste = db.ClubClubs.Where(s => s.OidClub == OIDEmpresa && s.LogoTipo != null).Count();
-                    if (bExiste == 0)
-                    {
-                        Response.Redirect("~/Cuenta/Perfil-Usuario.aspx");
-                    }
+                    bExiste = db.ClubClubs.Where(s => s.OidClub == OIDEmpresa && s.LogoTipo != null).Count();
                 }
             }
             catch (Exception)
@@ -192,7 +189,11 @@ namespace Sistema_web.Cuenta
 
 
             }
-
+            // Outside the try: under Mono a redirect caught by catch (Exception) may not end the page.
+            if (bExiste == 0)
+            {
+                Response.Redirect("~/Cuenta/Perfil-Usuario.aspx");
+            }
         }
 
         private void fncVerificarCodigoEmpresaEmpresa()
