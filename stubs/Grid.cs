@@ -340,6 +340,12 @@ namespace DevExpress.Web
                 if (StartRowEditing != null) StartRowEditing(this, args);
                 if (!args.Cancel && RowByKey(key) != null) EditMode = key;
             }
+            else if (eventArgument.StartsWith("delete:"))
+            {
+                IDictionary row = RowByKey(eventArgument.Substring(7));
+                if (row != null) ((IDataSource)NamingContainer.FindControl(DataSourceID)).GetView("").Delete(new OrderedDictionary { { KeyFieldName, row[KeyFieldName] } }, null, (n, ex) => ex == null);
+                DataBind();
+            }
             else if (eventArgument == "save") Save();
             else if (eventArgument == "cancel") EditMode = "";
             else DataBind();

@@ -27,6 +27,7 @@ grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.g
  GetRowKey:function(i){var r=t.querySelector('tr[data-index=""'+i+'""]');return r?r.getAttribute('data-key'):null;},
  SetFocusedRowIndex:function(i){var r=t.querySelectorAll('tr[data-index]');for(var j=0;j<r.length;j++)r[j].className=(r[j].getAttribute('data-index')==i?'dxgvFocusedRow':'dxgvDataRow');f.value=i;if(events.FocusedRowChanged)events.FocusedRowChanged(g,{});},
  AddNewRow:function(){__doPostBack(uid,'new');},StartEditRow:function(i){__doPostBack(uid,'edit:'+g.GetRowKey(i));},
+ DeleteRow:function(i){if(i>=0)__doPostBack(uid,'delete:'+g.GetRowKey(i));},
  Refresh:function(){__doPostBack(uid,'refresh');},PerformCallback:function(p){__doPostBack(uid,'refresh');},
  toolbar:function(name,cmd){if(cmd=='New')return g.AddNewRow();if(cmd=='Edit'){if(g.GetFocusedRowIndex()>=0)g.StartEditRow(g.GetFocusedRowIndex());return;}
   if(cmd=='Refresh')return g.Refresh();if(events.ToolbarItemClick)events.ToolbarItemClick(g,{item:{name:name}});}};

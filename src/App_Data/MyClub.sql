@@ -612,6 +612,17 @@ CREATE TABLE "ClubPersonalizadosAlumnosHorarios" (
   "Fecha" DATETIME NOT NULL
 );
 
+-- Parents and tutors of a student (only the students page's grid reads and writes it).
+CREATE TABLE "ClubAlumnosTutores" (
+  "OIDTutor" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "OIDEmpresa" INTEGER,
+  "OIDAlumno" INTEGER,
+  "Nombre" TEXT,
+  "Parentesco" TEXT,
+  "TelMovil" TEXT,
+  "CorreoElectronico" TEXT
+);
+
 -- Seed: only what the jobs need to run at all.
 -- Theme 1: the theme every club starts with and the fall-back of every page.
 INSERT INTO CatTemas (OIDTema, Guid, HexaPrincipalColor, HexaSecondColor, HexaDropdownBackground, HexaDropdownFont, HexaDropdownHoverBackground, HexaDropdownHoverFont, HexaDropdownFocusBackground, HexaDropdownFocusFont, HexaBannerSuperior, HexaBannerInferior, HexaBannerLabel, HexaBannerLabelHover, HexaBarrSupMensajes, HexaBarrSupModalLogOut, HexaBarrSupModalLabelLogOut, HexaButtonCancel, HexaButtonCancelHover, HexaButtonLogOut, HexaButtonLogOutHover, HexaLink, HexaLinkHover, HexaMenu1, HexaMenu2, HexaMenuLabel, HexaMenuIcons, HexaMenuHeading, HexaMenuDivider, HexaMenuToggle, HexaMenuToggleIcons, HexaMenuLabelHover, HexaMenuIconHover, HexaMenuLabelSelected, HexaMenuIconSelected, HexaSubMenu, HexaSubMenuLabel, HexaSubMenuLabelSelected, HexaSubMenuLabelHover, HexaSubMenuHover, Heading, HexaDatosFont, HexaCardFotoBorder, HexaCardHeaderBackground, HexaCardHeaderBorder, HexaCardHeaderFont, HexaButtonFollowBackground, HexaButtonFollowBorder, HexaButtonFollowFont, HexaNavPillsActiveBackground, HexaNavPillsHoverBackground, HexaNavPillsFont, HexaNavPillsHoverFont, HexaRegistroHeaderColor1, HexaRegistroHeaderColor2, HexaRegistroFont, HexaRegistroButtonBackground, HexaRegistroButtonFont, HexaFrecuenciaBannerBackgrount, HexaFrecuenciaBannerFont, HexaPopupBannerBackground, HexaPopupBannerFont, HexaPopupFormBackground, HexaPopupFormFont, HexaPopupButtonBackground, HexaPopupButtonFont)
@@ -642,6 +653,12 @@ INSERT INTO CatDisciplinas (OIDDiciplinas, Nombre, Estatus) VALUES
 INSERT INTO CatDisciplinasNiveles (Oid, OidDisciplina, Descripcion, Nivel, Activo) VALUES
 (1, 1, 'Principiante', 1, 1), (2, 1, 'Intermedio', 2, 1), (3, 1, 'Avanzado', 3, 1),
 (4, 3, 'Principiante', 1, 1), (5, 3, 'Avanzado', 2, 1);
+
+INSERT INTO CatTipoEventoDeportivo (Oid, Descripcion, EventoOficial, EventoMunicipal, EventoEstatal, EventoRegional, EventoNacional, EventoInternacional) VALUES
+(1, 'Torneo municipal', 1, 1, 0, 0, 0, 0), (2, 'Torneo estatal', 1, 0, 1, 0, 0, 0), (3, 'Campeonato nacional', 1, 0, 0, 0, 1, 0), (4, 'Amistoso', 0, 0, 0, 0, 0, 0);
+
+INSERT INTO CatTipoAtencionClinica (Oid, Descripcion, Seguimiento, Tratamiento, Quirurgico, Activo) VALUES
+(1, 'Revisión general', 0, 0, 0, 1), (2, 'Lesión', 1, 1, 0, 1), (3, 'Cirugía', 1, 1, 1, 1);
 
 -- States and some of their municipalities.
 INSERT INTO CatEntidadFederativa (IdEntidadFederativa, ClaveEntidad, Descripcion, Activo) VALUES

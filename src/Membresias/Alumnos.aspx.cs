@@ -365,7 +365,7 @@ namespace Sistema_web.Membresias
             {
                 var oMembrecias = new ClubMembresiasAlumnos();
                 oMembrecias.OidAlumno = Convert.ToInt32(ddlAlumnes.SelectedItem.Value);
-                oMembrecias.OidClub = 0;
+                oMembrecias.OidClub = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
                 oMembrecias.OidMembresia = Convert.ToInt32(ddlTipoMembrecia.SelectedItem.Value);
                 oMembrecias.Activo = chkActivo.Checked;
                 oMembrecias.Baja = false;
