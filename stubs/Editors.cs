@@ -103,14 +103,12 @@ namespace DevExpress.Web
         }
         public DateTime Date { get { return (DateTime?)Value ?? DateTime.MinValue; } set { Value = value; } }
 
-        protected override void OnLoad(EventArgs e)
+        /// <summary>The dates are listed after the page's events, which may have changed what is enabled.</summary>
+        protected override void OnPreRender(EventArgs e)
         {
-            base.OnLoad(e);
-            if (Items.Count == 0) Fill();
-        }
-
-        void Fill()
-        {
+            base.OnPreRender(e);
+            string selected = SelectedValue;
+            Items.Clear();
             Items.Add(new ListItem("", ""));
             for (DateTime d = MinDate.Date.AddDays(1); d <= MinDate.Date.AddDays(60); d = d.AddDays(1))
             {
@@ -118,9 +116,7 @@ namespace DevExpress.Web
                 if (CalendarCustomDisabledDate != null) CalendarCustomDisabledDate(this, args);
                 if (!args.IsDisabled) Items.Add(new ListItem(d.ToString("dd/MM/yyyy"), d.ToString("yyyy-MM-dd")));
             }
+            if (Items.FindByValue(selected) != null) SelectedValue = selected;
         }
-
-        /// <summary>Lists the enabled dates again (after what decides them has changed).</summary>
-        public void RefreshDates() { string v = SelectedValue; Items.Clear(); Fill(); if (Items.FindByValue(v) != null) SelectedValue = v; }
     }
 }

@@ -410,7 +410,7 @@ namespace DevExpress.Web
             if (combo != null && value != null && combo.PropertiesComboBox.DataSourceID != null)
                 foreach (var item in ComboItems(combo)) if (item.Key == c.Format(value)) return item.Value;
             if (c is GridViewDataCheckColumn) return value is bool && (bool)value ? "&#10004;" : "";
-            if (value is DateTime) return Enc(((DateTime)value).ToString(c is GridViewDataDateColumn ? "dd/MM/yyyy" : "dd/MM/yyyy HH:mm"));
+            if (value is DateTime && !(c is GridViewDataTimeEditColumn)) return Enc(((DateTime)value).ToString(c is GridViewDataDateColumn ? "dd/MM/yyyy" : "dd/MM/yyyy HH:mm"));
             return Enc(c.Format(value));
         }
 
@@ -449,7 +449,8 @@ namespace DevExpress.Web
             {
                 IDictionary row = Rows[i];
                 bool focused = i == FocusedRowIndex;
-                w.Write("<tr data-index=\"" + i + "\" data-key=\"" + Enc(Convert.ToString(row[KeyFieldName ?? ""], CultureInfo.InvariantCulture)) + "\" class=\"" + (focused ? "dxgvFocusedRow" : "dxgvDataRow") + "\" onclick=\"window['" + name + "'].SetFocusedRowIndex(" + i + ")\">");
+                string values = string.Join("&", DataColumns.Select(c => HttpUtility.UrlEncode(c.FieldName) + "=" + HttpUtility.UrlEncode(c.Format(row[c.FieldName]))).ToArray());
+                w.Write("<tr data-index=\"" + i + "\" data-key=\"" + Enc(Convert.ToString(row[KeyFieldName ?? ""], CultureInfo.InvariantCulture)) + "\" data-values=\"" + Enc(values) + "\" class=\"" + (focused ? "dxgvFocusedRow" : "dxgvDataRow") + "\" onclick=\"window['" + name + "'].SetFocusedRowIndex(" + i + ")\">");
                 if (select) w.Write("<td><input type=\"checkbox\" name=\"" + UniqueID + "$sel\" value=\"" + i + "\" /></td>");
                 foreach (GridViewDataColumn c in DataColumns.Where(c => c.Visible)) w.Write("<td>" + Display(c, row[c.FieldName]) + "</td>");
                 w.Write("</tr>");

@@ -25,6 +25,7 @@ callback:function(uid,name){window[name]={PerformCallback:function(p){__doPostBa
 grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.getElementById(id+'_focus');
  var g={GetFocusedRowIndex:function(){return f.value===''?-1:parseInt(f.value);},
  GetRowKey:function(i){var r=t.querySelector('tr[data-index=""'+i+'""]');return r?r.getAttribute('data-key'):null;},
+ GetRowValues:function(i,fields,cb){var r=t.querySelector('tr[data-index=""'+i+'""]'),o={};if(!r)return;r.getAttribute('data-values').split('&').forEach(function(p){var kv=p.split('=');o[decodeURIComponent(kv[0])]=decodeURIComponent((kv[1]||'').replace(/\+/g,' '));});cb(fields.split(';').map(function(f){return o[f];}));},
  SetFocusedRowIndex:function(i){var r=t.querySelectorAll('tr[data-index]');for(var j=0;j<r.length;j++)r[j].className=(r[j].getAttribute('data-index')==i?'dxgvFocusedRow':'dxgvDataRow');f.value=i;if(events.FocusedRowChanged)events.FocusedRowChanged(g,{});},
  AddNewRow:function(){__doPostBack(uid,'new');},StartEditRow:function(i){__doPostBack(uid,'edit:'+g.GetRowKey(i));},
  DeleteRow:function(i){if(i>=0)__doPostBack(uid,'delete:'+g.GetRowKey(i));},

@@ -243,8 +243,9 @@ namespace Sistema_web.Personalizados
             //variable de linq
             using (MyClubEntities _myclub = new MyClubEntities())
             {
-                //Buscamos los dias disponibles de acuerdo con la fecha seleccionada
-                List<ClubEntrenadoresHorarios> _ListaDias =_myclub.ClubEntrenadoresHorarios.Where(ss => ss.Dia == _DiaSemana).ToList();
+                //Buscamos los horarios del entrenador seleccionado de acuerdo con la fecha seleccionada
+                int _OIDEntrenador = Convert.ToInt32(ddlEntrenador.SelectedItem.Value);
+                List<ClubEntrenadoresHorarios> _ListaDias =_myclub.ClubEntrenadoresHorarios.Where(ss => ss.Dia == _DiaSemana && ss.OidEntrenador == _OIDEntrenador).ToList();
 
                 if (_ListaDias.Count > 0)
                 {
