@@ -128,11 +128,11 @@ namespace Sistema_web
             context.Session.RemoveAll();
             if (companyVar != "")
             {
-                this.Response.Redirect("~/Cuenta/iniciar-sesion-Alumnos.aspx?company=" + companyVar);
+                this.Response.Redirect("~/Cuenta/Iniciar-Sesion-Entrenador.aspx?company=" + companyVar);
             }
             else
             {
-                this.Response.Redirect("~/Cuenta/iniciar-sesion-Alumnos.aspx");
+                this.Response.Redirect("~/Cuenta/Iniciar-Sesion-Entrenador.aspx");
             }
         }
 
@@ -157,11 +157,11 @@ namespace Sistema_web
                         imgUsuario.ImageUrl = oEmpresa.LogoTipo != null ? herramientas.ByteArrayToUrl(oEmpresa.LogoTipo) : "~/Content/img/logo-sistema.png";
                     }
 
-                    var USER = dc.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == _OIDUsuario);
+                    var USER = dc.ClubEntrenadores.FirstOrDefault(ss => ss.Oid == _OIDUsuario);
                     if (USER != null)
                     {
 
-                        lblNombreUsuario.Text = USER.Nombre == null ? "Nombre del Usuario" : USER.Nombre.Trim() + " " + USER.Apellidos.Trim();
+                        lblNombreUsuario.Text = USER.Nombre == null ? "Nombre del Usuario" : USER.Nombre.Trim();
                     }
 
                 }

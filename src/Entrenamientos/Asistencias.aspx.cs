@@ -29,9 +29,12 @@ namespace Sistema_web.Entrenamientos
 
                     ClubPersonalizadosEntrenadores clubPersona = context.ClubPersonalizadosEntrenadores.FirstOrDefault(ss => ss.OIDEntrenador == _OIDUsuario);
 
-                    List<ClubPersonalizadosAsistencias> _TodasAsistencias = context.ClubPersonalizadosAsistencias.Where(ss => ss.OIDClub == _OIDClub && ss.OIDEntrenadorUsuario == _OIDUsuario && ss.OIDPersonalizado == _OIDPersonalizado && ss.DiaAsistencia.Year == 2022 && ss.DiaAsistencia.Month == 6 && ss.DiaAsistencia.Day == 6).ToList();
-                    if (_TodasAsistencias.Count == 0) {// AQUI ESTA PARA EL FILTRO DE LA FECHA, POR AHORA NO SE MANEJARA DEBERA ESTAR OCULTO
+                    DateTime _Hoy = DateTime.Now;
+                    IQueryable<ClubPersonalizadosAsistencias> _DelDia = context.ClubPersonalizadosAsistencias.Where(ss => ss.OIDClub == _OIDClub && ss.OIDEntrenadorUsuario == _OIDUsuario && ss.OIDPersonalizado == _OIDPersonalizado && ss.DiaAsistencia.Year == _Hoy.Year && ss.DiaAsistencia.Month == _Hoy.Month && ss.DiaAsistencia.Day == _Hoy.Day);
+                    List<ClubPersonalizadosAsistencias> _TodasAsistencias = _DelDia.ToList();
+                    if (_TodasAsistencias.Count == 0) {// La lista del dia se genera una sola vez y se lee de nuevo ya generada
                         GenerarAsistencias(_OIDPersonalizado,context);
+                        _TodasAsistencias = _DelDia.ToList();
                     }
                     MostrarAsistencias(_TodasAsistencias,context);
                 }
@@ -44,8 +47,8 @@ namespace Sistema_web.Entrenamientos
         {
             int _OIDClub = Convert.ToInt32(context.Session["OIDClub"]);
             int _OIDUsuario = Convert.ToInt32(context.Session["OIDEntrenador"]);
-            using (MyClubEntities context = _oContext)
             {
+                MyClubEntities context = _oContext; // Prestado por quien llama, que lo sigue usando: no se libera aqui
                 DateTime dt = System.DateTime.Now;
                 List<spLitadoAsistencia_Result>_Asistencias = context.spLitadoAsistencia(oIDPersonalizado, _OIDUsuario, dt).ToList();
                 foreach (spLitadoAsistencia_Result item in _Asistencias) {
@@ -76,7 +79,7 @@ namespace Sistema_web.Entrenamientos
                 for (int i = 0; i < oAlumnos.Count; i++) {
                     int _OIDAlumno = 0;
                     _OIDAlumno = oAlumnos[i].OIDAlumno;
-                    spAsistenciasListado_Result _Asistencia = context.spAsistenciasListado(_OIDAlumno, _OIDClub, _OIDUsuario, _OIDPersonalizado, 2022, 6, 6).FirstOrDefault();
+                    spAsistenciasListado_Result _Asistencia = context.spAsistenciasListado(_OIDAlumno, _OIDClub, _OIDUsuario, _OIDPersonalizado, DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).FirstOrDefault();
                     _Asistencias.Add(_Asistencia);
                
                 }
