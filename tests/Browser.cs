@@ -19,8 +19,8 @@ namespace Sistema_web.Tests
 
         public Browser Get(string path) { return Send(new HttpRequestMessage(HttpMethod.Get, path)); }
 
-        /// <summary>Posts the current page's form: its fields as rendered, then the given values (a button's name clicks it).</summary>
-        public Browser Post(Dictionary<string, string> values, string eventTarget = null, string eventArgument = null, (string field, string name, byte[] bytes)? file = null)
+        /// <summary>Posts the current page's form (to its own URL unless an action is given): its fields as rendered, then the given values (a button's name clicks it).</summary>
+        public Browser Post(Dictionary<string, string> values, string eventTarget = null, string eventArgument = null, (string field, string name, byte[] bytes)? file = null, string action = null)
         {
             var fields = Fields();
             foreach (var v in values) fields[v.Key] = v.Value;
@@ -34,7 +34,7 @@ namespace Sistema_web.Tests
                 form.Add(new ByteArrayContent(file.Value.bytes), file.Value.field, file.Value.name);
                 content = form;
             }
-            return Send(new HttpRequestMessage(HttpMethod.Post, Url) { Content = content });
+            return Send(new HttpRequestMessage(HttpMethod.Post, action ?? Url) { Content = content });
         }
 
         Browser Send(HttpRequestMessage request)

@@ -15,7 +15,7 @@ namespace Sistema_web.AlumnosySocios
         HttpContext context = HttpContext.Current;
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (context.Session["OIDEmpresa"] == null)
+            if (context.Session["OIDClub"] == null)
             {
                 string company = context.Session["company"] != null ? context.Session["company"].ToString() : "";
                 context.Session.RemoveAll();
@@ -70,7 +70,7 @@ namespace Sistema_web.AlumnosySocios
                 var alumno = db.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.OidAlumno == _OIDAlumno);
                 if (alumno != null)
                 {
-                    int _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
+                    int _OIDEmpresa = Convert.ToInt32(context.Session["OIDClub"].ToString());
                     // CONSULTANDO CARGOS Y ABONOS.
                     var css = db.spMembreciasCargosAbonosAlumnos(_OIDAlumno, _OIDEmpresa).ToList();
                     lblTotalApagar.Text = css.Sum(ss => ss.Importe).Value.ToString("C");

@@ -23,12 +23,12 @@ namespace Sistema_web.Pagos
 
             if (context.Session["OIDClub"] != null)
             {
-                Response.Redirect("~/AlumnosySocios/Estadosdecuenta.aspx");
+                Response.Redirect("~/AlumnosySocios/Facturacion.aspx");
             }
 
             if (context.Session["OIDEmpresa"] != null)
             {
-                Response.Redirect("~/Club/Estadodecuenta.aspx");
+                Response.Redirect("~/Facturas/Facturas.aspx");
             }
         }
     }

@@ -77,8 +77,8 @@ namespace Sistema_web.Pagos
 
                 string reference = refYear + refMonth + refDay + " " + fol + " " + Request.QueryString["imp"].ToString() + " " +
                                     _OIDClub + " MC A " + _OIDAlumno + " A";
-                string urlExito = "https://portal.example/Pagos/Pago-exito.aspx";
-                string urlFallido = "https://portal.example/Pagos/Pago-fallido.aspx";
+                string urlExito = Request.Url.GetLeftPart(UriPartial.Authority) + ResolveUrl("~/Pagos/pago-exito.aspx");
+                string urlFallido = Request.Url.GetLeftPart(UriPartial.Authority) + ResolveUrl("~/Pagos/Pago-error.aspx");
                 lblNombreClubDeportivo.Text = context.Session["NombreClub"].ToString();
                 nom.Value = nombre;
                 con.Value = context.Session["NombreClub"].ToString();
