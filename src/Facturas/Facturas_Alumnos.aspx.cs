@@ -86,6 +86,7 @@ namespace Sistema_web.Facturas
                     abono.PagoVerificado = true;
                     abono.Referencia = _NameStorage;
                     abono.TipoCargo = "A";
+                    abono.TipoMovimiento = "A";
                     context.ClubAlumnosCargosAbonos.Add(abono);
                     context.SaveChanges();
                 }
@@ -122,8 +123,8 @@ namespace Sistema_web.Facturas
             DateTime _FechaDesde = Convert.ToDateTime(fechaD.Value);
             DateTime _FechaHasta = Convert.ToDateTime(fechaH.Value);
 
-            Int32 _OIDClub = Convert.ToInt32(context.Session["OIDClub"].ToString());
-            Int32 _OIDUsuario = Convert.ToInt32(context.Session["OIDAlumno"].ToString());
+            Int32 _OIDClub = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
+            Int32 _OIDUsuario = Convert.ToInt32(hiddenPago["hiddenPago"].ToString());
 
             using (MyClubEntities context = new MyClubEntities())
             {

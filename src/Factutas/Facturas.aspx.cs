@@ -87,8 +87,8 @@ namespace Sistema_web.Factutas
                 DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString()
                 + " " + 1 + " " + 0 + " " + _OIDClub + 
                 " MC C";
-            string url_retorno = "https://portal.example/Pagos/Pago-exito.aspx";
-            string url_retorno_fallo = "https://portal.example/Pagos/Pago-fallido.aspx";
+            string url_retorno = HttpUtility.UrlEncode(Request.Url.GetLeftPart(UriPartial.Authority) + ResolveUrl("~/Facturas/Pago-exito.aspx"));
+            string url_retorno_fallo = HttpUtility.UrlEncode(Request.Url.GetLeftPart(UriPartial.Authority) + ResolveUrl("~/Facturas/Pago-Fallo.aspx?OIDClub=" + _OIDClub));
 
 
 
@@ -123,7 +123,7 @@ namespace Sistema_web.Factutas
                     Concepto = Concepto + concepto;
 
                 }
-                // Query values go in without URL encoding; if Abono is null, .Value throws, and a
+                // Only the return URLs are URL-encoded; if Abono is null, .Value throws, and a
                 // missing club throws on clubs.Nombre.
                 Response.Redirect("~/Facturas/Pago.aspx?nom=" + clubs.Nombre.Trim() + "&con=" + Concepto + "&ref=" +
                     numeroPedido.ToString() + "&imp=" + Abono.Value.ToString() + "&ema=" + clubs.CorreoElectronico.Trim()

@@ -1,0 +1,102 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Sistema_web.Tests
+{
+    /// <summary>Club billing (invoices, payment, payment proofs) and the reports.</summary>
+    public class FacturasTests
+    {
+        const string P = "ctl00$ContentPlaceHolder1$";
+
+        /// <summary>A club with two platform charges of 300: one this month unverified, one last month verified.</summary>
+        static Browser ClubWithCharges(string email)
+        {
+            var b = Browser.SignedInClub(email);
+            long club = Db.Club(email);
+            Db.Scalar("INSERT INTO OpeClubCargosAbonos (OidClub, OidMembresiaClub, TipoMovimiento, Fecha, Concepto, Importe) VALUES (@p0, 2, 'C', datetime('now', 'localtime'), 'Cargo del Mes - Actual', 300)", club);
+            Db.Scalar("INSERT INTO OpeClubCargosAbonos (OidClub, OidMembresiaClub, TipoMovimiento, Fecha, Concepto, Importe, PagoVerificado) VALUES (@p0, 2, 'C', datetime('now', 'localtime', '-1 month'), 'Cargo del Mes - Anterior', 300, 1)", club);
+            return b;
+        }
+
+        [Fact]
+        public void PendingBalanceCountsUnverifiedMovementsAndThePaymentSendsAllAndIsDeclined()
+        {
+            var b = ClubWithCharges("facturas@club.mx").Get("/Facturas/Facturas.aspx");
+            long club = Db.Club("facturas@club.mx");
+            Assert.Matches("lblSaldoPendienteTotal\">\\$300\\.00<", b.Html);
+            b.Post(new Dictionary<string, string> { [P + "btnPagar"] = "Pagar" });
+            Assert.Contains("/Facturas/Pago.aspx?", b.Url);
+            Assert.Equal("600", b.Fields()["imp"]);
+            Assert.Contains("Actual</td>", b.Html);
+            string action = Regex.Match(b.Html, "<form method=\"post\" action=\"([^\"]+)\"").Groups[1].Value;
+            b.Post(new Dictionary<string, string>(), action: action);
+            Assert.Contains("/Facturas/Pago-Fallo.aspx?OIDClub=" + club, b.Url);
+            Assert.Contains("El pago no se realizó", b.Html);
+            Assert.EndsWith("/Facturas/Facturas.aspx", b.Get("/Facturas/Pago.aspx").Url);
+        }
+
+        [Fact]
+        public void ReceiptIsStoredAndShownForTheChosenCharge()
+        {
+            var b = ClubWithCharges("recibo@club.mx").Get("/Facturas/Facturas.aspx");
+            long charge = Db.Count("SELECT MIN(Oid) FROM OpeClubCargosAbonos WHERE OidClub = @p0", Db.Club("recibo@club.mx"));
+            b.Post(new Dictionary<string, string> { [P + "hiddenCobro"] = "OIDCobro=" + charge, [P + "hiddenTipoCobro"] = "TipoCobro=2", [P + "btnGuardarImagenPdf"] = "Guardar" },
+                file: (P + "uploadComprobante", "recibo.png", new byte[] { 137, 80, 78, 71 }));
+            Assert.Equal(4L, Db.Count("SELECT length(Imagen) FROM OpeClubCargosAbonos WHERE Oid = @p0 AND PDF IS NULL", charge));
+            b.Post(new Dictionary<string, string> { [P + "hiddenCobro"] = "OIDCobro=" + charge }, P + "callbackComprobante");
+            Assert.Contains("src=\"data:image;base64,iVBORw==\"", b.Html);
+        }
+
+        [Fact]
+        public void ClubProofMarksTheChargeVerifiedAddsOnePaymentAndDownloads()
+        {
+            var b = ClubWithCharges("comprobante@club.mx").Get("/Facturas/Facturas_Clubes.aspx");
+            long club = Db.Club("comprobante@club.mx");
+            long charge = Db.Count("SELECT MIN(Oid) FROM OpeClubCargosAbonos WHERE OidClub = @p0", club);
+            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + charge }, file: (P + "uploadComprobante", "pago.pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-club")));
+            string file = (string)Db.Scalar("SELECT Archivo FROM ClubComprobantePago WHERE OIDClub = @p0 AND OIDPagoAcademia = @p1 AND TipoComprobante = 'C'", club, charge);
+            Assert.EndsWith(".pdf", file);
+            Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM OpeClubCargosAbonos WHERE Oid = @p0 AND PagoVerificado = 1 AND Archivo = @p1", charge, file));
+            Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM OpeClubCargosAbonos WHERE OidClub = @p0 AND TipoMovimiento = 'A' AND Importe = 300 AND Archivo = @p1", club, file));
+            b.Post(new Dictionary<string, string>(), b.Name("linkDownloadDoc"));
+            Assert.Equal("%PDF-club", b.Html);
+        }
+
+        [Fact]
+        public void StudentProofAddsAPaymentAndPrintOpensTheStatementWithItsBalances()
+        {
+            var b = Browser.SignedInClub("estado@club.mx").Get("/Facturas/Facturas_Alumnos.aspx");
+            long club = Db.Club("estado@club.mx");
+            Db.Scalar("INSERT INTO ClubAlumnos (OidClub, Nombre, Apellidos, FechaNacimiento, Activo) VALUES (@p0, 'Ana', 'Ruiz', '2012-01-01', 1)", club);
+            long ana = Db.Count("SELECT OIDAlumnos FROM ClubAlumnos WHERE OidClub = @p0", club);
+            Db.Scalar("INSERT INTO ClubAlumnosCargosAbonos (OIDClub, OIDAlumno, Folio, TipoMovimiento, Fecha, Concepto, Importe) VALUES (@p0, @p1, 1, 'C', '2026-11-05', 'Noviembre', 500), (@p0, @p1, 2, 'C', '2026-12-05', 'Diciembre', 400)", club, ana);
+            b.Get("/Facturas/Facturas_Alumnos.aspx");
+            Assert.Contains("Ana Ruiz", b.Html);
+
+            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + ana }, file: (P + "uploadComprobante", "pago.jpg", new byte[] { 255, 216, 255 }));
+            Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubAlumnosCargosAbonos WHERE OIDAlumno = @p0 AND Concepto = 'Noviembre' AND PagoVerificado = 1", ana));
+            Db.Scalar("UPDATE ClubAlumnosCargosAbonos SET Fecha = '2026-12-10' WHERE OIDAlumno = @p0 AND TipoMovimiento = 'A' AND Importe = 500", ana);
+            b.Get("/Facturas/Facturas_Alumnos.aspx");
+            Assert.Contains(".jpg</a>", b.Html);
+
+            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + ana, [P + "fechaD"] = "2026-12-01", [P + "fechaH"] = "2026-12-31", [P + "btnImprimir"] = "Ver" });
+            Assert.Contains("/Reportes/EstadoCuentaAlumnoViewer.aspx?NIDR=", b.Url);
+            Assert.Contains("Ana Ruiz", b.Html);
+            Assert.Contains("Periodo del 01/12/2026 al 31/12/2026", b.Html);
+            Assert.Matches("Saldo inicial:</td><td>\\$500\\.00", b.Html);
+            Assert.Matches("Total:</td><td>\\$400\\.00", b.Html);
+        }
+
+        [Fact]
+        public void GeneralReportSumsTheMonthAndAnUnknownStatementCodeGoesToTheIndex()
+        {
+            var b = Browser.SignedInClub("general@club.mx");
+            long club = Db.Club("general@club.mx");
+            Db.Scalar("INSERT INTO ClubGastos (OIDClub, FechaGasto, Folio, Importe) VALUES (@p0, '2026-03-10 00:00:00', 1, 75), (@p0, '2026-04-01 00:00:00', 2, 999)", club);
+            b.Get("/Reportes/ReportViewGeneral.aspx?OIDEmpresa=" + club + "&Anio=2026&Mes=3");
+            Assert.Matches("Gastos del mes</td><td>\\$75\\.00", b.Html);
+            Assert.EndsWith("/Index.aspx", b.Get("/Reportes/EstadoCuentaAlumnoViewer.aspx?NIDR=desconocido").Url);
+        }
+    }
+}
