@@ -114,11 +114,14 @@ namespace Sistema_web.Tests
     /// <summary>Reads the site's database.</summary>
     public static class Db
     {
-        static readonly string File = Environment.GetEnvironmentVariable("SITE_DB") ?? System.IO.Path.Combine(AppContext.BaseDirectory, "../../../../src/App_Data/MyClub.db");
+        static readonly string Folder = System.IO.Path.Combine(AppContext.BaseDirectory, "../../../../src/App_Data/");
 
-        public static object Scalar(string sql, params object[] args)
+        public static object Scalar(string sql, params object[] args) { return ScalarIn("MyClub", sql, args); }
+
+        /// <summary>A value from the given database of App_Data (MyClub, or WatchDog: the mail queue).</summary>
+        public static object ScalarIn(string database, string sql, params object[] args)
         {
-            using var connection = new SqliteConnection("Data Source=" + File);
+            using var connection = new SqliteConnection("Data Source=" + Folder + database + ".db");
             connection.Open();
             using var command = connection.CreateCommand();
             command.CommandText = sql;

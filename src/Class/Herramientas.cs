@@ -10,14 +10,15 @@ namespace TCITools
     /// </summary>
     public class Herramientas
     {
+        /// <summary>Nothing stored gives an empty URL: a blank picture.</summary>
         public string ByteArrayToUrl(byte[] bytes)
         {
-            return "data:image;base64," + Convert.ToBase64String(bytes);
+            return bytes == null ? "" : "data:image;base64," + Convert.ToBase64String(bytes);
         }
 
         public string ByteArrayToUrlPDF(byte[] bytes)
         {
-            return "data:application/pdf;base64," + Convert.ToBase64String(bytes);
+            return bytes == null ? "" : "data:application/pdf;base64," + Convert.ToBase64String(bytes);
         }
 
         /// <summary>Stored form of a password; sign-in compares against it.</summary>

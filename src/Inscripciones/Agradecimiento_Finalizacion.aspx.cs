@@ -27,7 +27,7 @@ namespace Sistema_web.Inscripciones
 
         }
 
-        private string CargarTema()
+        public string CargarTema()
         {
             string JSON = "";
             using (MyClubEntities db = new MyClubEntities())

@@ -72,8 +72,7 @@ namespace Sistema_web.Inscripciones
             {
                 TCITools.Herramientas oHerra = new TCITools.Herramientas();
                 AutoGenerarNIP();
-                txtFechaIngreso.TextMode = TextBoxMode.Date;
-                txtFechaNacimiento.TextMode = TextBoxMode.Date;
+                // Mono's TextBox renders no value in Date mode: the dates stay plain text (aaaa-mm-dd).
                 string CodigoClub = Request.QueryString["Club"];
                 ClubClubs oClub = ctx.ClubClubs.FirstOrDefault(ss => ss.CodigoClub == CodigoClub);
                 if (oClub != null)
@@ -407,7 +406,7 @@ namespace Sistema_web.Inscripciones
                             }
                     }
                 }
-                Response.Redirect("~/Inscripciones/Agradecimiento-Finalizacion.aspx?CLUB=" + OIDClub);
+                Response.Redirect("~/Inscripciones/Agradecimiento_Finalizacion.aspx?CLUB=" + OIDClub);
             }
         }
 
@@ -430,8 +429,7 @@ namespace Sistema_web.Inscripciones
                 txtFechaNacimiento.TextMode = TextBoxMode.SingleLine;
                 txtFechaIngreso.Text = oUdpClubAlumnos.FechaIngreso.Value.ToString("yyyy-MM-dd");
                 txtFechaNacimiento.Text = oUdpClubAlumnos.FechaNacimiento.ToString("yyyy-MM-dd");
-                txtFechaIngreso.TextMode = TextBoxMode.Date;
-                txtFechaNacimiento.TextMode = TextBoxMode.Date;
+                // Mono's TextBox renders no value in Date mode: the dates stay plain text (aaaa-mm-dd).
                 List<Genero> oGenero = new List<Genero>(2);
                 Genero oGen = new Genero();
                 oGen._Genero = "Masculino";
@@ -740,6 +738,7 @@ namespace Sistema_web.Inscripciones
                     + "\nTu NIP es:" + txtNIP.Text.Trim() + "\nEl código de tu Club es:" + ClubTemp.CodigoClub.Trim() 
                     + "\nRecuerda guardar muy bien estos datos, pues los necesitarás para actualizar tus datos en un futuro");
             }
+            Response.Redirect("~/Inscripciones/Agradecimiento.aspx");
         }
     }
 }

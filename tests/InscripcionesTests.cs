@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Sistema_web.Tests
+{
+    /// <summary>Public enrolment of students.</summary>
+    public class InscripcionesTests
+    {
+        static Browser Menu(Dictionary<string, string> values) { return new Browser().Get("/Inscripciones/Menu.aspx").Post(values); }
+
+        static long ClubWithCode(string email, string code, bool plan)
+        {
+            var b = Browser.SignedInClub(email);
+            long club = Db.Club(email);
+            Db.Scalar("UPDATE ClubClubs SET CodigoClub = @p0 WHERE OidClub = @p1", code, club);
+            if (plan) b.Get("/Membresias/Membresias.aspx").GridSave("gridMembrecias", "new", new Dictionary<string, string> { ["Descripcion"] = "Mensual", ["Costo"] = "500" });
+            return club;
+        }
+
+        [Fact]
+        public void MenuRefusesUnknownClubsClubsWithoutPlansAndUnknownStudents()
+        {
+            ClubWithCode("sinplanes@club.mx", "SINPLAN", false);
+            Assert.Contains("El Club no Existe", Menu(new Dictionary<string, string> { ["txtCodigoClub0"] = "NOEXISTE", ["btnRegistrarse"] = "Registrarme" }).Html);
+            Assert.Contains("El Club no tiene Membrec", Menu(new Dictionary<string, string> { ["txtCodigoClub0"] = "SINPLAN", ["btnRegistrarse"] = "Registrarme" }).Html);
+            Assert.Contains("El Club no Existe", Menu(new Dictionary<string, string> { ["txtCodigoClub"] = "NOEXISTE", ["txtNIP"] = "1234", ["txtCURP"] = "x", ["btnIngresar"] = "Actualizar" }).Html);
+            Assert.Contains("El Alumno no se encuentra registrado", Menu(new Dictionary<string, string> { ["txtCodigoClub"] = "SINPLAN", ["txtNIP"] = "1234", ["txtCURP"] = "x", ["btnIngresar"] = "Actualizar" }).Html);
+            Assert.EndsWith("/Inscripciones/Menu.aspx", new Browser().Get("/Inscripciones/Alumnos.aspx").Url);
+        }
+
+        [Fact]
+        public void NewStudentIsEnrolledInThePlanAndGetsAQueuedMailWithHisNipThenUpdatesHisPhone()
+        {
+            long club = ClubWithCode("inscribe@club.mx", "INSCRIBE", true);
+            var b = Menu(new Dictionary<string, string> { ["txtCodigoClub0"] = "INSCRIBE", ["btnRegistrarse"] = "Registrarme" });
+            Assert.EndsWith("/Inscripciones/Alumnos.aspx?Club=INSCRIBE&UDPoNEW=NEW", b.Url);
+            string nip = b.Fields()["txtNIP"];
+            Assert.Matches("^[1-8]{4}$", nip);
+            b.Post(new Dictionary<string, string> {
+                ["txtNombreAlumno"] = "Luis", ["txtApellidos"] = "Pérez", ["txtCorreoElectronico"] = "luis@inscribe.mx", ["txtFechaNacimiento"] = "2013-02-03",
+                ["txtCurp"] = "PELL130203", ["txtTelefonoMovil"] = "331", ["txtTelefonoFijo"] = "332", ["txtFechaIngreso"] = "2026-12-14" }, "siguientepaso2");
+            Assert.EndsWith("/Inscripciones/Agradecimiento.aspx", b.Url);
+            long student = Db.Count("SELECT OIDAlumnos FROM ClubAlumnos WHERE OidClub = @p0 AND NIP = @p1 AND Nombre = 'Luis' AND Activo = 1", club, nip);
+            long plan = Db.Count("SELECT Oid FROM ClubMembresias WHERE OidClub = @p0", club);
+            Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubMembresiasAlumnos WHERE OidAlumno = @p0 AND OidClub = @p1 AND OidMembresia = @p2 AND Activo = 1", student, club, plan));
+            string mail = (string)Db.ScalarIn("WatchDog", "SELECT Mensaje FROM OPEWatchEnvios WHERE Para = 'luis@inscribe.mx'");
+            Assert.Contains("Tu NIP es:" + nip, mail);
+            Assert.Contains("INSCRIBE", mail);
+
+            b = Menu(new Dictionary<string, string> { ["txtCodigoClub"] = "INSCRIBE", ["txtNIP"] = nip, ["txtCURP"] = "luis@inscribe.mx", ["btnIngresar"] = "Actualizar" });
+            Assert.Contains("UDPoNEW=UDP&OIDAlumno=" + student, b.Url);
+            Assert.Equal("331", b.Fields()["txtTelefonoMovil"]);
+            b.Post(new Dictionary<string, string> { ["txtTelefonoMovil"] = "3399", ["btnGuardar"] = "Guardar" });
+            Assert.EndsWith("/Inscripciones/Agradecimiento_Finalizacion.aspx?CLUB=" + club, b.Url);
+            Assert.Equal("3399", Db.Scalar("SELECT TelMovil FROM ClubAlumnos WHERE OIDAlumnos = @p0", student));
+        }
+    }
+}
