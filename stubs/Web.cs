@@ -135,9 +135,14 @@ grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.g
         public bool Modal { get; set; }
         public AppearanceStyle HeaderStyle { get { return headerStyle ?? (headerStyle = new AppearanceStyle()); } }
 
+        /// <summary>An open popup stays open when the postback came from inside it (a callback or a grid command), as a callback would leave it.</summary>
         public bool LoadPostData(string postDataKey, NameValueCollection postCollection)
         {
-            ShowOnPageLoad = postCollection[UniqueID + "$open"] == "1";
+            string target = postCollection["__EVENTTARGET"];
+            Control source = string.IsNullOrEmpty(target) ? null : Page.FindControl(target);
+            bool fromInside = false;
+            for (Control c = source; c != null; c = c.Parent) fromInside |= c == this;
+            ShowOnPageLoad = postCollection[UniqueID + "$open"] == "1" && fromInside;
             return false;
         }
         public void RaisePostDataChangedEvent() { }
