@@ -51,7 +51,6 @@ namespace DevExpress.Web
                 return bytes;
             }
         }
-        public bool HasFile { get { return file != null; } }
         public string FileName { get { return file == null ? "" : Path.GetFileName(file.FileName); } }
 
         protected override void OnInit(EventArgs e) { base.OnInit(e); Page.RegisterRequiresPostBack(this); }

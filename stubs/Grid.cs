@@ -206,14 +206,10 @@ namespace DevExpress.Web
     }
     public class ASPxGridViewColumnDataEventArgs : EventArgs
     {
-        readonly IDictionary row;
-        public ASPxGridViewColumnDataEventArgs(GridViewDataColumn column, int index, IDictionary row, object value, bool isGetData) { Column = column; ListSourceRowIndex = index; this.row = row; Value = value; IsGetData = isGetData; }
+        public ASPxGridViewColumnDataEventArgs(GridViewDataColumn column, object value, bool isGetData) { Column = column; Value = value; IsGetData = isGetData; }
         public GridViewDataColumn Column { get; private set; }
-        public int ListSourceRowIndex { get; private set; }
         public bool IsGetData { get; private set; }
-        public bool IsSetData { get { return !IsGetData; } }
         public object Value { get; set; }
-        public object GetListSourceFieldValue(string fieldName) { return row == null ? null : row[fieldName]; }
     }
     public class ASPxParseValueEventArgs : EventArgs
     {
@@ -276,19 +272,17 @@ namespace DevExpress.Web
                 var source = string.IsNullOrEmpty(DataSourceID) ? null : NamingContainer.FindControl(DataSourceID) as SqlDataSource;
                 if (data == null && source != null) data = source.Select(DataSourceSelectArguments.Empty);
                 if (data == null) return rows;
-                int index = 0;
                 foreach (object item in data)
                 {
                     var row = new Hashtable(StringComparer.OrdinalIgnoreCase);
                     foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(item)) row[p.Name] = p.GetValue(item);
                     foreach (GridViewDataColumn c in DataColumns.Where(c => c.UnboundType != UnboundColumnType.Bound))
                     {
-                        var args = new ASPxGridViewColumnDataEventArgs(c, index, row, null, true);
+                        var args = new ASPxGridViewColumnDataEventArgs(c, row[c.FieldName], true);
                         if (CustomUnboundColumnData != null) CustomUnboundColumnData(this, args);
                         row[c.FieldName] = args.Value;
                     }
                     rows.Add(row);
-                    index++;
                 }
                 return rows;
             }

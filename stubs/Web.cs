@@ -72,8 +72,6 @@ grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.g
     public class ASPxLoadingPanel : WebControl
     {
         public string ClientInstanceName { get; set; }
-        public bool Modal { get; set; }
-        public string Text { get; set; }
         protected override void Render(HtmlTextWriter writer) { }
     }
 
@@ -92,7 +90,6 @@ grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.g
         public object this[string key] { get { return Get(key); } set { Set(key, value); } }
         public void Set(string key, object value) { values[key] = value; }
         public object Get(string key) { object v; return values.TryGetValue(key, out v) ? v : null; }
-        public bool Contains(string key) { return values.ContainsKey(key); }
 
         string Serialize()
         {
@@ -132,7 +129,6 @@ grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.g
         public string ClientInstanceName { get; set; }
         public string HeaderText { get; set; }
         public bool ShowOnPageLoad { get; set; }
-        public bool Modal { get; set; }
         public AppearanceStyle HeaderStyle { get { return headerStyle ?? (headerStyle = new AppearanceStyle()); } }
 
         /// <summary>An open popup stays open when the postback came from inside it (a callback or a grid command), as a callback would leave it.</summary>
@@ -249,11 +245,6 @@ grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.g
         {
             writer.AddAttribute("type", "color");
             base.AddAttributesToRender(writer);
-        }
-        public Color Color
-        {
-            get { return string.IsNullOrEmpty(Text) ? Color.Empty : ColorTranslator.FromHtml(Text); }
-            set { Text = ColorTranslator.ToHtml(value); }
         }
     }
 }
