@@ -256,7 +256,7 @@ namespace DevExpress.Web
         /// <summary>"" lists, "new" adds, anything else is the key of the row being edited.</summary>
         string EditMode { get { return (string)ViewState["mode"] ?? ""; } set { ViewState["mode"] = value; } }
         Hashtable InitValues { get { return (Hashtable)ViewState["init"] ?? new Hashtable(); } set { ViewState["init"] = value; } }
-        int FocusedRowIndex { get { return (int?)ViewState["focus"] ?? -1; } set { ViewState["focus"] = value; } }
+        public int FocusedRowIndex { get { return (int?)ViewState["focus"] ?? -1; } set { ViewState["focus"] = value; } }
 
         public override void DataBind() { rows = null; }
 
@@ -290,6 +290,14 @@ namespace DevExpress.Web
 
         IDictionary RowByKey(string key) { return Rows.FirstOrDefault(r => Convert.ToString(r[KeyFieldName], CultureInfo.InvariantCulture) == key); }
 
+        /// <summary>The value of one field (or the values of several) of the row at the given index; null past the rows.</summary>
+        public object GetRowValues(int visibleIndex, params string[] fieldNames)
+        {
+            IDictionary row = Rows.ElementAtOrDefault(visibleIndex);
+            if (row == null) return null;
+            return fieldNames.Length == 1 ? row[fieldNames[0]] : fieldNames.Select(f => row[f]).ToArray();
+        }
+
         /// <summary>The values of the given fields for each row whose selection box was ticked.</summary>
         public List<object> GetSelectedFieldValues(params string[] fieldNames)
         {
@@ -297,11 +305,7 @@ namespace DevExpress.Web
             string selected = posted == null ? null : posted[UniqueID + "$sel"];
             if (string.IsNullOrEmpty(selected)) return result;
             foreach (string i in selected.Split(','))
-            {
-                IDictionary row = Rows.ElementAtOrDefault(int.Parse(i));
-                if (row == null) continue;
-                result.Add(fieldNames.Length == 1 ? row[fieldNames[0]] : fieldNames.Select(f => row[f]).ToArray());
-            }
+                if (Rows.ElementAtOrDefault(int.Parse(i)) != null) result.Add(GetRowValues(int.Parse(i), fieldNames));
             return result;
         }
 

@@ -21,7 +21,12 @@ hidden:function(id,name){var f=document.getElementById(id);function rd(){var o={
  window[name]={Set:function(k,v){var o=rd();o[k]=v;wr(o);},Get:function(k){return rd()[k];},Contains:function(k){return k in rd();}};},
 popup:function(id,name){var d=document.getElementById(id),s=document.getElementById(id+'_open');
  window[name]={Show:function(){d.style.display='block';s.value='1';},Hide:function(){d.style.display='none';s.value='';},IsVisible:function(){return s.value=='1';}};},
-callback:function(uid,name){window[name]={PerformCallback:function(p){__doPostBack(uid,p==null?'':String(p));}};},
+callback:function(id,uid,name){window[name]={PerformCallback:function(p){var f=document.forms[0],d=[],x=new XMLHttpRequest();
+ for(var i=0;i<f.elements.length;i++){var e=f.elements[i];if(!e.name||e.disabled||e.type=='file'||e.type=='submit'||e.type=='button'||((e.type=='checkbox'||e.type=='radio')&&!e.checked))continue;
+  if(e.name!='__EVENTTARGET'&&e.name!='__EVENTARGUMENT')d.push(encodeURIComponent(e.name)+'='+encodeURIComponent(e.value));}
+ d.push('__CALLBACKID='+encodeURIComponent(uid),'__CALLBACKPARAM='+encodeURIComponent(p==null?'':String(p)));
+ x.open('POST',f.action);x.setRequestHeader('Content-Type','application/x-www-form-urlencoded');
+ x.onload=function(){var r=x.responseText,n=r.indexOf('|');if(x.status==200&&r.charAt(0)!='e')document.getElementById(id).innerHTML=r.substring(n+1+parseInt(r.substring(0,n)));};x.send(d.join('&'));}};},
 grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.getElementById(id+'_focus');
  var g={GetFocusedRowIndex:function(){return f.value===''?-1:parseInt(f.value);},
  GetRowKey:function(i){var r=t.querySelector('tr[data-index=""'+i+'""]');return r?r.getAttribute('data-key'):null;},
@@ -131,6 +136,16 @@ grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.g
         public bool ShowOnPageLoad { get; set; }
         public AppearanceStyle HeaderStyle { get { return headerStyle ?? (headerStyle = new AppearanceStyle()); } }
 
+        /// <summary>The header's colours are kept in view state with the popup's own.</summary>
+        protected override void TrackViewState() { base.TrackViewState(); ((IStateManager)HeaderStyle).TrackViewState(); }
+        protected override object SaveViewState() { return new Pair(base.SaveViewState(), ((IStateManager)HeaderStyle).SaveViewState()); }
+        protected override void LoadViewState(object savedState)
+        {
+            var state = (Pair)savedState;
+            base.LoadViewState(state.First);
+            ((IStateManager)HeaderStyle).LoadViewState(state.Second);
+        }
+
         /// <summary>An open popup stays open when the postback came from inside it (a callback or a grid command), as a callback would leave it.</summary>
         public bool LoadPostData(string postDataKey, NameValueCollection postCollection)
         {
@@ -166,19 +181,26 @@ grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.g
     }
     public delegate void CallbackEventHandlerBase(object sender, CallbackEventArgsBase e);
 
-    /// <summary>A panel whose PerformCallback(p) posts back and raises Callback before it is drawn again.</summary>
-    public class ASPxCallbackPanel : Panel, IPostBackEventHandler
+    /// <summary>A panel whose PerformCallback(p) sends the form in the background (an ASP.NET client callback): Callback runs
+    /// and only the panel's content is drawn again. No view state is saved, so each callback starts from the last full postback.</summary>
+    public class ASPxCallbackPanel : Panel, ICallbackEventHandler
     {
         public string ClientInstanceName { get; set; }
         public event CallbackEventHandlerBase Callback;
-        public void RaisePostBackEvent(string eventArgument)
+        public void RaiseCallbackEvent(string eventArgument)
         {
             if (Callback != null) Callback(this, new CallbackEventArgsBase(eventArgument));
+        }
+        public string GetCallbackResult()
+        {
+            var writer = new System.IO.StringWriter();
+            RenderChildren(new HtmlTextWriter(writer));
+            return writer.ToString();
         }
         protected override void OnPreRender(EventArgs e)
         {
             base.OnPreRender(e);
-            ClientScript.Register(this, "dx.callback(" + ClientScript.Js(UniqueID) + "," + ClientScript.Js(ClientInstanceName ?? ID) + ");");
+            ClientScript.Register(this, "dx.callback(" + ClientScript.Js(ClientID) + "," + ClientScript.Js(UniqueID) + "," + ClientScript.Js(ClientInstanceName ?? ID) + ");");
         }
     }
 
@@ -214,16 +236,27 @@ grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.g
             OnTextChanged(e);
         }
 
+        /// <summary>A value or text given before the items are bound is kept and chosen once they are.</summary>
+        object pendingValue;
+        string pendingText;
+
         public object Value
         {
             get { return SelectedItem == null ? null : SelectedItem.Value; }
-            set { ListItem item = Items.FindByValue(Convert.ToString(value)); if (item != null) { ClearSelection(); item.Selected = true; } }
+            set { ListItem item = Items.FindByValue(Convert.ToString(value)); pendingValue = item == null ? value : null; if (item != null) { ClearSelection(); item.Selected = true; } }
         }
 
         public override string Text
         {
             get { return SelectedItem == null ? "" : SelectedItem.Text; }
-            set { ListItem item = Items.FindByText(value ?? ""); if (item != null) { ClearSelection(); item.Selected = true; } }
+            set { ListItem item = Items.FindByText(value ?? ""); pendingText = item == null ? value : null; if (item != null) { ClearSelection(); item.Selected = true; } }
+        }
+
+        protected override void OnDataBound(EventArgs e)
+        {
+            if (pendingValue != null) Value = pendingValue;
+            if (pendingText != null) Text = pendingText;
+            base.OnDataBound(e);
         }
 
         protected override void RenderContents(HtmlTextWriter writer)

@@ -54,6 +54,17 @@ namespace Sistema_web.Tests
         }
 
         [Fact]
+        public void StudentsNewPasswordIsTheNipHeSignsInWith()
+        {
+            string nip = StudentWithCharge("CLAVEA");
+            string nueva = nip == "9876" ? "6789" : "9876";
+            var b = SignIn("/Cuenta/Iniciar-Sesion-Alumnos.aspx", "CLAVEA", "ana@CLAVEA", nip).Get("/Cuenta/Perfil_Alumno.aspx");
+            b.Post(new Dictionary<string, string> { [P + "txtContraseniaNueva"] = nueva, [P + "txtConfirmarContrasenia"] = nueva, [P + "btnResetearPassword"] = "Cambiar" });
+            Assert.Contains("Usuario y/o NIP", SignIn("/Cuenta/Iniciar-Sesion-Alumnos.aspx", "CLAVEA", "ana@CLAVEA", nip).Html);
+            Assert.EndsWith("/Alumnosysocios/Dashboard.aspx", SignIn("/Cuenta/Iniciar-Sesion-Alumnos.aspx", "CLAVEA", "ana@CLAVEA", nueva).Url);
+        }
+
+        [Fact]
         public void TotalDueIsChargesLessPaymentsAndThePaymentIsDeclinedAndBroughtBack()
         {
             string nip = StudentWithCharge("PAGA");

@@ -34,9 +34,8 @@ namespace Sistema_web.Tests
             Assert.Matches("^[0-9]{4}$", (string)Db.Scalar("SELECT NIP FROM ClubAlumnos WHERE OIDAlumnos = @p0", ana));
             Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubAlumnos WHERE OIDAlumnos = @p0 AND Activo = 1 AND Suspendido = 0 AND OIDTipoAlumno = 1 AND length(Guid) = 32 AND FechaRegistro IS NOT NULL", ana));
 
-            var hidden = new Dictionary<string, string> { [P + "hiddenAlumno"] = "OIDAlumno=" + ana, [P + "popupSuspender$open"] = "1" };
-            b.Post(hidden, P + "callBackSuspension");
-            Assert.Matches("value=\"[0-9]{2}/[0-9]{2}/[0-9]{4}\" readonly=\"ReadOnly\" name=\"[^\"]*txtFechaSuspension", b.Html);
+            string popup = b.Callback(P + "callBackSuspension", new Dictionary<string, string> { [P + "hiddenAlumno"] = "OIDAlumno=" + ana });
+            Assert.Matches("value=\"[0-9]{2}/[0-9]{2}/[0-9]{4}\" readonly=\"ReadOnly\" name=\"[^\"]*txtFechaSuspension", popup);
             b.Post(new Dictionary<string, string> { [P + "hiddenAlumno"] = "OIDAlumno=" + ana, [P + "txtMotivoSuspension"] = "Lesión", [P + "btnSuspender"] = "Suspender" });
             Assert.Equal("Lesión", Db.Scalar("SELECT MotivoSuspendido FROM ClubAlumnos WHERE OIDAlumnos = @p0 AND Suspendido = 1 AND Activo = 0", ana));
 
@@ -98,8 +97,7 @@ namespace Sistema_web.Tests
             long club = Db.Club("baja@club.mx");
             AddHolder(b.Get("/Membresias/Alumnos.aspx"), Student(club, "Ana"), "0");
             long ana = Db.Count("SELECT Oid FROM ClubMembresiasAlumnos WHERE OidClub = @p0", club);
-            b.Post(new Dictionary<string, string> { [P + "hiddenAlumno"] = "hiddenAlumno=" + ana, [P + "popupBaja$open"] = "1" }, P + "callbackBaja");
-            Assert.Contains("value=\"baja@club.mx\"", b.Html);
+            Assert.Contains("value=\"baja@club.mx\"", b.Callback(P + "callbackBaja", new Dictionary<string, string> { [P + "hiddenAlumno"] = "hiddenAlumno=" + ana }));
             b.Post(new Dictionary<string, string> { [P + "hiddenAlumno"] = "hiddenAlumno=" + ana, [P + "txtMotivoBaja"] = "Se mudó", [P + "btnConfirmarBaja"] = "Dar de baja" });
             Assert.Equal("Se mudó", Db.Scalar("SELECT MotivoBaja FROM ClubMembresiasAlumnos WHERE Oid = @p0 AND Baja = 1 AND Activo = 0 AND FechaBaja IS NOT NULL", ana));
         }

@@ -19,19 +19,24 @@ namespace Sistema_web.Tests
 
         public Browser Get(string path) { return Send(new HttpRequestMessage(HttpMethod.Get, path)); }
 
-        /// <summary>Posts the current page's form (to its own URL unless an action is given): its fields as rendered, then the given values (a button's name clicks it).</summary>
-        public Browser Post(Dictionary<string, string> values, string eventTarget = null, string eventArgument = null, (string field, string name, byte[] bytes)? file = null, string action = null)
+        /// <summary>Posts the current page's form (to its own URL unless an action is given): its fields as rendered, then the given values (a button's name clicks it), and the files chosen (typed by their extension, as a browser does).</summary>
+        public Browser Post(Dictionary<string, string> values, string eventTarget = null, string eventArgument = null, (string field, string name, byte[] bytes)[] files = null, string action = null)
         {
             var fields = Fields();
             foreach (var v in values) fields[v.Key] = v.Value;
             if (eventTarget != null) { fields["__EVENTTARGET"] = eventTarget; fields["__EVENTARGUMENT"] = eventArgument ?? ""; }
             HttpContent content;
-            if (file == null) content = new FormUrlEncodedContent(fields);
+            if (files == null) content = new FormUrlEncodedContent(fields);
             else
             {
                 var form = new MultipartFormDataContent();
                 foreach (var f in fields) form.Add(new StringContent(f.Value), f.Key);
-                form.Add(new ByteArrayContent(file.Value.bytes), file.Value.field, file.Value.name);
+                foreach (var file in files)
+                {
+                    var bytes = new ByteArrayContent(file.bytes);
+                    bytes.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue(file.name.EndsWith(".pdf") ? "application/pdf" : "image/png");
+                    form.Add(bytes, file.field, file.name);
+                }
                 content = form;
             }
             return Send(new HttpRequestMessage(HttpMethod.Post, action ?? Url) { Content = content });
@@ -44,6 +49,18 @@ namespace Sistema_web.Tests
             Url = response.RequestMessage.RequestUri.ToString();
             Html = response.Content.ReadAsStringAsync().Result;
             return this;
+        }
+
+        /// <summary>What PerformCallback does: posts the form in the background to the given callback panel and returns the panel's new content; the page stays as it was.</summary>
+        public string Callback(string panel, Dictionary<string, string> values)
+        {
+            var fields = Fields();
+            foreach (var v in values) fields[v.Key] = v.Value;
+            fields["__CALLBACKID"] = panel;
+            fields["__CALLBACKPARAM"] = "";
+            string result = client.PostAsync(Url, new FormUrlEncodedContent(fields)).Result.Content.ReadAsStringAsync().Result;
+            int bar = result.IndexOf('|');
+            return result.Substring(bar + 1 + int.Parse(result.Substring(0, bar)));
         }
 
         /// <summary>The form fields as the page renders them (no buttons, unticked boxes left out).</summary>

@@ -42,10 +42,14 @@ namespace Sistema_web.Tests
             var b = ClubWithCharges("recibo@club.mx").Get("/Facturas/Facturas.aspx");
             long charge = Db.Count("SELECT MIN(Oid) FROM OpeClubCargosAbonos WHERE OidClub = @p0", Db.Club("recibo@club.mx"));
             b.Post(new Dictionary<string, string> { [P + "hiddenCobro"] = "OIDCobro=" + charge, [P + "hiddenTipoCobro"] = "TipoCobro=2", [P + "btnGuardarImagenPdf"] = "Guardar" },
-                file: (P + "uploadComprobante", "recibo.png", new byte[] { 137, 80, 78, 71 }));
+                files: new[] { (P + "uploadComprobante", "recibo.png", new byte[] { 137, 80, 78, 71 }) });
             Assert.Equal(4L, Db.Count("SELECT length(Imagen) FROM OpeClubCargosAbonos WHERE Oid = @p0 AND PDF IS NULL", charge));
-            b.Post(new Dictionary<string, string> { [P + "hiddenCobro"] = "OIDCobro=" + charge }, P + "callbackComprobante");
-            Assert.Contains("src=\"data:image;base64,iVBORw==\"", b.Html);
+            // After a postback the popup keeps its themed header, and its text is not the colour of its background.
+            b.Post(new Dictionary<string, string>(), P + "gridFacturas", "refresh");
+            Assert.Contains("background-color:White;color:#333333;\"><div class=\"dxpc-header\" style=\"padding:.5em;background-color:#0090BF;color:White;", b.Html);
+            Assert.Contains("src=\"data:image;base64,iVBORw==\"", b.Callback(P + "callbackComprobante", new Dictionary<string, string> { [P + "hiddenCobro"] = "OIDCobro=" + charge }));
+            // Each callback starts from the page as it was drawn: a charge without a receipt shows none.
+            Assert.DoesNotContain("iVBORw", b.Callback(P + "callbackComprobante", new Dictionary<string, string> { [P + "hiddenCobro"] = "OIDCobro=" + Db.Count("SELECT MAX(Oid) FROM OpeClubCargosAbonos WHERE OidClub = @p0", Db.Club("recibo@club.mx")) }));
         }
 
         [Fact]
@@ -54,7 +58,7 @@ namespace Sistema_web.Tests
             var b = ClubWithCharges("comprobante@club.mx").Get("/Facturas/Facturas_Clubes.aspx");
             long club = Db.Club("comprobante@club.mx");
             long charge = Db.Count("SELECT MIN(Oid) FROM OpeClubCargosAbonos WHERE OidClub = @p0", club);
-            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + charge }, file: (P + "uploadComprobante", "pago.pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-club")));
+            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + charge }, files: new[] { (P + "uploadComprobante", "pago.pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-club")) });
             string file = (string)Db.Scalar("SELECT Archivo FROM ClubComprobantePago WHERE OIDClub = @p0 AND OIDPagoAcademia = @p1 AND TipoComprobante = 'C'", club, charge);
             Assert.EndsWith(".pdf", file);
             Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM OpeClubCargosAbonos WHERE Oid = @p0 AND PagoVerificado = 1 AND Archivo = @p1", charge, file));
@@ -74,7 +78,7 @@ namespace Sistema_web.Tests
             b.Get("/Facturas/Facturas_Alumnos.aspx");
             Assert.Contains("Ana Ruiz", b.Html);
 
-            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + ana }, file: (P + "uploadComprobante", "pago.jpg", new byte[] { 255, 216, 255 }));
+            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + ana }, files: new[] { (P + "uploadComprobante", "pago.jpg", new byte[] { 255, 216, 255 }) });
             Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubAlumnosCargosAbonos WHERE OIDAlumno = @p0 AND Concepto = 'Noviembre' AND PagoVerificado = 1", ana));
             Db.Scalar("UPDATE ClubAlumnosCargosAbonos SET Fecha = '2026-12-10' WHERE OIDAlumno = @p0 AND TipoMovimiento = 'A' AND Importe = 500", ana);
             b.Get("/Facturas/Facturas_Alumnos.aspx");
@@ -89,12 +93,31 @@ namespace Sistema_web.Tests
         }
 
         [Fact]
-        public void GeneralReportSumsTheMonthAndAnUnknownStatementCodeGoesToTheIndex()
+        public void MailedStatementIsQueuedWithTheAddressOfTheChosenStudentsStatement()
+        {
+            var b = Browser.SignedInClub("correo@club.mx").Get("/Facturas/Facturas_Alumnos.aspx");
+            long club = Db.Club("correo@club.mx");
+            Db.Scalar("INSERT INTO ClubAlumnos (OidClub, Nombre, Apellidos, FechaNacimiento, Activo) VALUES (@p0, 'Eva', 'Luna', '2012-01-01', 1), (@p0, 'Otro', 'Alumno', '2012-01-01', 1)", club);
+            long eva = Db.Count("SELECT OIDAlumnos FROM ClubAlumnos WHERE OidClub = @p0 AND Nombre = 'Eva'", club);
+            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + eva, [P + "txtPara"] = "papa@correo.mx", [P + "txtCC"] = "mama@correo.mx", [P + "txtAsunto"] = "Estado de cuenta de Eva",
+                [P + "txtDesdeCuandoCorreo"] = "2026-11-01", [P + "txtHastaCuandoCorreo"] = "2026-11-30", [P + "btnEnviar"] = "Enviar" });
+            string mail = (string)Db.ScalarIn("WatchDog", "SELECT CC || '|' || Asunto || '|' || Mensaje FROM OPEWatchEnvios WHERE Para = 'papa@correo.mx'");
+            Assert.StartsWith("mama@correo.mx|Estado de cuenta de Eva|", mail);
+            var statement = new Browser().Get(Regex.Match(mail, "http://\\S+").Value);
+            Assert.Contains("/Reportes/EstadoCuentaAlumnoViewer.aspx?NIDR=", statement.Url);
+            Assert.Contains("Eva Luna", statement.Html);
+            Assert.Contains("Periodo del 01/11/2026 al 30/11/2026", statement.Html);
+        }
+
+        [Fact]
+        public void GeneralReportOfTheMonthIsReachedFromTheMenuAndAnUnknownStatementCodeGoesToTheIndex()
         {
             var b = Browser.SignedInClub("general@club.mx");
             long club = Db.Club("general@club.mx");
-            Db.Scalar("INSERT INTO ClubGastos (OIDClub, FechaGasto, Folio, Importe) VALUES (@p0, '2026-03-10 00:00:00', 1, 75), (@p0, '2026-04-01 00:00:00', 2, 999)", club);
-            b.Get("/Reportes/ReportViewGeneral.aspx?OIDEmpresa=" + club + "&Anio=2026&Mes=3");
+            Db.Scalar("INSERT INTO ClubGastos (OIDClub, FechaGasto, Folio, Importe) VALUES (@p0, datetime('now', 'localtime'), 1, 75), (@p0, datetime('now', 'localtime', 'start of month', '+1 month'), 2, 999)", club);
+            string link = Regex.Match(b.Get("/Informacion/Dashboard.aspx").Html, "href=\"([^\"]*ReportViewGeneral[^\"]*)\">Reporte general").Groups[1].Value;
+            b.Get(System.Net.WebUtility.HtmlDecode(link));
+            Assert.Contains("Club general@club.mx", b.Html);
             Assert.Matches("Gastos del mes</td><td>\\$75\\.00", b.Html);
             Assert.EndsWith("/Index.aspx", b.Get("/Reportes/EstadoCuentaAlumnoViewer.aspx?NIDR=desconocido").Url);
         }

@@ -30,20 +30,26 @@ namespace Sistema_web.Tests
         }
 
         [Fact]
-        public void NewStudentIsEnrolledInThePlanAndGetsAQueuedMailWithHisNipThenUpdatesHisPhone()
+        public void NewStudentIsEnrolledWithTutorAndDocumentsGetsAQueuedMailWithHisNipThenUpdatesHisPhone()
         {
             long club = ClubWithCode("inscribe@club.mx", "INSCRIBE", true);
+            Db.Scalar("INSERT INTO ClubPersonalizados (OidClub, Nombre, Activo) VALUES (@p0, 'Fuerza', 1)", club);
             var b = Menu(new Dictionary<string, string> { ["txtCodigoClub0"] = "INSCRIBE", ["btnRegistrarse"] = "Registrarme" });
             Assert.EndsWith("/Inscripciones/Alumnos.aspx?Club=INSCRIBE&UDPoNEW=NEW", b.Url);
             string nip = b.Fields()["txtNIP"];
             Assert.Matches("^[1-8]{4}$", nip);
+            b.Post(new Dictionary<string, string> { ["tipo"] = "chkAmbas" }, "chkAmbas");
             b.Post(new Dictionary<string, string> {
                 ["txtNombreAlumno"] = "Luis", ["txtApellidos"] = "Pérez", ["txtCorreoElectronico"] = "luis@inscribe.mx", ["txtFechaNacimiento"] = "2013-02-03",
-                ["txtCurp"] = "PELL130203", ["txtTelefonoMovil"] = "331", ["txtTelefonoFijo"] = "332", ["txtFechaIngreso"] = "2026-12-14" }, "siguientepaso2");
-            Assert.EndsWith("/Inscripciones/Agradecimiento.aspx", b.Url);
+                ["txtCurp"] = "PELL130203", ["txtTelefonoMovil"] = "331", ["txtTelefonoFijo"] = "332", ["txtFechaIngreso"] = "2026-12-14",
+                ["txtNombreTutor"] = "María Pérez", ["txtTelefonoMovilTutor"] = "334", ["txtCorreoElectronicoTutor"] = "maria@inscribe.mx" }, "siguientepaso2",
+                files: new[] { ("fuFotoAlumno", "luis.png", new byte[] { 137, 80, 78, 71 }), ("fileUpCurp", "curp.pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-curp")) });
+            Assert.EndsWith("/Inscripciones/Agradecimiento_Finalizacion.aspx?CLUB=" + club, b.Url);
             long student = Db.Count("SELECT OIDAlumnos FROM ClubAlumnos WHERE OidClub = @p0 AND NIP = @p1 AND Nombre = 'Luis' AND Activo = 1", club, nip);
+            Assert.Equal("María Pérez|334|maria@inscribe.mx|4|9", Db.Scalar("SELECT TutorNombre || '|' || TutorTelMovil || '|' || TutorCorreoElectronico || '|' || length(FotoAlumno) || '|' || length(PDFCURP) FROM ClubAlumnos WHERE OIDAlumnos = @p0 AND ImagenCURP IS NULL AND PDFAlumno IS NULL", student));
             long plan = Db.Count("SELECT Oid FROM ClubMembresias WHERE OidClub = @p0", club);
             Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubMembresiasAlumnos WHERE OidAlumno = @p0 AND OidClub = @p1 AND OidMembresia = @p2 AND Activo = 1", student, club, plan));
+            Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubPersonalizadosAlumnos WHERE OidAlumno = @p0 AND OidClub = @p1 AND Activo = 1", student, club));
             string mail = (string)Db.ScalarIn("WatchDog", "SELECT Mensaje FROM OPEWatchEnvios WHERE Para = 'luis@inscribe.mx'");
             Assert.Contains("Tu NIP es:" + nip, mail);
             Assert.Contains("INSCRIBE", mail);

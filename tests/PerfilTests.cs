@@ -26,9 +26,15 @@ namespace Sistema_web.Tests
             b.Post(new Dictionary<string, string> {
                 [P + "txtCodigoClub"] = "PERFIL", [P + "txtNombreEmpresa"] = "Club Perfil", [P + "ddlDsciplina"] = "3", [P + "cmbMunicipios"] = "6",
                 [P + "txtCodigoPostal"] = "45010", [P + "txtCorreo"] = "perfil@club.mx", [P + "txtTelefono"] = "3312345678", [P + "txtTelefonoFijo"] = "3300000000",
-                [P + "btnGuardar"] = "Guardar" }, file: (P + "duImagenEmpresa", "logo.png", new byte[] { 137, 80, 78, 71 }));
+                [P + "btnGuardar"] = "Guardar" }, files: new[] { (P + "duImagenEmpresa", "logo.png", new byte[] { 137, 80, 78, 71 }) });
             Assert.Equal("Club Perfil|3|45010|PERFIL|2|6|4", Db.Scalar("SELECT Nombre || '|' || OidDisciplina || '|' || CP || '|' || CodigoClub || '|' || OIDEntidadFederativa || '|' || OIDMunicipio || '|' || length(LogoTipo) FROM ClubClubs WHERE OidClub = @p0", club));
             Assert.Contains("Zapopan", b.Html);
+            // Signed in again, the profile shows the saved state, municipality and discipline, and saving it again keeps them.
+            b = SignIn("perfil@club.mx", "clave123").Get("/Cuenta/Perfil-Usuario.aspx");
+            Assert.Equal("2|6|3", b.Fields()[P + "cmbEstado"] + "|" + b.Fields()[P + "cmbMunicipios"] + "|" + b.Fields()[P + "ddlDsciplina"]);
+            b.Post(new Dictionary<string, string> { [P + "btnGuardar"] = "Guardar" });
+            Assert.Equal(System.Net.HttpStatusCode.OK, b.Status);
+            Assert.Equal("2|6|3", Db.Scalar("SELECT OIDEntidadFederativa || '|' || OIDMunicipio || '|' || OidDisciplina FROM ClubClubs WHERE OidClub = @p0", club));
 
             b.Post(new Dictionary<string, string> { [P + "txtContraseniaNueva"] = "nueva1", [P + "txtConfirmarContrasenia"] = "nueva1", [P + "btnResetearPassword"] = "Cambiar" });
             Assert.Contains("Usuario y/o Contraseña incorrectos", SignIn("perfil@club.mx", "clave123").Html);

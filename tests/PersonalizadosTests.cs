@@ -60,8 +60,7 @@ namespace Sistema_web.Tests
             b.Get("/Personalizados/Entrenadores_asistentes.aspx");
             var hidden = new Dictionary<string, string> { [P + "hiddenEntrenador"] = "OIDUsuario=" + trainer };
             b.Post(new Dictionary<string, string>(hidden) { [P + "txtExperienciaLaboral"] = "Diez años", [P + "txtFormacionAcademica"] = "Licenciatura", [P + "txtPrincipalesLogros"] = "Campeón", [P + "txtValoresPersonales"] = "Respeto", [P + "btnGuardar"] = "Guardar" });
-            b.Get("/Personalizados/Entrenadores_asistentes.aspx").Post(hidden, P + "callBackDatosGenerales");
-            Assert.Contains("Respeto</textarea>", b.Html);
+            Assert.Contains("Respeto</textarea>", b.Get("/Personalizados/Entrenadores_asistentes.aspx").Callback(P + "callBackDatosGenerales", hidden));
             Assert.Equal("Diez años", Db.Scalar("SELECT Experiencia FROM ClubEntrenadoresDatosPersonales WHERE OIDEntrenador = @p0 AND OIDClub = @p1", trainer, club));
         }
 
@@ -71,9 +70,24 @@ namespace Sistema_web.Tests
             var b = ClubWithTrainerTrainingAndEnrolment("inscripciones@club.mx");
             long training = Db.Count("SELECT Oid FROM ClubPersonalizados WHERE OidClub = @p0", Db.Club("inscripciones@club.mx"));
             Assert.Contains("<td>Fuerza</td>", b.Html);
-            b.Get("/Personalizados/Inscripciones.aspx").Post(new Dictionary<string, string> { [P + "hiddenInscripcion"] = "hiddenInscripcion=" + training }, P + "callbaclEntrenadoes");
-            Assert.Matches("<option value=\"[0-9]+\">Carlos</option>", b.Html);
+            Assert.Matches("<option value=\"[0-9]+\">Carlos</option>", b.Get("/Personalizados/Inscripciones.aspx").Callback(P + "callbaclEntrenadoes", new Dictionary<string, string> { [P + "hiddenInscripcion"] = "hiddenInscripcion=" + training }));
             Assert.Contains("<td>Ana</td>", b.Get("/Entrenamientos/Alumnos.aspx").Html);
+        }
+
+        [Theory]
+        [InlineData("/Personalizados/Alumnos.aspx")]
+        [InlineData("/Personalizados/Inscripciones.aspx")]
+        public void ChosenEnrolmentIsDeletedThroughItsPopup(string page)
+        {
+            string email = "borra" + page.Length + "@club.mx";
+            var b = Browser.SignedInClub(email);
+            long club = Db.Club(email);
+            Db.Scalar("INSERT INTO ClubPersonalizadosAlumnos (OidClub, OidAlumno, OidPersonalizado, Activo) VALUES (@p0, 1, 1, 1), (@p0, 2, 1, 1)", club);
+            long second = Db.Count("SELECT MAX(Oid) FROM ClubPersonalizadosAlumnos WHERE OidClub = @p0", club);
+            b.Get(page).Post(new Dictionary<string, string> { [P + "gridAlumnosPersonalizados$focus"] = "1", [P + "btnEliminarAlumnoPersonalizado"] = "Eliminar" });
+            Assert.Equal(0, Db.Count("SELECT COUNT(*) FROM ClubPersonalizadosAlumnos WHERE Oid = @p0", second));
+            Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubPersonalizadosAlumnos WHERE OidClub = @p0", club));
+            Assert.Equal(1, Regex.Matches(b.Html, "<tr data-index").Count);
         }
 
         [Fact]

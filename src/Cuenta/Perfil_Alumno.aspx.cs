@@ -135,6 +135,21 @@ namespace Sistema_web.Cuenta
 
         protected void btnResetearPassword_Click(object sender, EventArgs e)
         {
+            if (context.Session["OIDAlumno"] != null)
+            {
+                int OIDUsuario = Convert.ToInt32(context.Session["OIDAlumno"].ToString());
+
+                using (MyClubEntities db = new MyClubEntities())
+                {
+                    var oUsuario = db.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == OIDUsuario);
+                    if (oUsuario != null)
+                    {
+                        //El alumno inicia sesión con su NIP
+                        oUsuario.NIP = txtContraseniaNueva.Text.Trim();
+                        db.SaveChanges();
+                    }
+                }
+            }
         }
         #endregion
     }

@@ -114,14 +114,41 @@ namespace Sistema_web.Facturas
 
         protected void btnEnviar_Click(object sender, EventArgs e)
         {
+            string _NIDR = RegistrarConsulta(txtDesdeCuandoCorreo.Value, txtHastaCuandoCorreo.Value);
+            string url = Request.Url.GetLeftPart(UriPartial.Authority) + ResolveUrl("~/Reportes/EstadoCuentaAlumnoViewer.aspx?NIDR=" + _NIDR);
 
+            using (WatchDogEntities ctx2 = new WatchDogEntities())
+            {
+                OPEWatchEnvios oEWE = new OPEWatchEnvios();
+                oEWE.Fecha = DateTime.Now;
+                oEWE.Tipo = "Estado de cuenta del alumno";
+                oEWE.Plataforma = "www.plataforma-club.example";
+                oEWE.Asunto = txtAsunto.Text.Trim();
+                oEWE.De = "contacto@plataforma-club.example";
+                oEWE.Para = txtPara.Text.Trim();
+                oEWE.CC = txtCC.Text.Trim();
+                oEWE.Prioridad = "ALTA";
+                oEWE.Mensaje = "Consulta el estado de cuenta en: " + url;
+                oEWE.Html = false;
+                oEWE.UsuarioQueGenera = (this.context.Session["UsuarioLogeado"] as OpeUsuarios).Correo.Trim();
+
+                ctx2.OPEWatchEnvios.Add(oEWE);
+                ctx2.SaveChanges();
+            }
         }
 
         protected void btnImprimir_Click(object sender, EventArgs e)
         {
+            string _NIDR = RegistrarConsulta(fechaD.Value, fechaH.Value);
+            Response.Redirect("~/Reportes/EstadoCuentaAlumnoViewer.aspx?NIDR=" + _NIDR);
+        }
+
+        /// <summary>Registers the chosen student's statement for the date range; its code opens the statement.</summary>
+        private string RegistrarConsulta(string desde, string hasta)
+        {
             string _NIDR = System.Guid.NewGuid().ToString("N");
-            DateTime _FechaDesde = Convert.ToDateTime(fechaD.Value);
-            DateTime _FechaHasta = Convert.ToDateTime(fechaH.Value);
+            DateTime _FechaDesde = Convert.ToDateTime(desde);
+            DateTime _FechaHasta = Convert.ToDateTime(hasta);
 
             Int32 _OIDClub = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
             Int32 _OIDUsuario = Convert.ToInt32(hiddenPago["hiddenPago"].ToString());
@@ -138,7 +165,7 @@ namespace Sistema_web.Facturas
                 context.ClubRegistroConsultas.Add(oRegistro);
                 context.SaveChanges();
             }
-            Response.Redirect("~/Reportes/EstadoCuentaAlumnoViewer.aspx?NIDR=" + _NIDR);
+            return _NIDR;
         }
     }
 }

@@ -82,7 +82,7 @@
             <% if (Request.QueryString["UDPoNEW"] == "UDP") { %>
                 <asp:Button ID="btnGuardar" runat="server" Text="Guardar cambios" CssClass="btn btn-primary" OnClick="btnGuardar_Click" />
             <% } else { %>
-                <button id="siguientepaso2" runat="server" class="btn btn-primary" onserverclick="btnguardarpaso2_ServerClick">Inscribirme</button>
+                <button id="siguientepaso2" runat="server" class="btn btn-primary" onserverclick="btnGuardar_Click">Inscribirme</button>
             <% } %>
             </p>
         </div>

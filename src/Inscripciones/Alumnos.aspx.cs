@@ -159,35 +159,35 @@ namespace Sistema_web.Inscripciones
                                     #region Picture,PDF
                                     if (fileUpCurp.FileBytes.Length != 0)
                                     {
-                                        if (imgCurp.Attributes["src"] != "")
+                                        if (fileUpCurp.PostedFile.ContentType.StartsWith("image"))
                                         { oUdpClubAlumno.ImagenCURP = fileUpCurp.FileBytes; }
                                         else
                                         { oUdpClubAlumno.PDFCURP = fileUpCurp.FileBytes; }
                                     }
                                     if (fileUpActaNacimiento.FileBytes.Length != 0)
                                     {
-                                        if (imgActaNacimiento.Attributes["src"] != "")
+                                        if (fileUpActaNacimiento.PostedFile.ContentType.StartsWith("image"))
                                         { oUdpClubAlumno.ImagenActaNacimiento = fileUpActaNacimiento.FileBytes; }
                                         else
                                         { oUdpClubAlumno.PDFActaNacimiento = fileUpActaNacimiento.FileBytes; }
                                     }
                                     if (fuINETutor.FileBytes.Length != 0)
                                     {
-                                        if (imgINETutor.Attributes["src"] != "")
+                                        if (fuINETutor.PostedFile.ContentType.StartsWith("image"))
                                         { oUdpClubAlumno.INETutor = fuINETutor.FileBytes; }
                                         else
                                         { oUdpClubAlumno.INETutorPDF = fuINETutor.FileBytes; }
                                     }
                                     if (fuFotoAlumno.FileBytes.Length != 0)
                                     {
-                                        if (imgFotoAlumno.Attributes["src"] != "")
+                                        if (fuFotoAlumno.PostedFile.ContentType.StartsWith("image"))
                                         { oUdpClubAlumno.FotoAlumno = fuFotoAlumno.FileBytes; }
                                         else
                                         { oUdpClubAlumno.PDFAlumno = fuFotoAlumno.FileBytes; }
                                     }
                                     if (fuIdentificacion.FileBytes.Length != 0)
                                     {
-                                        if (imgIdentificacion.Attributes["src"] != "")
+                                        if (fuIdentificacion.PostedFile.ContentType.StartsWith("image"))
                                         { oUdpClubAlumno.IdentificacionAlumno = fuIdentificacion.FileBytes; }
                                         else
                                         { oUdpClubAlumno.PDFIdentificacionAlumno = fuIdentificacion.FileBytes; }
@@ -305,35 +305,35 @@ namespace Sistema_web.Inscripciones
                                 #region Picture,PDF
                                 if (fileUpCurp.FileBytes.Length != 0)
                                 {
-                                    if (imgCurp.Attributes["src"] != "")
+                                    if (fileUpCurp.PostedFile.ContentType.StartsWith("image"))
                                     { AddAlumnoClub.ImagenCURP = fileUpCurp.FileBytes; }
                                     else
                                     { AddAlumnoClub.PDFCURP = fileUpCurp.FileBytes; }
                                 }
                                 if (fileUpActaNacimiento.FileBytes.Length != 0)
                                 {
-                                    if (imgActaNacimiento.Attributes["src"] != "")
+                                    if (fileUpActaNacimiento.PostedFile.ContentType.StartsWith("image"))
                                     { AddAlumnoClub.ImagenActaNacimiento = fileUpActaNacimiento.FileBytes; }
                                     else
                                     { AddAlumnoClub.PDFActaNacimiento = fileUpActaNacimiento.FileBytes; }
                                 }
                                 if (fuINETutor.FileBytes.Length != 0)
                                 {
-                                    if (imgINETutor.Attributes["src"] != "")
+                                    if (fuINETutor.PostedFile.ContentType.StartsWith("image"))
                                     { AddAlumnoClub.INETutor = fuINETutor.FileBytes; }
                                     else
                                     { AddAlumnoClub.INETutorPDF = fuINETutor.FileBytes; }
                                 }
                                 if (fuFotoAlumno.FileBytes.Length != 0)
                                 {
-                                    if (imgFotoAlumno.Attributes["src"] != "")
+                                    if (fuFotoAlumno.PostedFile.ContentType.StartsWith("image"))
                                     { AddAlumnoClub.FotoAlumno = fuFotoAlumno.FileBytes; }
                                     else
                                     { AddAlumnoClub.PDFAlumno = fuFotoAlumno.FileBytes; }
                                 }
                                 if (fuIdentificacion.FileBytes.Length != 0)
                                 {
-                                    if (imgIdentificacion.Attributes["src"] != "")
+                                    if (fuIdentificacion.PostedFile.ContentType.StartsWith("image"))
                                     { AddAlumnoClub.IdentificacionAlumno = fuIdentificacion.FileBytes; }
                                     else
                                     { AddAlumnoClub.PDFIdentificacionAlumno = fuIdentificacion.FileBytes; }
@@ -738,7 +738,6 @@ namespace Sistema_web.Inscripciones
                     + "\nTu NIP es:" + txtNIP.Text.Trim() + "\nEl código de tu Club es:" + ClubTemp.CodigoClub.Trim() 
                     + "\nRecuerda guardar muy bien estos datos, pues los necesitarás para actualizar tus datos en un futuro");
             }
-            Response.Redirect("~/Inscripciones/Agradecimiento.aspx");
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -67,8 +68,20 @@ namespace Sistema_web.Personalizados
 
         protected void btnEliminarAlumnoPersonalizado_Click(object sender, EventArgs e)
         {
-            
+            int _OIDRegistro = Convert.ToInt32(gridAlumnosPersonalizados.GetRowValues(gridAlumnosPersonalizados.FocusedRowIndex, "Oid"));
+            int _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
 
+            using (MyClubEntities db = new MyClubEntities())
+            {
+                ClubPersonalizadosAlumnos inscripcion = db.ClubPersonalizadosAlumnos.FirstOrDefault(ss => ss.Oid == _OIDRegistro && ss.OidClub == _OIDEmpresa);
+                if (inscripcion != null)
+                {
+                    db.ClubPersonalizadosAlumnos.Remove(inscripcion);
+                    db.SaveChanges();
+                }
+            }
+
+            gridAlumnosPersonalizados.DataBind();
         }
     }
 }
