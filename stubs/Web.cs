@@ -146,7 +146,7 @@ grid:function(id,uid,name,events){var t=document.getElementById(id),f=document.g
             ((IStateManager)HeaderStyle).LoadViewState(state.Second);
         }
 
-        /// <summary>An open popup stays open when the postback came from inside it (a callback or a grid command), as a callback would leave it.</summary>
+        /// <summary>An open popup stays open when the postback came from inside it (a grid command), as a callback would leave it.</summary>
         public bool LoadPostData(string postDataKey, NameValueCollection postCollection)
         {
             string target = postCollection["__EVENTTARGET"];
