@@ -16,7 +16,7 @@ namespace Sistema_web
         }
         private void ValidarSesion()
         {
-            if (context.Session["OIDUsuario"] == null && context.Session["OIDEmpresa"] == null)
+            if (context.Session["OIDUsuario"] == null || context.Session["OIDEmpresa"] == null)
             {
                 context.Response.Redirect("~/Cuenta/Iniciar-Sesion.aspx");
             }

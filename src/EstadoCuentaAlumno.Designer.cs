@@ -959,10 +959,10 @@ public partial class EstadoCuentaAlumno
         queryParameter2.Value = new DevExpress.DataAccess.Expression("[Parameters.OIDAlumno]", typeof(int));
         queryParameter3.Name = "FechaDesde";
         queryParameter3.Type = typeof(DevExpress.DataAccess.Expression);
-        queryParameter3.Value = new DevExpress.DataAccess.Expression("[Parameters.FechaDesde]", typeof(int));
+        queryParameter3.Value = new DevExpress.DataAccess.Expression("[Parameters.FechaDesde]", typeof(System.DateTime));
         queryParameter4.Name = "FechaHasta";
         queryParameter4.Type = typeof(DevExpress.DataAccess.Expression);
-        queryParameter4.Value = new DevExpress.DataAccess.Expression("[Parameters.FechaHasta]", typeof(int));
+        queryParameter4.Value = new DevExpress.DataAccess.Expression("[Parameters.FechaHasta]", typeof(System.DateTime));
         customSqlQuery1.Parameters.Add(queryParameter1);
         customSqlQuery1.Parameters.Add(queryParameter2);
         customSqlQuery1.Parameters.Add(queryParameter3);

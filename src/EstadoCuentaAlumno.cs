@@ -62,12 +62,14 @@ public partial class EstadoCuentaAlumno : DevExpress.XtraReports.UI.XtraReport
                 lblTelefonoClub.Text = empresa.TelMovil != null ? empresa.TelMovil.Trim() : "";
             }
 
-            var listaCargos = entidad.ClubAlumnosCargosAbonos.Where(ss => ss.OIDAlumno == _OIDAlumno && ss.OIDClub == _OIDClub && ss.TipoMovimiento == "C" && ss.Fecha >= _FechaDesde && ss.Fecha <= _FechaHasta).ToList();
+            // The period runs through the whole end day, as the detail's FechaHasta parameter does.
+            DateTime _FinPeriodo = _FechaHasta.AddDays(1);
+            var listaCargos = entidad.ClubAlumnosCargosAbonos.Where(ss => ss.OIDAlumno == _OIDAlumno && ss.OIDClub == _OIDClub && ss.TipoMovimiento == "C" && ss.Fecha >= _FechaDesde && ss.Fecha < _FinPeriodo).ToList();
             var listaCargosAnteriorFecha = entidad.ClubAlumnosCargosAbonos.Where(ss => ss.OIDAlumno == _OIDAlumno && ss.OIDClub == _OIDClub && ss.TipoMovimiento == "C" && ss.Fecha < _FechaDesde).ToList();
             // Every matching row needs an Importe; .Value on a null one throws.
             var totalCargosAnteriores = listaCargosAnteriorFecha.Sum(ss => ss.Importe.Value);
 
-            var listaAbonos = entidad.ClubAlumnosCargosAbonos.Where(ss => ss.OIDAlumno == _OIDAlumno && ss.OIDClub == _OIDClub && ss.TipoMovimiento == "A" && ss.Fecha >= _FechaDesde && ss.Fecha <= _FechaHasta).ToList();
+            var listaAbonos = entidad.ClubAlumnosCargosAbonos.Where(ss => ss.OIDAlumno == _OIDAlumno && ss.OIDClub == _OIDClub && ss.TipoMovimiento == "A" && ss.Fecha >= _FechaDesde && ss.Fecha < _FinPeriodo).ToList();
             var listaAbonosAnteriorFecha = entidad.ClubAlumnosCargosAbonos.Where(ss => ss.OIDAlumno == _OIDAlumno && ss.OIDClub == _OIDClub && ss.TipoMovimiento == "A" && ss.Fecha < _FechaDesde).ToList();
             var totalAbonosAnteriores = listaAbonosAnteriorFecha.Sum(ss => ss.Importe.Value);
 

@@ -159,7 +159,7 @@ namespace Sistema_web
                     if (USER != null)
                     {
 
-                        lblNombreUsuario.Text = USER.Nombre == null ? "Nombre del Usuario" : USER.Nombre.Trim() + " " + USER.Apellidos.Trim();
+                        lblNombreUsuario.Text = USER.Nombre == null ? "Nombre del Usuario" : USER.Nombre.Trim() + " " + (USER.Apellidos != null ? USER.Apellidos.Trim() : "");
                     }
 
                 }

@@ -46,14 +46,21 @@ namespace Sistema_web
                 foreach (ClubAlumnos item in lstClubAlumnos)
                 {
                     ClubAlumnos clubAlumnos = dbClub.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == item.OIDAlumnos);
-                    clubAlumnos.Guid = Guid.NewGuid().ToString("N");
-                    string dia = item.FechaNacimiento.Day.ToString();
-                    if (dia.Length == 1)
+                    // Only the missing value is filled: an existing Guid or NIP stays.
+                    if (clubAlumnos.Guid == null)
                     {
-                        dia = "0" + dia;
+                        clubAlumnos.Guid = Guid.NewGuid().ToString("N");
                     }
-                    string temp = item.FechaNacimiento.Year.ToString();
-                    clubAlumnos.NIP = dia + temp.Substring(0, 2);
+                    if (clubAlumnos.NIP == null)
+                    {
+                        // A random four-digit NIP, as the students grid gives one.
+                        byte[] bytes = new byte[4];
+                        using (var rng = System.Security.Cryptography.RandomNumberGenerator.Create())
+                        {
+                            rng.GetBytes(bytes);
+                        }
+                        clubAlumnos.NIP = (1000 + (int)(BitConverter.ToUInt32(bytes, 0) % 9000)).ToString();
+                    }
                     dbClub.SaveChanges();
                 }
             }

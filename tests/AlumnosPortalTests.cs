@@ -47,7 +47,11 @@ namespace Sistema_web.Tests
         public void StudentEditsHisProfile()
         {
             string nip = StudentWithCharge("PERFILA");
-            var b = SignIn("/Cuenta/Iniciar-Sesion-Alumnos.aspx", "PERFILA", "ana@PERFILA", nip).Get("/Cuenta/Perfil_Alumno.aspx");
+            // Enrolled without a surname, the student still gets his pages.
+            Db.Scalar("UPDATE ClubAlumnos SET Apellidos = NULL WHERE CorreoElectronico = 'ana@PERFILA'");
+            var b = SignIn("/Cuenta/Iniciar-Sesion-Alumnos.aspx", "PERFILA", "ana@PERFILA", nip);
+            Assert.Equal(System.Net.HttpStatusCode.OK, b.Status);
+            b.Get("/Cuenta/Perfil_Alumno.aspx");
             Assert.Contains("Club perfila@club.mx", b.Html);
             b.Post(new Dictionary<string, string> { [P + "txtNombre"] = "Ana María", [P + "txtAPaterno"] = "Ruiz", [P + "txtCorreoUsuario"] = "nueva@PERFILA", [P + "txtTelefonoUsuario"] = "3311", [P + "btnGuardarDatosUsuario"] = "Guardar" });
             Assert.Equal("Ana María|Ruiz|nueva@PERFILA|3311", Db.Scalar("SELECT Nombre || '|' || Apellidos || '|' || CorreoElectronico || '|' || TelMovil FROM ClubAlumnos WHERE NIP = @p0 AND CorreoElectronico = 'nueva@PERFILA'", nip));
@@ -82,6 +86,11 @@ namespace Sistema_web.Tests
             Assert.EndsWith("/Pagos/Pago-error.aspx", b.Url);
             b.Post(new Dictionary<string, string> { ["btnRegresar"] = "Regresar" });
             Assert.EndsWith("/AlumnosySocios/Facturacion.aspx", b.Url);
+            long charge = Db.Count("SELECT OIDCargoAbono FROM ClubAlumnosCargosAbonos WHERE OIDClub = @p0 AND TipoMovimiento = 'C'", club);
+            b.Post(new Dictionary<string, string> { [P + "pago"] = "rbtnPersonalizado", [P + "gridPagosPendientes$sel"] = "0", [P + "txtTotalPersonalizado"] = "500.00", [P + "btnPagar"] = "Pagar" });
+            Assert.Contains("/Pagos/Pago.aspx?imp=500.00&cargos=" + charge, b.Url);
+            // With the session gone, the payment page sends the student to sign in.
+            Assert.Contains("lbtnIniciarSesion", new Browser().Get("/Pagos/Pago.aspx?imp=380.00&cargos=0").Html);
             Assert.Equal(0, Db.Count("SELECT COUNT(*) FROM ClubAlumnosCargosAbonos WHERE OIDClub = @p0 AND TipoMovimiento = 'A' AND Folio <> 99", club));
         }
     }

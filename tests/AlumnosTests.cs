@@ -21,9 +21,13 @@ namespace Sistema_web.Tests
 
         static long Student(long club, string name) { return Db.Count("SELECT OIDAlumnos FROM ClubAlumnos WHERE OidClub = @p0 AND Nombre = @p1", club, name); }
 
+        /// <summary>Adds a holder through the popup; the control number saved is the one the popup showed.</summary>
         static Browser AddHolder(Browser b, long student, string discount)
         {
-            return b.Post(new Dictionary<string, string> { [P + "ddlAlumnes"] = student.ToString(), [P + "txtDescuentoAutorizado"] = discount, [P + "ASPxButton1"] = "Guardar" });
+            string shown = b.Fields()[P + "txtNumControl"];
+            b.Post(new Dictionary<string, string> { [P + "ddlAlumnes"] = student.ToString(), [P + "txtDescuentoAutorizado"] = discount, [P + "ASPxButton1"] = "Guardar" });
+            Assert.Equal(shown, Db.Scalar("SELECT CAST(NumeroControlAsistencia AS TEXT) FROM ClubMembresiasAlumnos WHERE OidAlumno = @p0", student));
+            return b;
         }
 
         [Fact]
@@ -52,7 +56,7 @@ namespace Sistema_web.Tests
             long club = Db.Club("cargos@club.mx");
             b.Get("/Membresias/Alumnos.aspx");
             AddHolder(b, Student(club, "Ana"), "50");
-            AddHolder(b, Student(club, "Beto"), "0");
+            AddHolder(b, Student(club, "Beto"), "");
             Assert.Contains("Ana Prueba", b.Html);
             Assert.Equal(2, Db.Count("SELECT COUNT(*) FROM ClubMembresiasAlumnos WHERE OidClub = @p0 AND Activo = 1", club));
 
@@ -70,7 +74,7 @@ namespace Sistema_web.Tests
         [Fact]
         public void HolderWithMovementsIsSuspendedNotDeletedAndDroppedOrSuspendedHoldersAreSavedInactive()
         {
-            var b = ClubWithPlanAndStudents("bajas@club.mx", "Ana", "Beto", "Caro");
+            var b = ClubWithPlanAndStudents("bajas@club.mx", "Ana", "Beto", "Caro", "Dani");
             long club = Db.Club("bajas@club.mx");
             b.Get("/Membresias/Alumnos.aspx");
             AddHolder(b, Student(club, "Ana"), "0");
@@ -88,6 +92,15 @@ namespace Sistema_web.Tests
 
             b.GridSave("gridAlumnosMembrecias", "edit:" + caro, new Dictionary<string, string> { ["Baja"] = "true", ["MotivoBaja"] = "Se mudó" });
             Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubMembresiasAlumnos WHERE Oid = @p0 AND Baja = 1 AND Activo = 0", caro));
+
+            // A holder enrolled publicly has no suspension or drop flags; ticked in the grid without a reason, both popups still open.
+            Db.Scalar("INSERT INTO ClubMembresiasAlumnos (OidClub, OidAlumno, OidMembresia, Activo) SELECT OidClub, @p1, OidMembresia, 1 FROM ClubMembresiasAlumnos WHERE Oid = @p0", caro, Student(club, "Dani"));
+            long dani = Db.Count("SELECT Oid FROM ClubMembresiasAlumnos WHERE OidAlumno = @p0", Student(club, "Dani"));
+            b.GridSave("gridAlumnosMembrecias", "edit:" + dani, new Dictionary<string, string> { ["Suspendido"] = "true", ["Baja"] = "true" });
+            Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubMembresiasAlumnos WHERE Oid = @p0 AND Suspendido = 1 AND Baja = 1 AND MotivoSuspension IS NULL", dani));
+            var hidden = new Dictionary<string, string> { [P + "hiddenAlumno"] = "hiddenAlumno=" + dani };
+            Assert.Contains("name=\"" + P + "txtMotivoSuspension\"", b.Callback(P + "callBackSuspension", hidden));
+            Assert.Contains("name=\"" + P + "txtMotivoBaja\"", b.Callback(P + "callbackBaja", hidden));
         }
 
         [Fact]

@@ -32,6 +32,16 @@ namespace Sistema_web.Tests
             Assert.Contains("Usuario y/o Contraseña incorrectos", b.Html);
         }
 
+        [Fact]
+        public void RememberedUserNameIsFilledInAndNoPasswordCookieIsKept()
+        {
+            var request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Get, Browser.Site + "/Cuenta/Iniciar-Sesion.aspx");
+            request.Headers.Add("Cookie", "UserName=recuerda@club.mx; Password=clave123");
+            var response = new System.Net.Http.HttpClient().SendAsync(request).Result;
+            Assert.Contains("value=\"recuerda@club.mx\"", response.Content.ReadAsStringAsync().Result);
+            Assert.Contains(response.Headers.GetValues("Set-Cookie"), c => c.StartsWith("Password=;") && c.Contains("expires="));
+        }
+
         [Theory]
         [InlineData("distintas@club.mx", "uno", "dos", "on", "Las contraseñas no coinciden")]
         [InlineData("terminos@club.mx", "uno", "uno", null, "Favor de seleccionar aceptar terminos")]

@@ -22,6 +22,7 @@ namespace Sistema_web.Tests
             Db.Scalar("UPDATE ClubClubs SET CodigoClub = 'PORTAL' WHERE CorreoElectronico = 'portal@club.mx'");
             Assert.Contains("no está asociado ningún club", SignIn("NADA", "carlos@portal@club.mx", "1234").Html);
             Assert.Contains("Usuario y/o Contraseña incorrectos", SignIn("PORTAL", "carlos@portal@club.mx", "4321").Html);
+            Assert.Contains("Usuario y/o Contraseña incorrectos", SignIn("PORTAL", "carlos@portal@club.mx", "").Html);
             var b = SignIn("PORTAL", "carlos@portal@club.mx", "1234");
             Assert.EndsWith("/Entrenamientos/Asistencias.aspx", b.Url);
             Assert.Contains("Carlos", b.Html);

@@ -20,19 +20,22 @@ namespace Sistema_web.Tests
         }
 
         [Fact]
-        public void PendingBalanceCountsUnverifiedMovementsAndThePaymentSendsAllAndIsDeclined()
+        public void PendingBalanceCountsUnverifiedMovementsAndThePaymentSendsItAndIsDeclined()
         {
             var b = ClubWithCharges("facturas@club.mx").Get("/Facturas/Facturas.aspx");
             long club = Db.Club("facturas@club.mx");
+            Db.Scalar("UPDATE ClubClubs SET Nombre = 'Pérez & Hijos #1' WHERE OidClub = @p0", club);
             Assert.Matches("lblSaldoPendienteTotal\">\\$300\\.00<", b.Html);
             b.Post(new Dictionary<string, string> { [P + "btnPagar"] = "Pagar" });
             Assert.Contains("/Facturas/Pago.aspx?", b.Url);
-            Assert.Equal("600", b.Fields()["imp"]);
+            Assert.Equal("300|Pérez & Hijos #1", b.Fields()["imp"] + "|" + b.Fields()["nom"]);
             Assert.Contains("Actual</td>", b.Html);
             string action = Regex.Match(b.Html, "<form method=\"post\" action=\"([^\"]+)\"").Groups[1].Value;
             b.Post(new Dictionary<string, string>(), action: action);
             Assert.Contains("/Facturas/Pago-Fallo.aspx?OIDClub=" + club, b.Url);
             Assert.Contains("El pago no se realizó", b.Html);
+            // Back from the gateway after the session ended, the failure page still shows.
+            Assert.Contains("El pago no se realizó", new Browser().Get("/Facturas/Pago-Fallo.aspx?OIDClub=" + club).Html);
             Assert.EndsWith("/Facturas/Facturas.aspx", b.Get("/Facturas/Pago.aspx").Url);
         }
 
@@ -78,13 +81,18 @@ namespace Sistema_web.Tests
             b.Get("/Facturas/Facturas_Alumnos.aspx");
             Assert.Contains("Ana Ruiz", b.Html);
 
-            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + ana }, files: new[] { (P + "uploadComprobante", "pago.jpg", new byte[] { 255, 216, 255 }) });
-            Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubAlumnosCargosAbonos WHERE OIDAlumno = @p0 AND Concepto = 'Noviembre' AND PagoVerificado = 1", ana));
-            Db.Scalar("UPDATE ClubAlumnosCargosAbonos SET Fecha = '2026-12-10' WHERE OIDAlumno = @p0 AND TipoMovimiento = 'A' AND Importe = 500", ana);
+            // The proof is for the chosen charge: it alone is verified, and the payment is its amount.
+            long december = Db.Count("SELECT OIDCargoAbono FROM ClubAlumnosCargosAbonos WHERE OIDAlumno = @p0 AND Concepto = 'Diciembre'", ana);
+            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + december }, files: new[] { (P + "uploadComprobante", "pago.jpg", new byte[] { 255, 216, 255 }) });
+            Assert.Equal("Diciembre", Db.Scalar("SELECT group_concat(Concepto) FROM ClubAlumnosCargosAbonos WHERE OIDAlumno = @p0 AND TipoMovimiento = 'C' AND PagoVerificado = 1", ana));
+            Assert.Equal(400L, Db.Count("SELECT Importe FROM ClubAlumnosCargosAbonos WHERE OIDAlumno = @p0 AND TipoMovimiento = 'A'", ana));
+            Db.Scalar("UPDATE ClubAlumnosCargosAbonos SET Fecha = '2026-12-10' WHERE OIDAlumno = @p0 AND TipoMovimiento = 'A'", ana);
+            // A payment during the last day of the period counts in its balance.
+            Db.Scalar("INSERT INTO ClubAlumnosCargosAbonos (OIDClub, OIDAlumno, Folio, TipoMovimiento, Fecha, Concepto, Importe) VALUES (@p0, @p1, 3, 'A', '2026-12-31 10:00:00', 'Abono', 100)", club, ana);
             b.Get("/Facturas/Facturas_Alumnos.aspx");
             Assert.Contains(".jpg</a>", b.Html);
 
-            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + ana, [P + "fechaD"] = "2026-12-01", [P + "fechaH"] = "2026-12-31", [P + "btnImprimir"] = "Ver" });
+            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + december, [P + "fechaD"] = "2026-12-01", [P + "fechaH"] = "2026-12-31", [P + "btnImprimir"] = "Ver" });
             Assert.Contains("/Reportes/EstadoCuentaAlumnoViewer.aspx?NIDR=", b.Url);
             Assert.Contains("Ana Ruiz", b.Html);
             Assert.Contains("Periodo del 01/12/2026 al 31/12/2026", b.Html);
@@ -99,7 +107,9 @@ namespace Sistema_web.Tests
             long club = Db.Club("correo@club.mx");
             Db.Scalar("INSERT INTO ClubAlumnos (OidClub, Nombre, Apellidos, FechaNacimiento, Activo) VALUES (@p0, 'Eva', 'Luna', '2012-01-01', 1), (@p0, 'Otro', 'Alumno', '2012-01-01', 1)", club);
             long eva = Db.Count("SELECT OIDAlumnos FROM ClubAlumnos WHERE OidClub = @p0 AND Nombre = 'Eva'", club);
-            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + eva, [P + "txtPara"] = "papa@correo.mx", [P + "txtCC"] = "mama@correo.mx", [P + "txtAsunto"] = "Estado de cuenta de Eva",
+            Db.Scalar("INSERT INTO ClubAlumnosCargosAbonos (OIDClub, OIDAlumno, Folio, TipoMovimiento, Fecha, Concepto, Importe) VALUES (@p0, @p1, 1, 'C', '2026-11-05', 'Noviembre', 500)", club, eva);
+            long charge = Db.Count("SELECT OIDCargoAbono FROM ClubAlumnosCargosAbonos WHERE OIDAlumno = @p0", eva);
+            b.Post(new Dictionary<string, string> { [P + "hiddenPago"] = "hiddenPago=" + charge, [P + "txtPara"] = "papa@correo.mx", [P + "txtCC"] = "mama@correo.mx", [P + "txtAsunto"] = "Estado de cuenta de Eva",
                 [P + "txtDesdeCuandoCorreo"] = "2026-11-01", [P + "txtHastaCuandoCorreo"] = "2026-11-30", [P + "btnEnviar"] = "Enviar" });
             string mail = (string)Db.ScalarIn("WatchDog", "SELECT CC || '|' || Asunto || '|' || Mensaje FROM OPEWatchEnvios WHERE Para = 'papa@correo.mx'");
             Assert.StartsWith("mama@correo.mx|Estado de cuenta de Eva|", mail);
@@ -119,6 +129,8 @@ namespace Sistema_web.Tests
             b.Get(System.Net.WebUtility.HtmlDecode(link));
             Assert.Contains("Club general@club.mx", b.Html);
             Assert.Matches("Gastos del mes</td><td>\\$75\\.00", b.Html);
+            // Without a session the report is not shown: the link leads to the sign-in.
+            Assert.Contains("btnIniciarSesion", new Browser().Get(System.Net.WebUtility.HtmlDecode(link)).Html);
             Assert.EndsWith("/Index.aspx", b.Get("/Reportes/EstadoCuentaAlumnoViewer.aspx?NIDR=desconocido").Url);
         }
     }

@@ -25,10 +25,12 @@ namespace Sistema_web.Tests
             b.Post(new Dictionary<string, string> { [P + "cmbEstado"] = "2" }, P + "cmbEstado");
             b.Post(new Dictionary<string, string> {
                 [P + "txtCodigoClub"] = "PERFIL", [P + "txtNombreEmpresa"] = "Club Perfil", [P + "ddlDsciplina"] = "3", [P + "cmbMunicipios"] = "6",
-                [P + "txtCodigoPostal"] = "45010", [P + "txtCorreo"] = "perfil@club.mx", [P + "txtTelefono"] = "3312345678", [P + "txtTelefonoFijo"] = "3300000000",
+                [P + "txtCodigoPostal"] = "45010", [P + "txtCorreo"] = "contacto@perfil.mx", [P + "txtTelefono"] = "3312345678", [P + "txtTelefonoFijo"] = "3300000000",
                 [P + "btnGuardar"] = "Guardar" }, files: new[] { (P + "duImagenEmpresa", "logo.png", new byte[] { 137, 80, 78, 71 }) });
             Assert.Equal("Club Perfil|3|45010|PERFIL|2|6|4", Db.Scalar("SELECT Nombre || '|' || OidDisciplina || '|' || CP || '|' || CodigoClub || '|' || OIDEntidadFederativa || '|' || OIDMunicipio || '|' || length(LogoTipo) FROM ClubClubs WHERE OidClub = @p0", club));
             Assert.Contains("Zapopan", b.Html);
+            // The club's e-mail and phone are the club's: the user keeps his own, and signs in with them.
+            Assert.Equal("contacto@perfil.mx|perfil@club.mx", Db.Scalar("SELECT c.CorreoElectronico || '|' || u.Correo FROM ClubClubs c JOIN OpeUsuarios u ON u.OIDEmpresa = c.OidClub WHERE c.OidClub = @p0", club));
             // Signed in again, the profile shows the saved state, municipality and discipline, and saving it again keeps them.
             b = SignIn("perfil@club.mx", "clave123").Get("/Cuenta/Perfil-Usuario.aspx");
             Assert.Equal("2|6|3", b.Fields()[P + "cmbEstado"] + "|" + b.Fields()[P + "cmbMunicipios"] + "|" + b.Fields()[P + "ddlDsciplina"]);
@@ -39,6 +41,15 @@ namespace Sistema_web.Tests
             b.Post(new Dictionary<string, string> { [P + "txtContraseniaNueva"] = "nueva1", [P + "txtConfirmarContrasenia"] = "nueva1", [P + "btnResetearPassword"] = "Cambiar" });
             Assert.Contains("Usuario y/o Contraseña incorrectos", SignIn("perfil@club.mx", "clave123").Html);
             Assert.EndsWith("/Informacion/Dashboard.aspx", SignIn("perfil@club.mx", "nueva1").Url);
+        }
+
+        [Fact]
+        public void ClubDataIsSavedWithoutAState()
+        {
+            var b = Browser.SignedInClub("sinestado@club.mx");
+            b.Post(new Dictionary<string, string> { [P + "txtNombreEmpresa"] = "Club Sin Estado", [P + "txtCorreo"] = "sinestado@club.mx", [P + "btnGuardar"] = "Guardar" });
+            Assert.Equal(System.Net.HttpStatusCode.OK, b.Status);
+            Assert.Equal("Club Sin Estado", Db.Scalar("SELECT Nombre FROM ClubClubs WHERE OidClub = @p0 AND OIDEntidadFederativa IS NULL", Db.Club("sinestado@club.mx")));
         }
 
         [Fact]

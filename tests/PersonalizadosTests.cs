@@ -59,9 +59,17 @@ namespace Sistema_web.Tests
 
             b.Get("/Personalizados/Entrenadores_asistentes.aspx");
             var hidden = new Dictionary<string, string> { [P + "hiddenEntrenador"] = "OIDUsuario=" + trainer };
-            b.Post(new Dictionary<string, string>(hidden) { [P + "txtExperienciaLaboral"] = "Diez años", [P + "txtFormacionAcademica"] = "Licenciatura", [P + "txtPrincipalesLogros"] = "Campeón", [P + "txtValoresPersonales"] = "Respeto", [P + "btnGuardar"] = "Guardar" });
+            // Achievements left empty stay empty.
+            b.Post(new Dictionary<string, string>(hidden) { [P + "txtExperienciaLaboral"] = "Diez años", [P + "txtFormacionAcademica"] = "Licenciatura", [P + "txtValoresPersonales"] = "Respeto", [P + "btnGuardar"] = "Guardar" });
             Assert.Contains("Respeto</textarea>", b.Get("/Personalizados/Entrenadores_asistentes.aspx").Callback(P + "callBackDatosGenerales", hidden));
-            Assert.Equal("Diez años", Db.Scalar("SELECT Experiencia FROM ClubEntrenadoresDatosPersonales WHERE OIDEntrenador = @p0 AND OIDClub = @p1", trainer, club));
+            Assert.Equal("Diez años", Db.Scalar("SELECT Experiencia FROM ClubEntrenadoresDatosPersonales WHERE OIDEntrenador = @p0 AND OIDClub = @p1 AND PrincipalesLogros IS NULL", trainer, club));
+
+            // Deactivating the trainer deactivates him and every one of his schedules.
+            b.Post(hidden, P + "gridHorarios", "refresh");
+            b.GridSave("gridHorarios", "new", new Dictionary<string, string> { ["Dia"] = "4", ["HoraInicio"] = "17:00", ["HoraFinal"] = "18:00", ["Descripcion"] = "Jueves 5 a 6" });
+            b.Post(new Dictionary<string, string>(hidden) { [P + "btnEliminar"] = "Desactivar" });
+            Assert.Equal(0, Db.Count("SELECT COUNT(*) FROM ClubEntrenadoresHorarios WHERE OidEntrenador = @p0 AND Activo = 1", trainer) + Db.Count("SELECT COUNT(*) FROM ClubEntrenadores WHERE Oid = @p0 AND Activo = 1", trainer));
+            Assert.Equal(2, Db.Count("SELECT COUNT(*) FROM ClubEntrenadoresHorarios WHERE OidEntrenador = @p0", trainer));
         }
 
         [Fact]

@@ -133,7 +133,7 @@ namespace Sistema_web.AlumnosySocios
 
             using (Modelo.MyClubEntities db = new Modelo.MyClubEntities())
             {
-                var registro = db.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == IDAlumno);
+                var registro = db.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == IDAlumno && ss.OidClub == empre);
 
                 if (registro != null)
                 {
@@ -142,7 +142,7 @@ namespace Sistema_web.AlumnosySocios
                         if (registro.Suspendido.Value == true)
                         {
                             txtFechaSuspension.Text = registro.FechaSuspendido.ToString();
-                            txtMotivoSuspension.Text = registro.MotivoSuspendido.ToString().Trim();
+                            txtMotivoSuspension.Text = registro.MotivoSuspendido != null ? registro.MotivoSuspendido.Trim() : "";
                         }
                         else
                         {
@@ -163,10 +163,11 @@ namespace Sistema_web.AlumnosySocios
         protected void btnSuspender_Click(object sender, EventArgs e)
         {
             int OIDRegistro = Convert.ToInt32(hiddenAlumno["OIDAlumno"].ToString());
+            int empre = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
 
             using (Modelo.MyClubEntities db = new Modelo.MyClubEntities())
             {
-                var registro = db.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == OIDRegistro);
+                var registro = db.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == OIDRegistro && ss.OidClub == empre);
 
                 if (registro != null)
                 {

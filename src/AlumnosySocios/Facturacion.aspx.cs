@@ -46,7 +46,12 @@ namespace Sistema_web.AlumnosySocios
                 Cargos = "";
                 List<object> selectedValues = gridPagosPendientes.GetSelectedFieldValues("Oid");
                 imp = txtTotalPersonalizado.Text.Trim();
-                imp = imp.Substring(1, imp.Length - 1);
+                // The amount may come with or without its currency symbol; with no amount there is nothing to pay.
+                imp = imp.TrimStart('$');
+                if (imp == "")
+                {
+                    return;
+                }
                 foreach (var x in selectedValues)
                 {
                     Cargos += x.ToString()+"-";

@@ -64,9 +64,12 @@ namespace Sistema_web.Configuracion
         protected void btnBaja_Click(object sender, EventArgs e)
         {
             int idEmpresa = Convert.ToInt32(hiddenEmpresa["OIDEmpresa"].ToString());
+            int idEmpresaLogeada = Convert.ToInt32(context.Session["OIDEmpresaLogeada"].ToString());
             using (MyClubEntities Entity = new MyClubEntities())
             {
-                ClubClubs Empresa = Entity.ClubClubs.FirstOrDefault(ss => ss.OidClub == idEmpresa);
+                // Only a company of the signed-in organisation, as the list shows them.
+                ClubClubs Empresa = Entity.ClubClubs.FirstOrDefault(ss => ss.OidClub == idEmpresa
+                    && Entity.OpeEmpresasAsignadas.Any(a => a.OIDEmpresaAsignada == ss.OidClub && a.OIDEmpresaNodriza == idEmpresaLogeada));
                 if (Empresa != null)
                 {
                     Empresa.Baja = true;
@@ -81,9 +84,12 @@ namespace Sistema_web.Configuracion
         protected void btnSuspender_Click(object sender, EventArgs e)
         {
             int idEmpresa = Convert.ToInt32(hiddenEmpresa["OIDEmpresa"].ToString());
+            int idEmpresaLogeada = Convert.ToInt32(context.Session["OIDEmpresaLogeada"].ToString());
             using (MyClubEntities Entity = new MyClubEntities())
             {
-                ClubClubs Empresa = Entity.ClubClubs.FirstOrDefault(ss => ss.OidClub == idEmpresa);
+                // Only a company of the signed-in organisation, as the list shows them.
+                ClubClubs Empresa = Entity.ClubClubs.FirstOrDefault(ss => ss.OidClub == idEmpresa
+                    && Entity.OpeEmpresasAsignadas.Any(a => a.OIDEmpresaAsignada == ss.OidClub && a.OIDEmpresaNodriza == idEmpresaLogeada));
                 if (Empresa != null)
                 {
                     Empresa.Suspendido = true;

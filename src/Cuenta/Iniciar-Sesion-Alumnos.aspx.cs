@@ -53,7 +53,7 @@ namespace Sistema_web.Cuenta
                             else
                             {
                                 OpeEmpresasAsignadas o = db.OpeEmpresasAsignadas.FirstOrDefault(ss => ss.OIDEmpresaAsignada == oClub.OidClub && ss.OIDEmpresaNodriza != oClub.OidClub);
-                                context.Session["OIDMatriz"] = o.OIDEmpresaNodriza;
+                                context.Session["OIDMatriz"] = o != null ? o.OIDEmpresaNodriza : 0;
                                 context.Session["EsMatriz"] = false;
                             }
 

@@ -34,7 +34,13 @@ namespace Sistema_web.Cuenta
                 using (MyClubEntities db = new MyClubEntities())
                 {
                     string _CodigoClub = txtCodigoClub.Text.Trim();
-                    int _NIP = System.Convert.ToInt32(txtNip.Text.Trim());
+                    int _NIP;
+                    if (!int.TryParse(txtNip.Text.Trim(), out _NIP))
+                    {
+                        lblError.Visible = true;
+                        lblError.Text = "Usuario y/o Contraseña incorrectos";
+                        return;
+                    }
 
                     ClubClubs oClub = db.ClubClubs.FirstOrDefault(ss => ss.CodigoClub == _CodigoClub);
                     if (oClub != null)
@@ -55,7 +61,7 @@ namespace Sistema_web.Cuenta
                             else
                             {
                                 OpeEmpresasAsignadas o = db.OpeEmpresasAsignadas.FirstOrDefault(ss => ss.OIDEmpresaAsignada == oClub.OidClub && ss.OIDEmpresaNodriza != oClub.OidClub);
-                                context.Session["OIDMatriz"] = o.OIDEmpresaNodriza;
+                                context.Session["OIDMatriz"] = o != null ? o.OIDEmpresaNodriza : 0;
                                 context.Session["EsMatriz"] = false;
                             }
 

@@ -14,7 +14,8 @@ namespace Sistema_web.Cuenta
         Herramientas herramientas = new Herramientas();
         HttpContext context = HttpContext.Current;
 
-        string compañia = "";
+        // The company of the address themes the page on every request, postbacks included.
+        string compañia = HttpContext.Current.Request.QueryString["company"] ?? "";
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -124,7 +125,7 @@ namespace Sistema_web.Cuenta
                         else
                         {
                             OpeEmpresasAsignadas o = db.OpeEmpresasAsignadas.FirstOrDefault(ss => ss.OIDEmpresaAsignada == oEmpresa.OidClub && ss.OIDEmpresaNodriza != oEmpresa.OidClub);
-                            context.Session["OIDMatriz"] = o.OIDEmpresaNodriza;
+                            context.Session["OIDMatriz"] = o != null ? o.OIDEmpresaNodriza : 0;
                             context.Session["EsMatriz"] = false;
                         }
 
@@ -266,13 +267,18 @@ namespace Sistema_web.Cuenta
 
         private void CargarDatosIngreso()
         {
-            if (Request.Cookies["UserName"] != null && Request.Cookies["Password"] != null)
+            // Only the user name is remembered; a password cookie left on the client is removed.
+            if (Request.Cookies["UserName"] != null)
             {
                 txtUsuario.Text = Request.Cookies["UserName"].Value;
-                txtPassword.Text = Request.Cookies["Password"].Value;
+                txtPassword.Text = "";
             }else{
                 txtUsuario.Text = "";
                 txtPassword.Text = "";
+            }
+            if (Request.Cookies["Password"] != null)
+            {
+                Response.Cookies["Password"].Expires = DateTime.Now.AddDays(-1);
             }
         }
     }

@@ -23,7 +23,7 @@ namespace Sistema_web.Cuenta
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (context.Session["OIDEmpresa"] == null && context.Session["OIDUsuario"] == null)
+            if (context.Session["OIDEmpresa"] == null || context.Session["OIDUsuario"] == null)
             {
                 Response.Redirect("~/Default.aspx");
             }
@@ -44,7 +44,7 @@ namespace Sistema_web.Cuenta
             {
                 int OIDTema = Convert.ToInt32(context.Session["OIDTema"].ToString());
                 var oTema = db.CatTemas.FirstOrDefault(ss => ss.OIDTema == OIDTema);
-                if (oUsuario != null)
+                if (oTema != null)
                 {
                     txtColorPrincipal.Text = "#" + oTema.HexaPrincipalColor;
                     txtColorScundario.Text = "#" + oTema.HexaSecondColor;
@@ -157,9 +157,10 @@ namespace Sistema_web.Cuenta
                 try
                 {
                     //ACTUALIZAMOS LOS DATOS DEL USUARIO
+                    // with the user's own e-mail and phone; the club's are the club's.
                     var oUsuario = db.OpeUsuarios.FirstOrDefault(ss => ss.OIDUsuario == this.oUsuario.OIDUsuario);
-                    oUsuario.Correo = txtCorreo.Text.Trim() == "" ? "" : txtCorreo.Text.Trim();
-                    oUsuario.Telefono = txtTelefono.Text.Trim() == "" ? "" : txtTelefono.Text.Trim();
+                    oUsuario.Correo = txtCorreoUsuario.Text.Trim() == "" ? "" : txtCorreoUsuario.Text.Trim();
+                    oUsuario.Telefono = txtTelefonoUsuario.Text.Trim() == "" ? "" : txtTelefonoUsuario.Text.Trim();
                     db.SaveChanges();
                     //ACTUALIZAMOS LOS DATOS DEL CLUB
                     var oEmpresa = db.ClubClubs.FirstOrDefault(ss => ss.OidClub == this.oUsuario.OIDEmpresa);
@@ -179,7 +180,11 @@ namespace Sistema_web.Cuenta
                     oEmpresa.TelFijo = txtTelefonoFijo.Text.Trim() == "" ? "" : txtTelefonoFijo.Text.Trim();
 
                     var listaEntidadFederativa = db.CatEntidadFederativa.FirstOrDefault(ss => ss.Descripcion.Trim() == cmbEstado.Text.Trim());
-                    oEmpresa.OIDEntidadFederativa = listaEntidadFederativa.IdEntidadFederativa;
+                    // With no state chosen, the club keeps the one it has.
+                    if (listaEntidadFederativa != null)
+                    {
+                        oEmpresa.OIDEntidadFederativa = listaEntidadFederativa.IdEntidadFederativa;
+                    }
                     oEmpresa.OIDMunicipio = Convert.ToInt32(cmbMunicipios.Value);
 
                     if (duImagenEmpresa.FileBytes.Length != 0)
@@ -199,9 +204,12 @@ namespace Sistema_web.Cuenta
                                                     validationError.ErrorMessage);
                         }
                     }
+                    // The club's data was not saved: the user is told so and stays on the page with what he typed.
+                    ClientScript.RegisterStartupScript(GetType(), "errorGuardar", "alert('No se pudieron guardar los datos del club.');", true);
+                    return;
                 }
-                oUsuario.Telefono = txtTelefono.Text.Trim() == "" ? "" : txtTelefono.Text.Trim();
-                oUsuario.Correo = txtCorreo.Text.Trim() == "" ? "" : txtCorreo.Text.Trim();
+                oUsuario.Telefono = txtTelefonoUsuario.Text.Trim() == "" ? "" : txtTelefonoUsuario.Text.Trim();
+                oUsuario.Correo = txtCorreoUsuario.Text.Trim() == "" ? "" : txtCorreoUsuario.Text.Trim();
             }
             Response.Redirect("~/Cuenta/Perfil-Usuario.aspx");
         }
@@ -428,6 +436,7 @@ namespace Sistema_web.Cuenta
                                                             validationError.ErrorMessage);
                                 }
                             }
+                            ClientScript.RegisterStartupScript(GetType(), "errorTema", "alert('No se pudieron guardar los colores.');", true);
                         }
 
                     }
@@ -526,6 +535,7 @@ namespace Sistema_web.Cuenta
                                                             validationError.ErrorMessage);
                                 }
                             }
+                            ClientScript.RegisterStartupScript(GetType(), "errorTema", "alert('No se pudieron guardar los colores.');", true);
                         }
                         //Fin else
 

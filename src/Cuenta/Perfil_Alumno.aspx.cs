@@ -22,9 +22,7 @@ namespace Sistema_web.Cuenta
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            // Both checks read the same key, so this redirects only when OIDClub is missing;
-            // OIDAlumno is not checked here.
-            if (context.Session["OIDClub"] == null && context.Session["OIDClub"] == null)
+            if (context.Session["OIDClub"] == null || context.Session["OIDAlumno"] == null)
             {
                 Response.Redirect("~/Alumnosysocios/Dashboard.aspx");
             }

@@ -2,7 +2,7 @@
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1 class="text-primary">Comprobantes de pago de alumnos</h1>
     <dx:ASPxHiddenField ID="hiddenPago" runat="server" ClientInstanceName="hiddenPago" />
-    <dx:ASPxGridView ID="gridPagosAlumnos" runat="server" ClientInstanceName="gridPagosAlumnos" DataSourceID="SqlDPagosAlumnos" KeyFieldName="OIDAlumnos">
+    <dx:ASPxGridView ID="gridPagosAlumnos" runat="server" ClientInstanceName="gridPagosAlumnos" DataSourceID="SqlDPagosAlumnos" KeyFieldName="OIDCargoAbono">
         <ClientSideEvents ToolbarItemClick="function(s, e) { var i = s.GetFocusedRowIndex(); if (i &lt; 0) return; hiddenPago.Set('hiddenPago', s.GetRowKey(i));
             if (e.item.name == 'Comprobante') popupComprobante.Show();
             if (e.item.name == 'Imprimir') popupImprimir.Show();
@@ -18,12 +18,13 @@
         </Toolbars>
         <Columns>
             <dx:GridViewDataTextColumn FieldName="Alumno" Caption="Alumno" />
-            <dx:GridViewDataSpinEditColumn FieldName="Cargos" Caption="Cargos" />
-            <dx:GridViewDataSpinEditColumn FieldName="Abonos" Caption="Abonos" />
-            <dx:GridViewDataSpinEditColumn FieldName="Saldo" Caption="Saldo" />
+            <dx:GridViewDataDateColumn FieldName="Fecha" Caption="Fecha" />
+            <dx:GridViewDataTextColumn FieldName="Concepto" Caption="Concepto" />
+            <dx:GridViewDataSpinEditColumn FieldName="Importe" Caption="Importe" />
+            <dx:GridViewDataCheckColumn FieldName="PagoVerificado" Caption="Pagado" />
         </Columns>
     </dx:ASPxGridView>
-    <asp:SqlDataSource ID="SqlDPagosAlumnos" runat="server" ConnectionString="<%$ ConnectionStrings:MyClubConnectionString %>" ProviderName="System.Data.SQLite" SelectCommand="SELECT a.OIDAlumnos, TRIM(COALESCE(a.Nombre, '') || ' ' || COALESCE(a.Apellidos, '')) AS Alumno, COALESCE(SUM(CASE WHEN m.TipoMovimiento = 'C' THEN m.Importe END), 0) AS Cargos, COALESCE(SUM(CASE WHEN m.TipoMovimiento = 'A' THEN m.Importe END), 0) AS Abonos, COALESCE(SUM(CASE WHEN m.TipoMovimiento = 'C' THEN m.Importe ELSE -m.Importe END), 0) AS Saldo FROM ClubAlumnos a LEFT JOIN ClubAlumnosCargosAbonos m ON m.OIDAlumno = a.OIDAlumnos AND m.OIDClub = a.OidClub WHERE a.OidClub = @OIDClub GROUP BY a.OIDAlumnos ORDER BY Alumno">
+    <asp:SqlDataSource ID="SqlDPagosAlumnos" runat="server" ConnectionString="<%$ ConnectionStrings:MyClubConnectionString %>" ProviderName="System.Data.SQLite" SelectCommand="SELECT m.OIDCargoAbono, TRIM(COALESCE(a.Nombre, '') || ' ' || COALESCE(a.Apellidos, '')) AS Alumno, m.Fecha, m.Concepto, m.Importe, m.PagoVerificado FROM ClubAlumnosCargosAbonos m JOIN ClubAlumnos a ON a.OIDAlumnos = m.OIDAlumno AND a.OidClub = m.OIDClub WHERE m.OIDClub = @OIDClub AND m.TipoMovimiento = 'C' ORDER BY Alumno, m.Fecha">
         <SelectParameters><asp:SessionParameter Name="OIDClub" SessionField="OIDEmpresa" Type="Int32" /></SelectParameters>
     </asp:SqlDataSource>
     <h3>Comprobantes subidos</h3>

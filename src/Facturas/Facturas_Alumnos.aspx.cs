@@ -34,7 +34,8 @@ namespace Sistema_web.Facturas
         {
             string SourceComp = e.OriginalFileName;
             string Extension = Path.GetExtension(SourceComp);
-            string nameStorage = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString() + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString();
+            // Padded date and time, then a unique part: two proofs uploaded in the same second get two files.
+            string nameStorage = System.DateTime.Now.ToString("yyyyMMddHHmmss") + "-" + System.Guid.NewGuid().ToString("N");
             context.Session["NameStorage"] = nameStorage + Extension;
 
             e.FileNameInStorage = nameStorage + Extension;
@@ -62,7 +63,7 @@ namespace Sistema_web.Facturas
                 context.SaveChanges();
 
 
-                ClubAlumnosCargosAbonos oPagoAcademia = context.ClubAlumnosCargosAbonos.FirstOrDefault(ss => ss.OIDAlumno == _OIDPago && ss.OIDClub ==_OIDClub);
+                ClubAlumnosCargosAbonos oPagoAcademia = context.ClubAlumnosCargosAbonos.FirstOrDefault(ss => ss.OIDCargoAbono == _OIDPago && ss.OIDClub ==_OIDClub);
                 if (oPagoAcademia != null)
                 {
                     //Busca al usuario
@@ -143,7 +144,7 @@ namespace Sistema_web.Facturas
             Response.Redirect("~/Reportes/EstadoCuentaAlumnoViewer.aspx?NIDR=" + _NIDR);
         }
 
-        /// <summary>Registers the chosen student's statement for the date range; its code opens the statement.</summary>
+        /// <summary>Registers the statement of the chosen charge's student for the date range; its code opens the statement.</summary>
         private string RegistrarConsulta(string desde, string hasta)
         {
             string _NIDR = System.Guid.NewGuid().ToString("N");
@@ -151,10 +152,11 @@ namespace Sistema_web.Facturas
             DateTime _FechaHasta = Convert.ToDateTime(hasta);
 
             Int32 _OIDClub = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
-            Int32 _OIDUsuario = Convert.ToInt32(hiddenPago["hiddenPago"].ToString());
+            Int32 _OIDPago = Convert.ToInt32(hiddenPago["hiddenPago"].ToString());
 
             using (MyClubEntities context = new MyClubEntities())
             {
+                Int32 _OIDUsuario = context.ClubAlumnosCargosAbonos.Where(ss => ss.OIDCargoAbono == _OIDPago && ss.OIDClub == _OIDClub).Select(ss => ss.OIDAlumno).FirstOrDefault() ?? 0;
                 ClubRegistroConsultas oRegistro = new ClubRegistroConsultas();
                 oRegistro.FechaCreacion = System.DateTime.Now;
                 oRegistro.FechaDesde = _FechaDesde;

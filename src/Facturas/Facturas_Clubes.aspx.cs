@@ -45,7 +45,8 @@ namespace Sistema_web.Facturas
         {
             string SourceComp = e.OriginalFileName;
             string Extension = Path.GetExtension(SourceComp);
-            string nameStorage = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString() + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString();
+            // Padded date and time, then a unique part: two proofs uploaded in the same second get two files.
+            string nameStorage = System.DateTime.Now.ToString("yyyyMMddHHmmss") + "-" + System.Guid.NewGuid().ToString("N");
             context.Session["NameStorage"] = nameStorage + Extension;
 
             e.FileNameInStorage = nameStorage + Extension;

@@ -59,14 +59,18 @@ namespace Sistema_web.Facturas
         public string CargarTema()
         {
             string rcss = "";
-            int _OIDTema = Convert.ToInt32(context.Session["OIDTema"].ToString());
+            // Back from the gateway without a session (or a theme), the page shows unthemed.
+            int _OIDTema = Convert.ToInt32(context.Session["OIDTema"]);
             rcss += "<style>";
             using (MyClubEntities context = new MyClubEntities())
             {
 
                 CatTemas clubTemas = context.CatTemas.FirstOrDefault(ss => ss.OIDTema == _OIDTema);
-                rcss += ".btn-info{ background-color:#" + clubTemas.HexaPrincipalColor + " }";
-                rcss += ".card-header{ background-color:#" + clubTemas.HexaCardHeaderBackground + "; color:#" + clubTemas.HexaCardHeaderFont + " }";
+                if (clubTemas != null)
+                {
+                    rcss += ".btn-info{ background-color:#" + clubTemas.HexaPrincipalColor + " }";
+                    rcss += ".card-header{ background-color:#" + clubTemas.HexaCardHeaderBackground + "; color:#" + clubTemas.HexaCardHeaderFont + " }";
+                }
                 rcss += ".banner{ padding:5% }";
                 rcss += "h1{ font-size:50px; color:white; }";
                 rcss += "p{ font-size:18px; color:white }";

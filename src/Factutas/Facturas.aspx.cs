@@ -94,9 +94,8 @@ namespace Sistema_web.Factutas
 
             using (MyClubEntities metodo = new MyClubEntities())
             {
-                // This total counts every entry, verified or not, and it is the amount sent for
-                // payment.
-                decimal? Abono = metodo.OpeClubCargosAbonos.Where(ss => ss.OidClub == _OIDClub)
+                // The amount sent for payment is the pending balance: entries with no verified payment.
+                decimal? Abono = metodo.OpeClubCargosAbonos.Where(ss => ss.OidClub == _OIDClub && ss.PagoVerificado == null)
                     .Select(ss => ss.Importe).Sum();
                 if (Abono.HasValue)
                 {
@@ -123,10 +122,10 @@ namespace Sistema_web.Factutas
                     Concepto = Concepto + concepto;
 
                 }
-                // Only the return URLs are URL-encoded; if Abono is null, .Value throws, and a
-                // missing club throws on clubs.Nombre.
-                Response.Redirect("~/Facturas/Pago.aspx?nom=" + clubs.Nombre.Trim() + "&con=" + Concepto + "&ref=" +
-                    numeroPedido.ToString() + "&imp=" + Abono.Value.ToString() + "&ema=" + clubs.CorreoElectronico.Trim()
+                // Every value is URL-encoded; with nothing pending the amount is 0, and a club
+                // registered by phone has no e-mail.
+                Response.Redirect("~/Facturas/Pago.aspx?nom=" + HttpUtility.UrlEncode(clubs.Nombre.Trim()) + "&con=" + HttpUtility.UrlEncode(Concepto) + "&ref=" +
+                    HttpUtility.UrlEncode(numeroPedido.ToString()) + "&imp=" + Abono.GetValueOrDefault().ToString() + "&ema=" + HttpUtility.UrlEncode(clubs.CorreoElectronico != null ? clubs.CorreoElectronico.Trim() : "")
                     + "&urlOk=" + url_retorno + "&urlKoo=" + url_retorno_fallo + "&autoBack=" + 1);
             }
         }

@@ -21,14 +21,15 @@ namespace Sistema_web.Inscripciones
                     Response.Redirect("~/Inscripciones/Menu.aspx");
                 }
                 CargarDatosClub(Request.QueryString["Club"].ToString());
-                if (Request.QueryString["OIDAlumno"] == "" || Request.QueryString["OIDAlumno"] == null)
+                // Only the student that Menu verified (club code, NIP and CURP or e-mail) is loaded.
+                if (Request.QueryString["UDPoNEW"] != "UDP" || Session["OIDAlumnoInscripcion"] == null)
                 {
                     CargarDatos();
                 }
                 else
                 {
-                    int IDAlumno = Convert.ToInt32(Request.QueryString["OIDAlumno"]);
-                    string strNIP = Request.QueryString["NIIP"];
+                    int IDAlumno = Convert.ToInt32(Session["OIDAlumnoInscripcion"]);
+                    string strNIP = Session["NIPInscripcion"].ToString();
                     txtNIP.Text = strNIP.Trim();
                     CargarDatos(IDAlumno);
                 }
@@ -144,8 +145,8 @@ namespace Sistema_web.Inscripciones
                         //ACTUALIZAR DATOS
                         case "UDP":
                             {
-                                int OIDAlumno = Convert.ToInt32(Request.QueryString["OIDAlumno"]);
-                                var oUdpClubAlumno = ctx.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == OIDAlumno);
+                                int OIDAlumno = Convert.ToInt32(Session["OIDAlumnoInscripcion"]);
+                                var oUdpClubAlumno = ctx.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == OIDAlumno && ss.OidClub == OIDClub);
                                 if (oUdpClubAlumno != null)
                                 {
                                     oUdpClubAlumno.Apellidos = txtApellidos.Text.Trim();
@@ -417,7 +418,7 @@ namespace Sistema_web.Inscripciones
                 TCITools.Herramientas oHerra = new TCITools.Herramientas();
                 ClubAlumnos oUdpClubAlumnos = ctx.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == OIDAlumno);
                 txtNombreAlumno.Text = oUdpClubAlumnos.Nombre != null ? oUdpClubAlumnos.Nombre.Trim() : "";
-                txtApellidos.Text = oUdpClubAlumnos.Apellidos.Trim();
+                txtApellidos.Text = oUdpClubAlumnos.Apellidos != null ? oUdpClubAlumnos.Apellidos.Trim() : "";
                 txtCorreoElectronico.Text = oUdpClubAlumnos.CorreoElectronico != null ? oUdpClubAlumnos.CorreoElectronico.Trim() : "";
                 txtTelefonoFijo.Text = oUdpClubAlumnos.TelFijo != null ? oUdpClubAlumnos.TelFijo.Trim() : "";
                 txtTelefonoMovil.Text = oUdpClubAlumnos.TelMovil != null ? oUdpClubAlumnos.TelMovil.Trim() : "";
@@ -531,7 +532,7 @@ namespace Sistema_web.Inscripciones
                     var olTD = ctx.ClubMembresias.FirstOrDefault(ss => ss.Oid == oUdpClubAlumnos.TipoDisciplina);
                     if (olTD != null)
                     {
-                        ddlMembreciaAcademia.SelectedItem.Value = olTD.Oid.ToString();
+                        ddlMembreciaAcademia.SelectedValue = olTD.Oid.ToString();
                         ddlMembreciaAcademia.SelectedItem.Text = olTD.Descripcion.Trim();
                     }
                 }
@@ -542,7 +543,7 @@ namespace Sistema_web.Inscripciones
                     var olTP = ctx.ClubPersonalizados.FirstOrDefault(ss => ss.Oid == oUdpClubAlumnos.TipoPersonalizado);
                     if (olTP != null)
                     {
-                        ddlMembreciaPersonalizada.SelectedItem.Value = olTP.Oid.ToString();
+                        ddlMembreciaPersonalizada.SelectedValue = olTP.Oid.ToString();
                         ddlMembreciaPersonalizada.SelectedItem.Text = olTP.Nombre.Trim();
                     }
                 }

@@ -26,7 +26,10 @@ namespace Sistema_web.Inscripciones
                    ClubAlumnos oClub = _entitysClub.ClubAlumnos.Where(ss => ss.NIP.Trim() == txtNIP.Text.Trim() && ss.OidClub == oClubesDeportivos.OidClub && (ss.CURP.Trim() == txtCURP.Text.Trim() || ss.CorreoElectronico==txtCURP.Text.Trim())).FirstOrDefault();
                     if (oClub != null)
                     {
-                        Response.Redirect("~/Inscripciones/Alumnos.aspx?Club=" + oClubesDeportivos.CodigoClub.Trim() + "&UDPoNEW=UDP&OIDAlumno="+oClub .OIDAlumnos+"&NIIP="+oClub .NIP.Trim());
+                        // The student and his NIP stay in the session, out of the address.
+                        Session["OIDAlumnoInscripcion"] = oClub.OIDAlumnos;
+                        Session["NIPInscripcion"] = oClub.NIP.Trim();
+                        Response.Redirect("~/Inscripciones/Alumnos.aspx?Club=" + oClubesDeportivos.CodigoClub.Trim() + "&UDPoNEW=UDP");
 
                     }
                     else

@@ -27,10 +27,11 @@ namespace Sistema_web.Membresias
                 if (!IsPostBack)
                 {
                     hiddenAlumno["hiddenAlumno"] = 0;
-                }
 
-                var ra = new Random();
-                txtNumControl.Text = ra.Next(1000, 9999).ToString();
+                    // A postback keeps the number the popup showed, so that number is the one saved.
+                    var ra = new Random();
+                    txtNumControl.Text = ra.Next(1000, 9999).ToString();
+                }
             }
         }
 
@@ -61,7 +62,7 @@ namespace Sistema_web.Membresias
             var _OIDAlumno = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
             using (var dbContext = new MyClubEntities())
             {
-                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid==_OIDAlumno);
+                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid==_OIDAlumno && ss.OidClub == _OIDEmpresa);
                 if (membresiaSuspencion != null)
                 {
                     if (membresiaSuspencion.Suspendido != null)
@@ -69,7 +70,7 @@ namespace Sistema_web.Membresias
                         if (membresiaSuspencion.Suspendido.Value == true)
                         {
                             txtFechaSuspension.Text = membresiaSuspencion.FechaSuspension.ToString();
-                            txtMotivoSuspension.Text = membresiaSuspencion.MotivoSuspension.ToString().Trim();
+                            txtMotivoSuspension.Text = membresiaSuspencion.MotivoSuspension != null ? membresiaSuspencion.MotivoSuspension.Trim() : "";
                         }
                         else
                         {
@@ -102,9 +103,10 @@ namespace Sistema_web.Membresias
         protected void btnSuspender_Click(object sender, EventArgs e)
         {
             var _OIDRegistro = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
+            var _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
             using (var dbContext = new MyClubEntities())
             {
-                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid == _OIDRegistro);
+                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid == _OIDRegistro && ss.OidClub == _OIDEmpresa);
                 if (membresiaSuspencion != null)
                 {
                     var OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
@@ -122,9 +124,10 @@ namespace Sistema_web.Membresias
         protected void btnEliminarTutor_Click(object sender, EventArgs e)
         {
             var _OIDRegistro = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
+            var _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
             using (var dbContext = new MyClubEntities())
             {
-                var oMembreciasAlumno = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid == _OIDRegistro);
+                var oMembreciasAlumno = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid == _OIDRegistro && ss.OidClub == _OIDEmpresa);
                 if (oMembreciasAlumno != null)
                 {
                     //Verificamos si alumno tiene movimientos
@@ -158,7 +161,7 @@ namespace Sistema_web.Membresias
             var _OIDAlumno = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
             using (var dbContext = new MyClubEntities())
             {
-                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid==_OIDAlumno);
+                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid==_OIDAlumno && ss.OidClub == _OIDEmpresa);
                 if (membresiaSuspencion != null)
                 {
                     if (membresiaSuspencion.Baja != null)
@@ -166,7 +169,7 @@ namespace Sistema_web.Membresias
                         if (membresiaSuspencion.Baja.Value == true)
                         {
                             txtFechaBaja.Text = membresiaSuspencion.FechaBaja.ToString();
-                            txtMotivoBaja.Text = membresiaSuspencion.MotivoBaja.ToString().Trim();
+                            txtMotivoBaja.Text = membresiaSuspencion.MotivoBaja != null ? membresiaSuspencion.MotivoBaja.Trim() : "";
                         }
                         else
                         {
@@ -192,7 +195,8 @@ namespace Sistema_web.Membresias
             using (var dbContext = new MyClubEntities())
             {
                 var _OIDRegistro = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
-                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid == _OIDRegistro);
+                var _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
+                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid == _OIDRegistro && ss.OidClub == _OIDEmpresa);
                 if (membresiaSuspencion != null)
                 {
                     var OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
@@ -209,9 +213,10 @@ namespace Sistema_web.Membresias
 
         protected void gridAlumnosMembrecias_RowUpdating(object sender, DevExpress.Web.Data.ASPxDataUpdatingEventArgs e)
         {
-            var Activo = Convert.ToBoolean(e.OldValues["Activo"].ToString());
-            var Baja = Convert.ToBoolean(e.NewValues["Baja"].ToString());
-            var Suspendido = Convert.ToBoolean(e.OldValues["Suspendido"].ToString());
+            // A flag that was never set (null) reads as false.
+            var Activo = (e.OldValues["Activo"] as bool?) == true;
+            var Baja = (e.NewValues["Baja"] as bool?) == true;
+            var Suspendido = (e.OldValues["Suspendido"] as bool?) == true;
             if (Baja && Activo)
             {
                 e.NewValues["Activo"] = false;
@@ -235,7 +240,7 @@ namespace Sistema_web.Membresias
             }
             if (e.Column.FieldName == "Baja")
             {
-                if (e.Value.ToString() != "")
+                if (e.Value != null && e.Value.ToString() != "")
                 {
                     var Editar = Convert.ToBoolean(e.Value);
                     context.Session["MemAlumBaja"] = Editar;
@@ -247,7 +252,7 @@ namespace Sistema_web.Membresias
             }
             if (e.Column.FieldName == "Suspendido")
             {
-                if (e.Value != null)
+                if (e.Value != null && e.Value.ToString() != "")
                 {
                     var Editar = Convert.ToBoolean(e.Value);
                     context.Session["MemAlumSuspendido"] = Editar;
@@ -340,7 +345,7 @@ namespace Sistema_web.Membresias
                 }
             }
 
-            if (e.Column.FieldName == "UsuarioSuspendido")
+            if (e.Column.FieldName == "UsuarioSuspension")
             {
                 if (e.Value != null)
                 {
@@ -373,7 +378,7 @@ namespace Sistema_web.Membresias
                 oMembrecias.FechaRegistro = DateTime.Now;
                 oMembrecias.NumeroControlAsistencia = Convert.ToInt32(txtNumControl.Text.Trim());
                 oMembrecias.Suspendido = false;
-                oMembrecias.MontoDescuentoAutorizado = Convert.ToDecimal(txtDescuentoAutorizado.Text);
+                oMembrecias.MontoDescuentoAutorizado = txtDescuentoAutorizado.Text.Trim() == string.Empty ? 0 : Convert.ToDecimal(txtDescuentoAutorizado.Text);
                 dbContext.ClubMembresiasAlumnos.Add(oMembrecias);
                 dbContext.SaveChanges();
             }
@@ -382,6 +387,8 @@ namespace Sistema_web.Membresias
         protected void ASPxButton1_Click(object sender, EventArgs e)
         {
             SaveNesMembreciasAbonos();
+            // The next holder added gets a number of its own.
+            txtNumControl.Text = new Random().Next(1000, 9999).ToString();
         }
 
         protected void btnConfirmar23_Click(object sender, System.Web.UI.ImageClickEventArgs e)

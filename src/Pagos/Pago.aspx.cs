@@ -14,7 +14,8 @@ namespace Sistema_web.Pagos
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (Request.QueryString["imp"] != null)
+            // Without the student's session (it expired) the page goes to the sign-in.
+            if (Request.QueryString["imp"] != null && context.Session["OIDAlumno"] != null)
             {
                 decimal importe = Convert.ToDecimal(Request.QueryString["imp"].ToString());
                 lblimp.Text = importe.ToString("c");

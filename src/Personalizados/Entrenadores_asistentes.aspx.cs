@@ -96,13 +96,19 @@ namespace Sistema_web.Personalizados
 
             using (MyClubEntities _myclub = new MyClubEntities())
             {
-                ClubEntrenadoresHorarios _entren = _myclub.ClubEntrenadoresHorarios.Where(ss => ss.OidEntrenador == _OIDEntrenador && ss.OidCentroEntrenamiento == _OIDCentro).FirstOrDefault();
+                // The trainer is deactivated, and so is every one of his schedules.
+                List<ClubEntrenadoresHorarios> _entren = _myclub.ClubEntrenadoresHorarios.Where(ss => ss.OidEntrenador == _OIDEntrenador && ss.OidCentroEntrenamiento == _OIDCentro).ToList();
 
-                if (_entren != null)
+                foreach (ClubEntrenadoresHorarios _horario in _entren)
                 {
-                    _entren.Activo = false;
-                    _myclub.SaveChanges();
+                    _horario.Activo = false;
                 }
+                ClubEntrenadores _entrenador = _myclub.ClubEntrenadores.FirstOrDefault(ss => ss.Oid == _OIDEntrenador && ss.OidCLub == _OIDCentro);
+                if (_entrenador != null)
+                {
+                    _entrenador.Activo = false;
+                }
+                _myclub.SaveChanges();
             }
 
             //Rebindeamos el grid
@@ -238,10 +244,11 @@ namespace Sistema_web.Personalizados
 
                 if (_datosPersonales != null)
                 {
-                    txtExperienciaLaboral.Text = _datosPersonales.Experiencia.Trim();
-                    txtFormacionAcademica.Text = _datosPersonales.FormacionAcademica.Trim();
-                    txtPrincipalesLogros.Text = _datosPersonales.PrincipalesLogros.Trim();
-                    txtValoresPersonales.Text = _datosPersonales.Valores.Trim();
+                    // A box saved empty was left null.
+                    txtExperienciaLaboral.Text = _datosPersonales.Experiencia != null ? _datosPersonales.Experiencia.Trim() : "";
+                    txtFormacionAcademica.Text = _datosPersonales.FormacionAcademica != null ? _datosPersonales.FormacionAcademica.Trim() : "";
+                    txtPrincipalesLogros.Text = _datosPersonales.PrincipalesLogros != null ? _datosPersonales.PrincipalesLogros.Trim() : "";
+                    txtValoresPersonales.Text = _datosPersonales.Valores != null ? _datosPersonales.Valores.Trim() : "";
                 }
                 else
                 {

@@ -252,6 +252,12 @@ namespace Sistema_web.Personalizados
                     repeaterHorarios.DataSource = _ListaDias;
                     repeaterHorarios.DataBind();
                 }
+                else
+                {
+                    // No slots that weekday: the previous date's slots are not offered.
+                    repeaterHorarios.DataSource = null;
+                    repeaterHorarios.DataBind();
+                }
 
             }
             
@@ -306,7 +312,7 @@ namespace Sistema_web.Personalizados
             using (MyClubEntities _myclub = new MyClubEntities())
             {
                 //Actualizamos los registros del OIDEntrenadorAlumno
-                ClubPersonalizadosAlumnos _alumnoHorario = _myclub.ClubPersonalizadosAlumnos.Where(ss => ss.Oid == _OIDPersonalizadoAlumno).FirstOrDefault();
+                ClubPersonalizadosAlumnos _alumnoHorario = _myclub.ClubPersonalizadosAlumnos.Where(ss => ss.Oid == _OIDPersonalizadoAlumno && ss.OidClub == _OIDClub).FirstOrDefault();
 
                 if (_alumnoHorario != null)
                 {

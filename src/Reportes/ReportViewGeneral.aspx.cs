@@ -10,6 +10,11 @@ namespace Sistema_web.Reportes
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            // Only the signed-in club's own report is built.
+            if (Convert.ToString(Session["OIDEmpresa"]) != Request.QueryString["OIDEmpresa"])
+            {
+                Response.Redirect("~/Default.aspx");
+            }
             int _OIDEmpresa = Convert.ToInt32(Request.QueryString["OIDEmpresa"]);
             int _Anio = Convert.ToInt32(Request.QueryString["Anio"]);
             int _Mes = Convert.ToInt32(Request.QueryString["Mes"]);
