@@ -19,8 +19,8 @@ namespace Sistema_web.Tests
             b.GridSave("gridMembrecias", "new", new Dictionary<string, string> { ["Descripcion"] = "Mensual", ["Costo"] = "500", ["FrecuenciaPago"] = "3", ["CargoAutomatico"] = "true" });
             b.Get("/AlumnosySocios/Alumnos.aspx").GridSave("gridAlumno", "new", new Dictionary<string, string> { ["Nombre"] = "Ana", ["Apellidos"] = "Ruiz", ["CorreoElectronico"] = "ana@" + code, ["FechaNacimiento"] = "2012-01-01" });
             long student = Db.Count("SELECT OIDAlumnos FROM ClubAlumnos WHERE OidClub = @p0", club);
-            b.Get("/Membresias/Alumnos.aspx").Post(new Dictionary<string, string> { [P + "ddlAlumnes"] = student.ToString(), [P + "txtDescuentoAutorizado"] = "0", [P + "ASPxButton1"] = "Guardar" });
-            b.Post(new Dictionary<string, string> { [P + "btnConfirmar23.x"] = "1", [P + "btnConfirmar23.y"] = "1" });
+            b.Get("/Membresias/Alumnos.aspx").Post(new Dictionary<string, string> { [P + "ddlAlumnos"] = student.ToString(), [P + "txtDescuentoAutorizado"] = "0", [P + "btnGuardarNuevo"] = "Guardar" });
+            b.Post(new Dictionary<string, string> { [P + "btnConfirmarPagar.x"] = "1", [P + "btnConfirmarPagar.y"] = "1" });
             return (string)Db.Scalar("SELECT NIP FROM ClubAlumnos WHERE OIDAlumnos = @p0", student);
         }
 

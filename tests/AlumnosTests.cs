@@ -25,7 +25,7 @@ namespace Sistema_web.Tests
         static Browser AddHolder(Browser b, long student, string discount)
         {
             string shown = b.Fields()[P + "txtNumControl"];
-            b.Post(new Dictionary<string, string> { [P + "ddlAlumnes"] = student.ToString(), [P + "txtDescuentoAutorizado"] = discount, [P + "ASPxButton1"] = "Guardar" });
+            b.Post(new Dictionary<string, string> { [P + "ddlAlumnos"] = student.ToString(), [P + "txtDescuentoAutorizado"] = discount, [P + "btnGuardarNuevo"] = "Guardar" });
             Assert.Equal(shown, Db.Scalar("SELECT CAST(NumeroControlAsistencia AS TEXT) FROM ClubMembresiasAlumnos WHERE OidAlumno = @p0", student));
             return b;
         }
@@ -60,8 +60,8 @@ namespace Sistema_web.Tests
             Assert.Contains("Ana Prueba", b.Html);
             Assert.Equal(2, Db.Count("SELECT COUNT(*) FROM ClubMembresiasAlumnos WHERE OidClub = @p0 AND Activo = 1", club));
 
-            b.Post(new Dictionary<string, string> { [P + "btnConfirmar23.x"] = "1", [P + "btnConfirmar23.y"] = "1" });
-            b.Post(new Dictionary<string, string> { [P + "btnConfirmar23.x"] = "1", [P + "btnConfirmar23.y"] = "1" });
+            b.Post(new Dictionary<string, string> { [P + "btnConfirmarPagar.x"] = "1", [P + "btnConfirmarPagar.y"] = "1" });
+            b.Post(new Dictionary<string, string> { [P + "btnConfirmarPagar.x"] = "1", [P + "btnConfirmarPagar.y"] = "1" });
             Assert.Equal(2, Db.Count("SELECT COUNT(*) FROM ClubAlumnosCargosAbonos WHERE OIDClub = @p0 AND TipoMovimiento = 'C'", club));
             Assert.Equal(450L, Db.Count("SELECT Importe FROM ClubAlumnosCargosAbonos WHERE OIDAlumno = @p0", Student(club, "Ana")));
             Assert.Equal(0, Db.Count("SELECT COUNT(*) FROM ClubMembresiasAlumnos WHERE OidClub = @p0 AND FechaUltimoCargo IS NULL", club));
@@ -78,15 +78,15 @@ namespace Sistema_web.Tests
             long club = Db.Club("bajas@club.mx");
             b.Get("/Membresias/Alumnos.aspx");
             AddHolder(b, Student(club, "Ana"), "0");
-            b.Post(new Dictionary<string, string> { [P + "btnConfirmar23.x"] = "1", [P + "btnConfirmar23.y"] = "1" });
+            b.Post(new Dictionary<string, string> { [P + "btnConfirmarPagar.x"] = "1", [P + "btnConfirmarPagar.y"] = "1" });
             AddHolder(b, Student(club, "Beto"), "0");
             AddHolder(b, Student(club, "Caro"), "0");
             long ana = Db.Count("SELECT Oid FROM ClubMembresiasAlumnos WHERE OidAlumno = @p0", Student(club, "Ana"));
             long beto = Db.Count("SELECT Oid FROM ClubMembresiasAlumnos WHERE OidAlumno = @p0", Student(club, "Beto"));
             long caro = Db.Count("SELECT Oid FROM ClubMembresiasAlumnos WHERE OidAlumno = @p0", Student(club, "Caro"));
 
-            b.Post(new Dictionary<string, string> { [P + "hiddenAlumno"] = "hiddenAlumno=" + ana, [P + "btnEliminarTutor"] = "Eliminar" });
-            b.Post(new Dictionary<string, string> { [P + "hiddenAlumno"] = "hiddenAlumno=" + beto, [P + "btnEliminarTutor"] = "Eliminar" });
+            b.Post(new Dictionary<string, string> { [P + "hiddenAlumno"] = "hiddenAlumno=" + ana, [P + "btnEliminarAlumno"] = "Eliminar" });
+            b.Post(new Dictionary<string, string> { [P + "hiddenAlumno"] = "hiddenAlumno=" + beto, [P + "btnEliminarAlumno"] = "Eliminar" });
             Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubMembresiasAlumnos WHERE Oid = @p0 AND Suspendido = 1 AND Activo = 0", ana));
             Assert.Equal(0, Db.Count("SELECT COUNT(*) FROM ClubMembresiasAlumnos WHERE Oid = @p0", beto));
 

@@ -61,19 +61,19 @@
     </asp:SqlDataSource>
 
     <dx:ASPxPopupControl ID="popupNuevo" runat="server" ClientInstanceName="popupNuevo" HeaderText="Nuevo alumno con membresía">
-        <label>Alumno</label> <dx:ASPxComboBox ID="ddlAlumnes" runat="server" CssClass="form-control" DataSourceID="SqlDSAlumnosClub" ValueField="OIDAlumnos" TextField="Alumno" />
+        <label>Alumno</label> <dx:ASPxComboBox ID="ddlAlumnos" runat="server" CssClass="form-control" DataSourceID="SqlDSAlumnosClub" ValueField="OIDAlumnos" TextField="Alumno" />
         <label>Membresía</label> <dx:ASPxComboBox ID="ddlTipoMembrecia" runat="server" CssClass="form-control" DataSourceID="SqlDSMembrecias" ValueField="Oid" TextField="Descripcion" />
         <label>Número de control</label> <asp:TextBox ID="txtNumControl" runat="server" CssClass="form-control" />
         <label>Descuento autorizado</label> <asp:TextBox ID="txtDescuentoAutorizado" runat="server" CssClass="form-control" Text="0" />
         <label><asp:CheckBox ID="chkActivo" runat="server" Checked="true" /> Activo</label>
-        <p><dx:ASPxButton ID="ASPxButton1" runat="server" Text="Guardar" CssClass="btn btn-primary" OnClick="ASPxButton1_Click" />
-        <dx:ASPxButton ID="ASPxButton2" runat="server" Text="Cancelar" CssClass="btn btn-cancelar" OnClientClick="popupNuevo.Hide(); return false;" UseSubmitBehavior="false" /></p>
+        <p><dx:ASPxButton ID="btnGuardarNuevo" runat="server" Text="Guardar" CssClass="btn btn-primary" OnClick="btnGuardarNuevo_Click" />
+        <dx:ASPxButton ID="btnCancelarNuevo" runat="server" Text="Cancelar" CssClass="btn btn-cancelar" OnClientClick="popupNuevo.Hide(); return false;" UseSubmitBehavior="false" /></p>
     </dx:ASPxPopupControl>
 
     <dx:ASPxPopupControl ID="popupEliminar" runat="server" ClientInstanceName="popupEliminar" HeaderText="Eliminar">
         <p>¿Deseas eliminar la membresía del alumno? Si tiene movimientos, se suspende.</p>
-        <dx:ASPxButton ID="btnEliminarTutor" runat="server" Text="Eliminar" CssClass="btn btn-primary" OnClick="btnEliminarTutor_Click" />
-        <dx:ASPxButton ID="btnCancelarTutor" runat="server" Text="Cancelar" CssClass="btn btn-cancelar" OnClientClick="popupEliminar.Hide(); return false;" UseSubmitBehavior="false" />
+        <dx:ASPxButton ID="btnEliminarAlumno" runat="server" Text="Eliminar" CssClass="btn btn-primary" OnClick="btnEliminarAlumno_Click" />
+        <dx:ASPxButton ID="btnCancelarEliminar" runat="server" Text="Cancelar" CssClass="btn btn-cancelar" OnClientClick="popupEliminar.Hide(); return false;" UseSubmitBehavior="false" />
     </dx:ASPxPopupControl>
 
     <dx:ASPxPopupControl ID="popupSuspender" runat="server" ClientInstanceName="popupSuspender" HeaderText="Suspender">
@@ -98,7 +98,7 @@
 
     <dx:ASPxPopupControl ID="popupPagar" runat="server" ClientInstanceName="popupPagar" HeaderText="Cargos automáticos">
         <asp:Label ID="lblTxtMensaje" runat="server" Text="¿Aplicar ahora los cargos automáticos de las membresías?" />
-        <p><asp:ImageButton ID="btnConfirmar23" runat="server" ImageUrl="~/Content/img/aplicar.png" AlternateText="Aplicar cargos" CssClass="btn btn-primary" OnClick="btnConfirmar23_Click" />
+        <p><asp:ImageButton ID="btnConfirmarPagar" runat="server" ImageUrl="~/Content/img/aplicar.png" AlternateText="Aplicar cargos" CssClass="btn btn-primary" OnClick="btnConfirmarPagar_Click" />
         <dx:ASPxButton ID="btnCancelarPagar" runat="server" Text="Cancelar" CssClass="btn btn-cancelar" OnClientClick="popupPagar.Hide(); return false;" UseSubmitBehavior="false" /></p>
     </dx:ASPxPopupControl>
 </asp:Content>

@@ -5,7 +5,6 @@ using System.Linq;
 using DevExpress.Web;
 using Sistema_web.Class;
 using Sistema_web.Modelo;
-using Convert = System.Convert;
 
 #endregion
 
@@ -58,7 +57,6 @@ namespace Sistema_web.Membresias
         protected void callBackSuspension_Callback(object sender, CallbackEventArgsBase e)
         {
             var _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
-            var OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
             var _OIDAlumno = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
             using (var dbContext = new MyClubEntities())
             {
@@ -121,7 +119,7 @@ namespace Sistema_web.Membresias
             Response.Redirect(Request.RawUrl);
         }
 
-        protected void btnEliminarTutor_Click(object sender, EventArgs e)
+        protected void btnEliminarAlumno_Click(object sender, EventArgs e)
         {
             var _OIDRegistro = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
             var _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
@@ -157,19 +155,18 @@ namespace Sistema_web.Membresias
         protected void callbackBaja_Callback(object sender, CallbackEventArgsBase e)
         {
             var _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
-            var OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
             var _OIDAlumno = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
             using (var dbContext = new MyClubEntities())
             {
-                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid==_OIDAlumno && ss.OidClub == _OIDEmpresa);
-                if (membresiaSuspencion != null)
+                var membresiaBaja = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid==_OIDAlumno && ss.OidClub == _OIDEmpresa);
+                if (membresiaBaja != null)
                 {
-                    if (membresiaSuspencion.Baja != null)
+                    if (membresiaBaja.Baja != null)
                     {
-                        if (membresiaSuspencion.Baja.Value == true)
+                        if (membresiaBaja.Baja.Value == true)
                         {
-                            txtFechaBaja.Text = membresiaSuspencion.FechaBaja.ToString();
-                            txtMotivoBaja.Text = membresiaSuspencion.MotivoBaja != null ? membresiaSuspencion.MotivoBaja.Trim() : "";
+                            txtFechaBaja.Text = membresiaBaja.FechaBaja.ToString();
+                            txtMotivoBaja.Text = membresiaBaja.MotivoBaja != null ? membresiaBaja.MotivoBaja.Trim() : "";
                         }
                         else
                         {
@@ -196,15 +193,15 @@ namespace Sistema_web.Membresias
             {
                 var _OIDRegistro = Convert.ToInt32(hiddenAlumno["hiddenAlumno"].ToString());
                 var _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
-                var membresiaSuspencion = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid == _OIDRegistro && ss.OidClub == _OIDEmpresa);
-                if (membresiaSuspencion != null)
+                var membresiaBaja = dbContext.ClubMembresiasAlumnos.FirstOrDefault(ss => ss.Oid == _OIDRegistro && ss.OidClub == _OIDEmpresa);
+                if (membresiaBaja != null)
                 {
                     var OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
-                    membresiaSuspencion.FechaBaja = DateTime.Now;
-                    membresiaSuspencion.MotivoBaja = txtMotivoBaja.Text.Trim();
-                    membresiaSuspencion.Baja = true;
-                    membresiaSuspencion.Activo = false;
-                    membresiaSuspencion.UsuarioBaja = OIDUsuario;
+                    membresiaBaja.FechaBaja = DateTime.Now;
+                    membresiaBaja.MotivoBaja = txtMotivoBaja.Text.Trim();
+                    membresiaBaja.Baja = true;
+                    membresiaBaja.Activo = false;
+                    membresiaBaja.UsuarioBaja = OIDUsuario;
                     dbContext.SaveChanges();
                 }
             }
@@ -364,12 +361,12 @@ namespace Sistema_web.Membresias
             }
         }
 
-        private void SaveNesMembreciasAbonos()
+        private void SaveNewMembresiasAlumnos()
         {
             using (var dbContext = new MyClubEntities())
             {
                 var oMembrecias = new ClubMembresiasAlumnos();
-                oMembrecias.OidAlumno = Convert.ToInt32(ddlAlumnes.SelectedItem.Value);
+                oMembrecias.OidAlumno = Convert.ToInt32(ddlAlumnos.SelectedItem.Value);
                 oMembrecias.OidClub = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
                 oMembrecias.OidMembresia = Convert.ToInt32(ddlTipoMembrecia.SelectedItem.Value);
                 oMembrecias.Activo = chkActivo.Checked;
@@ -384,14 +381,14 @@ namespace Sistema_web.Membresias
             }
         }
 
-        protected void ASPxButton1_Click(object sender, EventArgs e)
+        protected void btnGuardarNuevo_Click(object sender, EventArgs e)
         {
-            SaveNesMembreciasAbonos();
+            SaveNewMembresiasAlumnos();
             // The next holder added gets a number of its own.
             txtNumControl.Text = new Random().Next(1000, 9999).ToString();
         }
 
-        protected void btnConfirmar23_Click(object sender, System.Web.UI.ImageClickEventArgs e)
+        protected void btnConfirmarPagar_Click(object sender, System.Web.UI.ImageClickEventArgs e)
         {
             using (var dbContext = new MyClubEntities())
             {
