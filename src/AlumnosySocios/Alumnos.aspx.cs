@@ -35,28 +35,28 @@ namespace Sistema_web.AlumnosySocios
 
         private void CargarTemaBase()
         {
-            List<string> tooltipList = new List<string>(6);
-            List<string> tooltipList2 = new List<string>(6);
+            List<string> tooltipAlumnos = new List<string>(6);
+            List<string> tooltipTutores = new List<string>(6);
 
             Class.Temas t = new Class.Temas();
 
             Modelo.CatTemas tema = context.Session["BaseColors"] as Modelo.CatTemas;
-            tooltipList.Add("NuevoAlumno");
-            tooltipList.Add("EditarAlumo");
-            tooltipList.Add("EliminarAlumno");
-            tooltipList.Add("PadresTutoresAlumnos");
-            tooltipList.Add("ExportarExcel");
-            tooltipList.Add("btnSuspender");
+            tooltipAlumnos.Add("NuevoAlumno");
+            tooltipAlumnos.Add("EditarAlumo");
+            tooltipAlumnos.Add("EliminarAlumno");
+            tooltipAlumnos.Add("PadresTutoresAlumnos");
+            tooltipAlumnos.Add("ExportarExcel");
+            tooltipAlumnos.Add("btnSuspender");
 
-            tooltipList2.Add("NuevoTutor");
-            tooltipList2.Add("EditarTutor");
-            tooltipList2.Add("EliminarTutor");
+            tooltipTutores.Add("NuevoTutor");
+            tooltipTutores.Add("EditarTutor");
+            tooltipTutores.Add("EliminarTutor");
 
 
-            t.fncCargarTemaBase(tema, gridAlumno, "ToolAlumnos", tooltipList);
+            t.fncCargarTemaBase(tema, gridAlumno, "ToolAlumnos", tooltipAlumnos);
             t.fncCargarTemaBasePopup(tema, popupTutores);
             t.fncCargarTemaBasePopup(tema, popupSuspender);
-            t.fncCargarTemaBase(tema, gridTutores, "ToolTutores", tooltipList2);
+            t.fncCargarTemaBase(tema, gridTutores, "ToolTutores", tooltipTutores);
 
             CargarHidden();
         }
@@ -126,10 +126,7 @@ namespace Sistema_web.AlumnosySocios
         protected void callBackSuspension_Callback(object sender, DevExpress.Web.CallbackEventArgsBase e)
         {
             int empre = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
-            int user = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
-            
             int IDAlumno = Convert.ToInt32(hiddenAlumno["OIDAlumno"].ToString());
-            
 
             using (Modelo.MyClubEntities db = new Modelo.MyClubEntities())
             {
@@ -171,8 +168,6 @@ namespace Sistema_web.AlumnosySocios
 
                 if (registro != null)
                 {
-                    int user = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
-
                     registro.FechaSuspendido = DateTime.Now;
                     registro.MotivoSuspendido = txtMotivoSuspension.Text.Trim();
                     registro.Suspendido = true;

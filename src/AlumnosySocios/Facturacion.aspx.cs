@@ -77,8 +77,8 @@ namespace Sistema_web.AlumnosySocios
                 {
                     int _OIDEmpresa = Convert.ToInt32(context.Session["OIDClub"].ToString());
                     // CONSULTANDO CARGOS Y ABONOS.
-                    var css = db.spMembreciasCargosAbonosAlumnos(_OIDAlumno, _OIDEmpresa).ToList();
-                    lblTotalApagar.Text = css.Sum(ss => ss.Importe).Value.ToString("C");
+                    var cargosAbonos = db.spMembreciasCargosAbonosAlumnos(_OIDAlumno, _OIDEmpresa).ToList();
+                    lblTotalApagar.Text = cargosAbonos.Sum(ss => ss.Importe).Value.ToString("C");
                 }
             }
         }
