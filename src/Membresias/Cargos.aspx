@@ -1,4 +1,4 @@
-<%@ Page Title="Cargos" Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" CodeBehind="Cargos.2.aspx.cs" Inherits="Sistema_web.Membresias.Pagos" %>
+<%@ Page Title="Cargos" Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" CodeBehind="Pagos.aspx.cs" Inherits="Sistema_web.Membresias.Pagos" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1 class="text-primary">Cargos y abonos de alumnos</h1>
     <dx:ASPxGridView ID="gridAlumnosCargos" runat="server" ClientInstanceName="gridAlumnosCargos" DataSourceID="SqlDSPagos" KeyFieldName="OIDCargoAbono">

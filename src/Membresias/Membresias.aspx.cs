@@ -59,51 +59,49 @@ namespace Sistema_web.Membresias
         protected void btnEliminarmembresia_Click(object sender, EventArgs e)
         {
             int _OIDMembresia = Convert.ToInt32(hiddenMembresias.Get("hiddenMembresias").ToString());
-            int id_club = Convert.ToInt32(this.context.Session["OIDEmpresa"].ToString());
+            int id_club = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
 
-            using (MyClubEntities context = new MyClubEntities())
+            using (MyClubEntities db = new MyClubEntities())
             {
                 // Matching on club as well as id keeps staff from acting on another club's plan;
                 // no match just reloads the page.
-                var MembresiaClub = context.ClubMembresias.FirstOrDefault(ss => ss.Oid == _OIDMembresia && ss.OidClub == id_club);
+                var MembresiaClub = db.ClubMembresias.FirstOrDefault(ss => ss.Oid == _OIDMembresia && ss.OidClub == id_club);
                 if (MembresiaClub == null)
                 {
                     Response.Redirect(Request.RawUrl);
                     return;
                 }
 
-                var ListMembresiasAlumnos = context.ClubMembresiasAlumnos.Where(ss => ss.OidMembresia == _OIDMembresia).ToList();
+                var ListMembresiasAlumnos = db.ClubMembresiasAlumnos.Where(ss => ss.OidMembresia == _OIDMembresia).ToList();
 
                 // Plans still held by students are kept: automatic charging stops and every holder
                 // is suspended.
                 if (ListMembresiasAlumnos.Count > 0)
                 {
-                    var Membresia = MembresiaClub;
-                    if (Membresia != null)
+                    if (MembresiaClub != null)
                     {
-                        Membresia.CargoAutomatico = false;
-                        context.SaveChanges();
+                        MembresiaClub.CargoAutomatico = false;
+                        db.SaveChanges();
                     }
 
                     foreach (var item in ListMembresiasAlumnos)
                     {
-                        var Alumno = context.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == item.OidAlumno);
+                        var Alumno = db.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == item.OidAlumno);
                         // Assumes each holder row points to an existing student.
                         Alumno.Activo = false;
                         Alumno.FechaSuspendido = DateTime.Now;
                         Alumno.Suspendido = true;
                         Alumno.MotivoSuspendido = "Se suspendió la membrecía asociada al alumno";
-                        context.SaveChanges();
+                        db.SaveChanges();
                     }
 
                 }
                 else
                 {
-                    var Membresia = MembresiaClub;
-                    if (Membresia != null)
+                    if (MembresiaClub != null)
                     {
-                        context.ClubMembresias.Remove(Membresia);
-                        context.SaveChanges();
+                        db.ClubMembresias.Remove(MembresiaClub);
+                        db.SaveChanges();
                     }
                 }
             }
