@@ -70,7 +70,7 @@ namespace Sistema_web.Tests
             b.GridSave("gridCentrosDeTrabajo", "edit:" + id, new Dictionary<string, string> { ["Descripcion"] = "Unidad Sur" });
             Assert.Contains("Unidad Sur", b.Html);
             Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubClubsCentrosEntrenamiento WHERE Oid = @p0 AND Activo = 1", id));
-            b.Delete("hiddenCentroEntrenamiento", "Oid", id, "btnEliminarCategoria");
+            b.Delete("hiddenCentroEntrenamiento", "Oid", id, "btnEliminarCentro");
             Assert.Equal(0, Db.Count("SELECT COUNT(*) FROM ClubClubsCentrosEntrenamiento WHERE Oid = @p0", id));
         }
 

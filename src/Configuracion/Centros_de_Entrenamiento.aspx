@@ -35,7 +35,7 @@
     </asp:SqlDataSource>
     <dx:ASPxPopupControl ID="PopupEliminarCentrosEntrenamiento" runat="server" ClientInstanceName="PopupEliminarCentrosEntrenamiento" HeaderText="Eliminar centro de entrenamiento">
         <p>¿Deseas eliminar el centro de entrenamiento seleccionado?</p>
-        <dx:ASPxButton ID="btnEliminarCategoria" runat="server" Text="Eliminar" CssClass="btn btn-primary" OnClick="btnEliminarCategoria_Click" />
+        <dx:ASPxButton ID="btnEliminarCentro" runat="server" Text="Eliminar" CssClass="btn btn-primary" OnClick="btnEliminarCentro_Click" />
         <dx:ASPxButton ID="btnCerrarEliminar" runat="server" Text="Cancelar" CssClass="btn btn-cancelar" OnClientClick="PopupEliminarCentrosEntrenamiento.Hide(); return false;" UseSubmitBehavior="false" />
     </dx:ASPxPopupControl>
 </asp:Content>

@@ -45,11 +45,11 @@ namespace Sistema_web.Configuracion
 
         private void CerrarSesion()
         {
-            string Comania = context.Session["company"] != null ? context.Session["company"].ToString() : "";
+            string company = context.Session["company"] != null ? context.Session["company"].ToString() : "";
             context.Session.RemoveAll();
-            if (Comania != "")
+            if (company != "")
             {
-                Response.Redirect("~/Cuenta/iniciar-sesion.aspx?company=" + Comania);
+                Response.Redirect("~/Cuenta/iniciar-sesion.aspx?company=" + company);
             }
             else
             {
@@ -63,7 +63,7 @@ namespace Sistema_web.Configuracion
 			e.NewValues["OidClub"] = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
 		}
 
-		protected void btnEliminarCategoria_Click(object sender, EventArgs e)
+		protected void btnEliminarCentro_Click(object sender, EventArgs e)
 		{
 			// Borrar centro de entrenamiento
 			int OIDCentroEntrenamiento = Convert.ToInt32(hiddenCentroEntrenamiento["Oid"].ToString());
@@ -71,10 +71,10 @@ namespace Sistema_web.Configuracion
 
 			using (MyClubEntities Entity = new MyClubEntities())
 			{
-				var Categoria = Entity.ClubClubsCentrosEntrenamiento.FirstOrDefault(ss => ss.Oid == OIDCentroEntrenamiento && ss.OidClub == OIDEmpresa);
-				if(Categoria != null)
+				var CentroEntrenamiento = Entity.ClubClubsCentrosEntrenamiento.FirstOrDefault(ss => ss.Oid == OIDCentroEntrenamiento && ss.OidClub == OIDEmpresa);
+				if(CentroEntrenamiento != null)
 				{
-					Entity.ClubClubsCentrosEntrenamiento.Remove(Categoria);
+					Entity.ClubClubsCentrosEntrenamiento.Remove(CentroEntrenamiento);
 					Entity.SaveChanges();
 				}
 			}

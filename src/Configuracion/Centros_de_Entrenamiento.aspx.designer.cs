@@ -6,7 +6,7 @@ namespace Sistema_web.Configuracion
         protected global::DevExpress.Web.ASPxGridView gridCentrosDeTrabajo;
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDSCentrosTrabajo;
         protected global::DevExpress.Web.ASPxPopupControl PopupEliminarCentrosEntrenamiento;
-        protected global::DevExpress.Web.ASPxButton btnEliminarCategoria;
+        protected global::DevExpress.Web.ASPxButton btnEliminarCentro;
         protected global::DevExpress.Web.ASPxButton btnCerrarEliminar;
     }
 }
