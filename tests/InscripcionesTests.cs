@@ -22,8 +22,8 @@ namespace Sistema_web.Tests
         public void MenuRefusesUnknownClubsClubsWithoutPlansAndUnknownStudents()
         {
             ClubWithCode("sinplanes@club.mx", "SINPLAN", false);
-            Assert.Contains("El Club no Existe", Menu(new Dictionary<string, string> { ["txtCodigoClub0"] = "NOEXISTE", ["btnRegistrarse"] = "Registrarme" }).Html);
-            Assert.Contains("El Club no tiene Membrec", Menu(new Dictionary<string, string> { ["txtCodigoClub0"] = "SINPLAN", ["btnRegistrarse"] = "Registrarme" }).Html);
+            Assert.Contains("El Club no Existe", Menu(new Dictionary<string, string> { ["txtCodigoClubRegistro"] = "NOEXISTE", ["btnRegistrarse"] = "Registrarme" }).Html);
+            Assert.Contains("El Club no tiene Membrec", Menu(new Dictionary<string, string> { ["txtCodigoClubRegistro"] = "SINPLAN", ["btnRegistrarse"] = "Registrarme" }).Html);
             Assert.Contains("El Club no Existe", Menu(new Dictionary<string, string> { ["txtCodigoClub"] = "NOEXISTE", ["txtNIP"] = "1234", ["txtCURP"] = "x", ["btnIngresar"] = "Actualizar" }).Html);
             Assert.Contains("El Alumno no se encuentra registrado", Menu(new Dictionary<string, string> { ["txtCodigoClub"] = "SINPLAN", ["txtNIP"] = "1234", ["txtCURP"] = "x", ["btnIngresar"] = "Actualizar" }).Html);
             Assert.EndsWith("/Inscripciones/Menu.aspx", new Browser().Get("/Inscripciones/Alumnos.aspx").Url);
@@ -38,7 +38,7 @@ namespace Sistema_web.Tests
             Db.Scalar("UPDATE ClubClubs SET LogoTipo = x'89504E47' WHERE OidClub = @p0", club);
             long plan = Db.Count("SELECT Oid FROM ClubMembresias WHERE OidClub = @p0 AND Descripcion = 'Anual'", club);
             long training = Db.Count("SELECT Oid FROM ClubPersonalizados WHERE OidClub = @p0 AND Nombre = 'Cardio'", club);
-            var b = Menu(new Dictionary<string, string> { ["txtCodigoClub0"] = "INSCRIBE", ["btnRegistrarse"] = "Registrarme" });
+            var b = Menu(new Dictionary<string, string> { ["txtCodigoClubRegistro"] = "INSCRIBE", ["btnRegistrarse"] = "Registrarme" });
             Assert.EndsWith("/Inscripciones/Alumnos.aspx?Club=INSCRIBE&UDPoNEW=NEW", b.Url);
             string nip = b.Fields()["txtNIP"];
             Assert.Matches("^[1-8]{4}$", nip);

@@ -39,8 +39,7 @@ namespace Sistema_web.Inscripciones
         {
             using (MyClubEntities ctx = new MyClubEntities())
             {
-                string CodigoClub = Request.QueryString["Club"];
-                ClubClubs oClub = ctx.ClubClubs.FirstOrDefault(ss => ss.CodigoClub == CodigoClub);
+                ClubClubs oClub = ctx.ClubClubs.FirstOrDefault(ss => ss.CodigoClub == Club);
                 if (oClub != null)
                 {
                     switch (oClub.OidDisciplina)
@@ -71,7 +70,6 @@ namespace Sistema_web.Inscripciones
         {
             using (MyClubEntities ctx = new MyClubEntities())
             {
-                TCITools.Herramientas oHerra = new TCITools.Herramientas();
                 AutoGenerarNIP();
                 // Mono's TextBox renders no value in Date mode: the dates stay plain text (aaaa-mm-dd).
                 string CodigoClub = Request.QueryString["Club"];
@@ -137,7 +135,7 @@ namespace Sistema_web.Inscripciones
                 ClubClubs ClubClub = ctx.ClubClubs.FirstOrDefault(ss => ss.CodigoClub == CodigoClub);
                 if (ClubClub != null)
                 {
-                    OIDClub = Convert.ToInt32(ClubClub.OidClub);
+                    OIDClub = ClubClub.OidClub;
                     string strUDPoNEW = Request.QueryString["UDPoNEW"];
 
                     switch (strUDPoNEW)
@@ -230,8 +228,6 @@ namespace Sistema_web.Inscripciones
 
                                         Random randomizerN = new Random();
 
-                                        int OIDAlumno2 = oUdpClubAlumno.OIDAlumnos;
-
                                         if (chkAcademia.Checked || chkAmbas.Checked)
                                         {
                                             ClubMembresiasAlumnos olMemAl = new ClubMembresiasAlumnos();
@@ -239,7 +235,7 @@ namespace Sistema_web.Inscripciones
                                             olMemAl.FechaAlta = DateTime.Now;
                                             olMemAl.FechaRegistro = DateTime.Now;
                                             olMemAl.NumeroControlAsistencia = randomizerN.Next(1000, 9999);
-                                            olMemAl.OidAlumno = OIDAlumno2;
+                                            olMemAl.OidAlumno = OIDAlumno;
                                             olMemAl.OidClub = OIDClub;
                                             olMemAl.OidMembresia = Convert.ToInt32(ddlMembreciaAcademia.SelectedItem.Value);
 
@@ -254,7 +250,7 @@ namespace Sistema_web.Inscripciones
                                             olPerAl.FechaAlta = DateTime.Now;
                                             olPerAl.FechaRegistro = DateTime.Now;
                                             olPerAl.NumeroControlAsistencua = randomizerN.Next(1000, 9999);
-                                            olPerAl.OidAlumno = OIDAlumno2;
+                                            olPerAl.OidAlumno = OIDAlumno;
                                             olPerAl.OidClub = OIDClub;
                                             olPerAl.OidPersonalizado = Convert.ToInt32(ddlMembreciaPersonalizada.SelectedItem.Value);
 
@@ -276,7 +272,6 @@ namespace Sistema_web.Inscripciones
                             {
                                 ClubAlumnos AddAlumnoClub = new ClubAlumnos();
                                 int oidDisciplina = Convert.ToInt32(ClubClub.OidDisciplina);
-                                var TipoDisciplinaAl = 0;
                                 #region Agregando valores
                                 string Guid = System.Guid.NewGuid().ToString("N");
                                 AddAlumnoClub.OidClub = OIDClub;
@@ -399,9 +394,8 @@ namespace Sistema_web.Inscripciones
                                         ctx.SaveChanges();
                                     }
                                 }
-                                ClubClubs ClubTemp = ctx.ClubClubs.FirstOrDefault(ss => ss.OidClub == OIDClub);
                                 EnviarCorreos(txtCorreoElectronico.Text.Trim(),"Te haz suscrito correctamente al club " + ClubClub.Nombre.Trim() 
-                                    + "\nTu NIP es:" + txtNIP.Text.Trim() + "\nEl código de tu Club es:" + ClubTemp.CodigoClub.Trim()
+                                    + "\nTu NIP es:" + txtNIP.Text.Trim() + "\nEl código de tu Club es:" + ClubClub.CodigoClub.Trim()
                                     + "\nRecuerda guardar muy bien estos datos, pues los necesitarás para actualizar tus datos en un futuro");
                                 break;
                             }
@@ -415,7 +409,6 @@ namespace Sistema_web.Inscripciones
         {
             using (MyClubEntities ctx = new MyClubEntities())
             {
-                TCITools.Herramientas oHerra = new TCITools.Herramientas();
                 ClubAlumnos oUdpClubAlumnos = ctx.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == OIDAlumno);
                 txtNombreAlumno.Text = oUdpClubAlumnos.Nombre != null ? oUdpClubAlumnos.Nombre.Trim() : "";
                 txtApellidos.Text = oUdpClubAlumnos.Apellidos != null ? oUdpClubAlumnos.Apellidos.Trim() : "";
@@ -423,9 +416,6 @@ namespace Sistema_web.Inscripciones
                 txtTelefonoFijo.Text = oUdpClubAlumnos.TelFijo != null ? oUdpClubAlumnos.TelFijo.Trim() : "";
                 txtTelefonoMovil.Text = oUdpClubAlumnos.TelMovil != null ? oUdpClubAlumnos.TelMovil.Trim() : "";
                 txtCurp.Text = oUdpClubAlumnos.CURP != null ? oUdpClubAlumnos.CURP.Trim() : "";
-                string anioIngreso = oUdpClubAlumnos.FechaIngreso.Value.Year.ToString();
-                string mesIngreso = oUdpClubAlumnos.FechaIngreso.Value.Month.ToString();
-                string diaIngreso = oUdpClubAlumnos.FechaIngreso.Value.Day.ToString();
                 txtFechaIngreso.TextMode = TextBoxMode.SingleLine;
                 txtFechaNacimiento.TextMode = TextBoxMode.SingleLine;
                 txtFechaIngreso.Text = oUdpClubAlumnos.FechaIngreso.Value.ToString("yyyy-MM-dd");
@@ -440,7 +430,7 @@ namespace Sistema_web.Inscripciones
                 oGen._Genero = "Femenino";
                 oGen._ID = 2;
                 oGenero.Add(oGen);
-                ddlGenero.DataSource = oGenero.ToList();
+                ddlGenero.DataSource = oGenero;
                 ddlGenero.DataTextField = "_Genero";
                 ddlGenero.DataValueField = "_ID";
                 if (oUdpClubAlumnos.Sexo.HasValue)
@@ -654,7 +644,7 @@ namespace Sistema_web.Inscripciones
                 string CodigoClub = Request.QueryString["Club"];
                 ClubClubs ClubClub = ctx.ClubClubs.FirstOrDefault(ss => ss.CodigoClub == CodigoClub);
                 ClubAlumnos AddAlumnoClub = new ClubAlumnos();
-                int OIDClub = Convert.ToInt32(ClubClub.OidClub);
+                int OIDClub = ClubClub.OidClub;
                 int oidDisciplina = Convert.ToInt32(ClubClub.OidDisciplina);
                 string Guid = System.Guid.NewGuid().ToString("N");
                 AddAlumnoClub.OidClub = OIDClub;
@@ -734,9 +724,8 @@ namespace Sistema_web.Inscripciones
                     }
                 }
                 //Mandar correo
-                ClubClubs ClubTemp = ctx.ClubClubs.FirstOrDefault(ss => ss.OidClub == OIDClub);
                 EnviarCorreos(txtCorreoElectronico.Text.Trim(),"Te haz suscrito correctamente al club " + ClubClub.Nombre.Trim() 
-                    + "\nTu NIP es:" + txtNIP.Text.Trim() + "\nEl código de tu Club es:" + ClubTemp.CodigoClub.Trim() 
+                    + "\nTu NIP es:" + txtNIP.Text.Trim() + "\nEl código de tu Club es:" + ClubClub.CodigoClub.Trim() 
                     + "\nRecuerda guardar muy bien estos datos, pues los necesitarás para actualizar tus datos en un futuro");
             }
         }

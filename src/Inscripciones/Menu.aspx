@@ -11,8 +11,8 @@
         <div class="login">
             <h2>Inscríbete a tu club</h2>
             <label>Código del club</label>
-            <asp:TextBox ID="txtCodigoClub0" runat="server" CssClass="form-control" />
-            <asp:RequiredFieldValidator ID="reqtxtCodigoClub0" runat="server" ControlToValidate="txtCodigoClub0" ValidationGroup="Registro" ErrorMessage="Escribe el código del club" CssClass="error" Display="Dynamic" />
+            <asp:TextBox ID="txtCodigoClubRegistro" runat="server" CssClass="form-control" />
+            <asp:RequiredFieldValidator ID="reqtxtCodigoClubRegistro" runat="server" ControlToValidate="txtCodigoClubRegistro" ValidationGroup="Registro" ErrorMessage="Escribe el código del club" CssClass="error" Display="Dynamic" />
             <asp:Label ID="lblErrorRegistroPrincipal" runat="server" Visible="false" CssClass="error" />
             <p><asp:Button ID="btnRegistrarse" runat="server" Text="Registrarme" CssClass="btn btn-primary" ValidationGroup="Registro" OnClick="btnRegistrarse_Click" /></p>
         </div>

@@ -23,12 +23,12 @@ namespace Sistema_web.Inscripciones
                 ClubClubs oClubesDeportivos = _entitysClub.ClubClubs.Where(ss => ss.CodigoClub == txtCodigoClub.Text.Trim()).FirstOrDefault();
                 if (oClubesDeportivos != null)
                 {
-                   ClubAlumnos oClub = _entitysClub.ClubAlumnos.Where(ss => ss.NIP.Trim() == txtNIP.Text.Trim() && ss.OidClub == oClubesDeportivos.OidClub && (ss.CURP.Trim() == txtCURP.Text.Trim() || ss.CorreoElectronico==txtCURP.Text.Trim())).FirstOrDefault();
-                    if (oClub != null)
+                    ClubAlumnos oAlumno = _entitysClub.ClubAlumnos.Where(ss => ss.NIP.Trim() == txtNIP.Text.Trim() && ss.OidClub == oClubesDeportivos.OidClub && (ss.CURP.Trim() == txtCURP.Text.Trim() || ss.CorreoElectronico==txtCURP.Text.Trim())).FirstOrDefault();
+                    if (oAlumno != null)
                     {
                         // The student and his NIP stay in the session, out of the address.
-                        Session["OIDAlumnoInscripcion"] = oClub.OIDAlumnos;
-                        Session["NIPInscripcion"] = oClub.NIP.Trim();
+                        Session["OIDAlumnoInscripcion"] = oAlumno.OIDAlumnos;
+                        Session["NIPInscripcion"] = oAlumno.NIP.Trim();
                         Response.Redirect("~/Inscripciones/Alumnos.aspx?Club=" + oClubesDeportivos.CodigoClub.Trim() + "&UDPoNEW=UDP");
 
                     }
@@ -53,13 +53,13 @@ namespace Sistema_web.Inscripciones
         {
             using (MyClubEntities _entitysClub = new MyClubEntities())
             {
-                ClubClubs oClubesDeportivos = _entitysClub.ClubClubs.Where(ss => ss.CodigoClub == txtCodigoClub0 .Text.Trim() ).FirstOrDefault();
+                ClubClubs oClubesDeportivos = _entitysClub.ClubClubs.Where(ss => ss.CodigoClub == txtCodigoClubRegistro.Text.Trim()).FirstOrDefault();
                 if (oClubesDeportivos!=null)
                 {
-                   List< ClubMembresias > olstMembresias = _entitysClub.ClubMembresias.Where(ss => ss.OidClub == oClubesDeportivos.OidClub).ToList();
-            if(olstMembresias .Count()>0 )
+                    List<ClubMembresias> olstMembresias = _entitysClub.ClubMembresias.Where(ss => ss.OidClub == oClubesDeportivos.OidClub).ToList();
+                    if (olstMembresias.Count > 0)
                     {
-                        Response.Redirect("~/Inscripciones/Alumnos.aspx?Club=" + txtCodigoClub0.Text.Trim () + "&UDPoNEW=NEW");
+                        Response.Redirect("~/Inscripciones/Alumnos.aspx?Club=" + txtCodigoClubRegistro.Text.Trim() + "&UDPoNEW=NEW");
                     }
                     else
                     {

@@ -13,22 +13,22 @@ namespace Sistema_web.Inscripciones {
         protected global::System.Web.UI.HtmlControls.HtmlForm form1;
         
         /// <summary>
-        /// Control txtCodigoClub0.
+        /// Control txtCodigoClubRegistro.
         /// </summary>
         /// <remarks>
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::System.Web.UI.WebControls.TextBox txtCodigoClub0;
+        protected global::System.Web.UI.WebControls.TextBox txtCodigoClubRegistro;
         
         /// <summary>
-        /// Control reqtxtCodigoClub0.
+        /// Control reqtxtCodigoClubRegistro.
         /// </summary>
         /// <remarks>
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::System.Web.UI.WebControls.RequiredFieldValidator reqtxtCodigoClub0;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator reqtxtCodigoClubRegistro;
         
         /// <summary>
         /// Control lblErrorRegistroPrincipal.
