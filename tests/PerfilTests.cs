@@ -24,7 +24,7 @@ namespace Sistema_web.Tests
 
             b.Post(new Dictionary<string, string> { [P + "cmbEstado"] = "2" }, P + "cmbEstado");
             b.Post(new Dictionary<string, string> {
-                [P + "txtCodigoClub"] = "PERFIL", [P + "txtNombreEmpresa"] = "Club Perfil", [P + "ddlDsciplina"] = "3", [P + "cmbMunicipios"] = "6",
+                [P + "txtCodigoClub"] = "PERFIL", [P + "txtNombreEmpresa"] = "Club Perfil", [P + "ddlDisciplina"] = "3", [P + "cmbMunicipios"] = "6",
                 [P + "txtCodigoPostal"] = "45010", [P + "txtCorreo"] = "contacto@perfil.mx", [P + "txtTelefono"] = "3312345678", [P + "txtTelefonoFijo"] = "3300000000",
                 [P + "btnGuardar"] = "Guardar" }, files: new[] { (P + "duImagenEmpresa", "logo.png", new byte[] { 137, 80, 78, 71 }) });
             Assert.Equal("Club Perfil|3|45010|PERFIL|2|6|4", Db.Scalar("SELECT Nombre || '|' || OidDisciplina || '|' || CP || '|' || CodigoClub || '|' || OIDEntidadFederativa || '|' || OIDMunicipio || '|' || length(LogoTipo) FROM ClubClubs WHERE OidClub = @p0", club));
@@ -33,7 +33,7 @@ namespace Sistema_web.Tests
             Assert.Equal("contacto@perfil.mx|perfil@club.mx", Db.Scalar("SELECT c.CorreoElectronico || '|' || u.Correo FROM ClubClubs c JOIN OpeUsuarios u ON u.OIDEmpresa = c.OidClub WHERE c.OidClub = @p0", club));
             // Signed in again, the profile shows the saved state, municipality and discipline, and saving it again keeps them.
             b = SignIn("perfil@club.mx", "clave123").Get("/Cuenta/Perfil-Usuario.aspx");
-            Assert.Equal("2|6|3", b.Fields()[P + "cmbEstado"] + "|" + b.Fields()[P + "cmbMunicipios"] + "|" + b.Fields()[P + "ddlDsciplina"]);
+            Assert.Equal("2|6|3", b.Fields()[P + "cmbEstado"] + "|" + b.Fields()[P + "cmbMunicipios"] + "|" + b.Fields()[P + "ddlDisciplina"]);
             b.Post(new Dictionary<string, string> { [P + "btnGuardar"] = "Guardar" });
             Assert.Equal(System.Net.HttpStatusCode.OK, b.Status);
             Assert.Equal("2|6|3", Db.Scalar("SELECT OIDEntidadFederativa || '|' || OIDMunicipio || '|' || OidDisciplina FROM ClubClubs WHERE OidClub = @p0", club));
@@ -72,7 +72,7 @@ namespace Sistema_web.Tests
             var b = Browser.SignedInClub("colores@club.mx");
             long club = Db.Club("colores@club.mx");
             long temas = Db.Count("SELECT COUNT(*) FROM CatTemas");
-            b.Post(new Dictionary<string, string> { [P + "txtColorPrincipal"] = "#112233", [P + "txtColorScundario"] = "#445566", [P + "btnConfigurarTema"] = "Guardar" });
+            b.Post(new Dictionary<string, string> { [P + "txtColorPrincipal"] = "#112233", [P + "txtColorSecundario"] = "#445566", [P + "btnConfigurarTema"] = "Guardar" });
             long tema = Db.Count("SELECT OIDTema FROM ClubClubs WHERE OidClub = @p0", club);
             Assert.NotEqual(1, tema);
             b.Post(new Dictionary<string, string> { [P + "txtColorPrincipal"] = "#778899", [P + "btnConfigurarTema"] = "Guardar" });

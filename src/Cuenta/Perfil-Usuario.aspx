@@ -18,7 +18,7 @@
     <asp:TextBox ID="txtNombreEmpresa" runat="server" CssClass="form-control" />
     <asp:RequiredFieldValidator ID="req_txtNombreEmpresa" runat="server" ControlToValidate="txtNombreEmpresa" ValidationGroup="Empresa" ErrorMessage="Escribe el nombre" CssClass="error" Display="Dynamic" />
     <label>Disciplina</label>
-    <dx:ASPxComboBox ID="ddlDsciplina" runat="server" CssClass="form-control" DataSourceID="SqlDSDisciplinas" ValueField="OIDDiciplinas" TextField="Nombre" />
+    <dx:ASPxComboBox ID="ddlDisciplina" runat="server" CssClass="form-control" DataSourceID="SqlDSDisciplinas" ValueField="OIDDiciplinas" TextField="Nombre" />
     <asp:SqlDataSource ID="SqlDSDisciplinas" runat="server" ConnectionString="<%$ ConnectionStrings:MyClubConnectionString %>" ProviderName="System.Data.SQLite"
         SelectCommand="SELECT OIDDiciplinas, Nombre FROM CatDisciplinas WHERE Estatus = 1 ORDER BY Nombre" />
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
@@ -26,7 +26,7 @@
         <ContentTemplate>
             <label>Estado</label>
             <dx:ASPxComboBox ID="cmbEstado" runat="server" CssClass="form-control" DataSourceID="SqlDSEstados" ValueField="IdEntidadFederativa" TextField="Descripcion"
-                AutoPostBack="true" AppendDataBoundItems="true" OnTextChanged="cmbEstado_TextChanged1" CausesValidation="false">
+                AutoPostBack="true" AppendDataBoundItems="true" OnTextChanged="cmbEstado_TextChanged" CausesValidation="false">
                 <asp:ListItem Text="" Value="" />
             </dx:ASPxComboBox>
             <asp:RequiredFieldValidator ID="reqcmbEstado" runat="server" ControlToValidate="cmbEstado" ValidationGroup="Empresa" ErrorMessage="Elige el estado" CssClass="error" Display="Dynamic" />
@@ -79,6 +79,6 @@
 
     <h3 class="card-header">Colores</h3>
     <label>Color principal</label> <dx:ASPxColorEdit ID="txtColorPrincipal" runat="server" />
-    <label>Color secundario</label> <dx:ASPxColorEdit ID="txtColorScundario" runat="server" />
+    <label>Color secundario</label> <dx:ASPxColorEdit ID="txtColorSecundario" runat="server" />
     <p><asp:Button ID="btnConfigurarTema" runat="server" Text="Guardar colores" CssClass="btn btn-primary" CausesValidation="false" OnClick="btnConfigurarTema_Click" /></p>
 </asp:Content>

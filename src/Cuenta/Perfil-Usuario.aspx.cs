@@ -47,13 +47,12 @@ namespace Sistema_web.Cuenta
                 if (oTema != null)
                 {
                     txtColorPrincipal.Text = "#" + oTema.HexaPrincipalColor;
-                    txtColorScundario.Text = "#" + oTema.HexaSecondColor;
+                    txtColorSecundario.Text = "#" + oTema.HexaSecondColor;
                 }
             }
         }
         private void fncCargarDatosUsuario()
         {
-            EVDARIATools.Herramientas oHerr = new EVDARIATools.Herramientas();
             if (context.Session["OIDUsuario"] != null)
             {
                 int OIDUsuario = 0;
@@ -76,7 +75,6 @@ namespace Sistema_web.Cuenta
         }
         private void fncCargarDatosEmpresa()
         {
-            EVDARIATools.Herramientas oHerr = new EVDARIATools.Herramientas();
             if (context.Session["OIDEmpresa"] != null)
             {
                 int OIDEmpresa = 0;
@@ -94,8 +92,8 @@ namespace Sistema_web.Cuenta
                     if (getDatosEmpresa.OidDisciplina != null)
                     {
                         var DatosDisciplina = db.CatDisciplinas.FirstOrDefault(ss => ss.OIDDiciplinas == getDatosEmpresa.OidDisciplina);
-                        ddlDsciplina.Value = getDatosEmpresa.OidDisciplina.Value;
-                        ddlDsciplina.Text = DatosDisciplina.Nombre.Trim();
+                        ddlDisciplina.Value = getDatosEmpresa.OidDisciplina.Value;
+                        ddlDisciplina.Text = DatosDisciplina.Nombre.Trim();
                     }
 
                     txtCodigoPostal.Text = getDatosEmpresa.CP == 0 ? "" : getDatosEmpresa.CP.ToString();
@@ -116,12 +114,12 @@ namespace Sistema_web.Cuenta
                     if (getDatosEmpresa.OIDEntidadFederativa != null)
                     {
                         idEntidadFederativa = Convert.ToInt32(getDatosEmpresa.OIDEntidadFederativa);
-                        var listaEntidadFederetiva = db.CatEntidadFederativa.FirstOrDefault(s => s.IdEntidadFederativa == idEntidadFederativa);
+                        var entidadFederativa = db.CatEntidadFederativa.FirstOrDefault(s => s.IdEntidadFederativa == idEntidadFederativa);
 
-                        cmbEstado.Value = listaEntidadFederetiva.IdEntidadFederativa;
-                        cmbEstado.Text = listaEntidadFederetiva.Descripcion;
-                        lblEstado.Text = listaEntidadFederetiva.Descripcion;
-                        idClaveEntidadFederativa = Convert.ToInt32(listaEntidadFederetiva.ClaveEntidad);
+                        cmbEstado.Value = entidadFederativa.IdEntidadFederativa;
+                        cmbEstado.Text = entidadFederativa.Descripcion;
+                        lblEstado.Text = entidadFederativa.Descripcion;
+                        idClaveEntidadFederativa = Convert.ToInt32(entidadFederativa.ClaveEntidad);
                         if (getDatosEmpresa.OIDMunicipio != null)
                         {
                             idMunicipio = Convert.ToInt32(getDatosEmpresa.OIDMunicipio);
@@ -131,11 +129,11 @@ namespace Sistema_web.Cuenta
                             cmbMunicipios.ValueField = ("idMunicipio");
                             cmbMunicipios.TextField = ("Municipio");
 
-                            var listaMunicipios = db.CatMunicipios.Where(s => s.idMunicipio == idMunicipio).FirstOrDefault();
-                            var munincipioDescripcion = listaMunicipios.Municipio.Trim();
+                            var municipio = db.CatMunicipios.Where(s => s.idMunicipio == idMunicipio).FirstOrDefault();
+                            var munincipioDescripcion = municipio.Municipio.Trim();
                             lblMunicipio.Text = munincipioDescripcion;
-                            cmbMunicipios.Value = listaMunicipios.idMunicipio;
-                            cmbMunicipios.Text = listaMunicipios.Municipio;
+                            cmbMunicipios.Value = municipio.idMunicipio;
+                            cmbMunicipios.Text = municipio.Municipio;
                         }
                     }
                     //*******Cargamos la entidad federativa
@@ -171,19 +169,19 @@ namespace Sistema_web.Cuenta
                     }
                     oEmpresa.CorreoElectronico = txtCorreo.Text.Trim() == "" ? "" : txtCorreo.Text.Trim();
                     oEmpresa.Nombre = txtNombreEmpresa.Text.Trim();
-                    if (ddlDsciplina.SelectedItem != null)
+                    if (ddlDisciplina.SelectedItem != null)
                     {
-                        oEmpresa.OidDisciplina = Convert.ToInt32(ddlDsciplina.SelectedItem.Value);
+                        oEmpresa.OidDisciplina = Convert.ToInt32(ddlDisciplina.SelectedItem.Value);
                     }
                     oEmpresa.CodigoClub = txtCodigoClub.Text.Trim() == "" ? null : txtCodigoClub.Text.Trim();
                     oEmpresa.TelMovil = txtTelefono.Text.Trim() == "" ? "" : txtTelefono.Text.Trim();
                     oEmpresa.TelFijo = txtTelefonoFijo.Text.Trim() == "" ? "" : txtTelefonoFijo.Text.Trim();
 
-                    var listaEntidadFederativa = db.CatEntidadFederativa.FirstOrDefault(ss => ss.Descripcion.Trim() == cmbEstado.Text.Trim());
+                    var entidadFederativa = db.CatEntidadFederativa.FirstOrDefault(ss => ss.Descripcion.Trim() == cmbEstado.Text.Trim());
                     // With no state chosen, the club keeps the one it has.
-                    if (listaEntidadFederativa != null)
+                    if (entidadFederativa != null)
                     {
-                        oEmpresa.OIDEntidadFederativa = listaEntidadFederativa.IdEntidadFederativa;
+                        oEmpresa.OIDEntidadFederativa = entidadFederativa.IdEntidadFederativa;
                     }
                     oEmpresa.OIDMunicipio = Convert.ToInt32(cmbMunicipios.Value);
 
@@ -213,7 +211,7 @@ namespace Sistema_web.Cuenta
             }
             Response.Redirect("~/Cuenta/Perfil-Usuario.aspx");
         }
-        protected void cmbEstado_TextChanged1(object sender, EventArgs e)
+        protected void cmbEstado_TextChanged(object sender, EventArgs e)
         {
             //*******Cargamos la entidad federativa
             try
@@ -259,7 +257,6 @@ namespace Sistema_web.Cuenta
 
         protected void btnGuardarDatosUsuario_Click(object sender, EventArgs e)
         {
-            EVDARIATools.Herramientas oHerr = new EVDARIATools.Herramientas();
             if (context.Session["OIDUsuario"] != null)
             {
                 int OIDUsuario = 0;
@@ -296,7 +293,6 @@ namespace Sistema_web.Cuenta
         protected void btnResetearPassword_Click(object sender, EventArgs e)
         {
 
-            EVDARIATools.Herramientas oHerr = new EVDARIATools.Herramientas();
             if (context.Session["OIDUsuario"] != null)
             {
                 int OIDUsuario = 0;
@@ -338,7 +334,7 @@ namespace Sistema_web.Cuenta
                             CatTemas oNuevoRegistro = new CatTemas();
 
                             string hexPrimario = txtColorPrincipal.Text.Trim();
-                            string hexSecundario = txtColorScundario.Text.Trim();
+                            string hexSecundario = txtColorSecundario.Text.Trim();
                             //Al colocar el valor para la mayoría de las opciones, quitamos el #
                             hexPrimario = hexPrimario.Replace("#", "");
                             hexSecundario = hexSecundario.Replace("#", "");
@@ -445,80 +441,80 @@ namespace Sistema_web.Cuenta
                         try
                         {
                             //Si el tema NO es predeterminado realizamos un update
-                            var realizarConsultaEmpresa = db.CatTemas.FirstOrDefault(ss => ss.OIDTema == oEmpresa.OIDTema);
-                            if (realizarConsultaEmpresa != null)
+                            var temaEmpresa = db.CatTemas.FirstOrDefault(ss => ss.OIDTema == oEmpresa.OIDTema);
+                            if (temaEmpresa != null)
                             {
                                 string hexPrimario = txtColorPrincipal.Text.Trim();
-                                string hexSecundario = txtColorScundario.Text.Trim();
+                                string hexSecundario = txtColorSecundario.Text.Trim();
                                 //Al colocar el valor para la mayoría de las opciones, quitamos el #
                                 hexPrimario = hexPrimario.Replace("#", "");
                                 hexSecundario = hexSecundario.Replace("#", "");
 
-                                realizarConsultaEmpresa.Guid = _Guid;
-                                realizarConsultaEmpresa.HexaPrincipalColor = hexPrimario;
-                                realizarConsultaEmpresa.HexaSecondColor = hexSecundario;
-                                realizarConsultaEmpresa.HexaDropdownBackground = hexSecundario;
-                                realizarConsultaEmpresa.HexaDropdownFont = "3F3F3F";
-                                realizarConsultaEmpresa.HexaDropdownHoverBackground = hexPrimario;
-                                realizarConsultaEmpresa.HexaDropdownHoverFont = "FFFFFF";
-                                realizarConsultaEmpresa.HexaDropdownFocusBackground = hexSecundario;
-                                realizarConsultaEmpresa.HexaDropdownFocusFont = "FFFFFF";
-                                realizarConsultaEmpresa.HexaBannerSuperior = hexPrimario;
-                                realizarConsultaEmpresa.HexaBannerInferior = hexSecundario;
-                                realizarConsultaEmpresa.HexaBannerLabel = "FFFFFF";
-                                realizarConsultaEmpresa.HexaBannerLabelHover = "f22300";
-                                realizarConsultaEmpresa.HexaBarrSupMensajes = "f22300";
-                                realizarConsultaEmpresa.HexaBarrSupModalLogOut = hexSecundario;
-                                realizarConsultaEmpresa.HexaBarrSupModalLabelLogOut = "3F3F3F";
-                                realizarConsultaEmpresa.HexaButtonCancel = "f22300";
-                                realizarConsultaEmpresa.HexaButtonCancelHover = "f22300";
-                                realizarConsultaEmpresa.HexaButtonLogOut = hexPrimario;
-                                realizarConsultaEmpresa.HexaButtonLogOutHover = hexPrimario;
-                                realizarConsultaEmpresa.HexaLink = "f22300";
-                                realizarConsultaEmpresa.HexaLinkHover = "f22300";
-                                realizarConsultaEmpresa.HexaMenu1 = "FFFFFF";
-                                realizarConsultaEmpresa.HexaMenu2 = hexSecundario;
-                                realizarConsultaEmpresa.HexaMenuLabel = hexPrimario;
-                                realizarConsultaEmpresa.HexaMenuIcons = hexSecundario;
-                                realizarConsultaEmpresa.HexaMenuHeading = "f22300";
-                                realizarConsultaEmpresa.HexaMenuDivider = hexPrimario;
-                                realizarConsultaEmpresa.HexaMenuToggle = hexPrimario;
-                                realizarConsultaEmpresa.HexaMenuToggleIcons = "FFFFFF";
-                                realizarConsultaEmpresa.HexaMenuLabelHover = hexSecundario;
-                                realizarConsultaEmpresa.HexaMenuIconHover = hexPrimario;
-                                realizarConsultaEmpresa.HexaMenuLabelSelected = hexPrimario;
-                                realizarConsultaEmpresa.HexaMenuIconSelected = hexSecundario;
-                                realizarConsultaEmpresa.HexaSubMenu = hexPrimario;
-                                realizarConsultaEmpresa.HexaSubMenuLabel = "FFFFFF";
-                                realizarConsultaEmpresa.HexaSubMenuLabelSelected = hexSecundario;
-                                realizarConsultaEmpresa.HexaSubMenuLabelHover = "FFFFFF";
-                                realizarConsultaEmpresa.HexaSubMenuHover = hexPrimario;
-                                realizarConsultaEmpresa.Heading = "FFFFFF";
-                                realizarConsultaEmpresa.HexaDatosFont = hexPrimario;
-                                realizarConsultaEmpresa.HexaCardFotoBorder = hexSecundario;
-                                realizarConsultaEmpresa.HexaCardHeaderBackground = hexSecundario;
-                                realizarConsultaEmpresa.HexaCardHeaderBorder = hexSecundario;
-                                realizarConsultaEmpresa.HexaCardHeaderFont = "FFFFFF";
-                                realizarConsultaEmpresa.HexaButtonFollowBackground = "f22300";
-                                realizarConsultaEmpresa.HexaButtonFollowBorder = "f22300";
-                                realizarConsultaEmpresa.HexaButtonFollowFont = "FFFFFF";
-                                realizarConsultaEmpresa.HexaNavPillsActiveBackground = hexPrimario;
-                                realizarConsultaEmpresa.HexaNavPillsHoverBackground = "FFFFFF";
-                                realizarConsultaEmpresa.HexaNavPillsFont = "FFFFFF";
-                                realizarConsultaEmpresa.HexaNavPillsHoverFont = "3F3F3F";
-                                realizarConsultaEmpresa.HexaRegistroHeaderColor1 = hexPrimario;
-                                realizarConsultaEmpresa.HexaRegistroHeaderColor2 = hexSecundario;
-                                realizarConsultaEmpresa.HexaRegistroFont = hexPrimario;
-                                realizarConsultaEmpresa.HexaRegistroButtonBackground = hexPrimario;
-                                realizarConsultaEmpresa.HexaRegistroButtonFont = "FFFFFF";
-                                realizarConsultaEmpresa.HexaFrecuenciaBannerBackgrount = hexPrimario;
-                                realizarConsultaEmpresa.HexaFrecuenciaBannerFont = "FFFFFF";
-                                realizarConsultaEmpresa.HexaPopupBannerBackground = hexSecundario;
-                                realizarConsultaEmpresa.HexaPopupBannerFont = "FFFFFF";
-                                realizarConsultaEmpresa.HexaPopupFormBackground = "FFFFFF";
-                                realizarConsultaEmpresa.HexaPopupFormFont = hexPrimario;
-                                realizarConsultaEmpresa.HexaPopupButtonBackground = hexPrimario;
-                                realizarConsultaEmpresa.HexaPopupButtonFont = "FFFFFF";
+                                temaEmpresa.Guid = _Guid;
+                                temaEmpresa.HexaPrincipalColor = hexPrimario;
+                                temaEmpresa.HexaSecondColor = hexSecundario;
+                                temaEmpresa.HexaDropdownBackground = hexSecundario;
+                                temaEmpresa.HexaDropdownFont = "3F3F3F";
+                                temaEmpresa.HexaDropdownHoverBackground = hexPrimario;
+                                temaEmpresa.HexaDropdownHoverFont = "FFFFFF";
+                                temaEmpresa.HexaDropdownFocusBackground = hexSecundario;
+                                temaEmpresa.HexaDropdownFocusFont = "FFFFFF";
+                                temaEmpresa.HexaBannerSuperior = hexPrimario;
+                                temaEmpresa.HexaBannerInferior = hexSecundario;
+                                temaEmpresa.HexaBannerLabel = "FFFFFF";
+                                temaEmpresa.HexaBannerLabelHover = "f22300";
+                                temaEmpresa.HexaBarrSupMensajes = "f22300";
+                                temaEmpresa.HexaBarrSupModalLogOut = hexSecundario;
+                                temaEmpresa.HexaBarrSupModalLabelLogOut = "3F3F3F";
+                                temaEmpresa.HexaButtonCancel = "f22300";
+                                temaEmpresa.HexaButtonCancelHover = "f22300";
+                                temaEmpresa.HexaButtonLogOut = hexPrimario;
+                                temaEmpresa.HexaButtonLogOutHover = hexPrimario;
+                                temaEmpresa.HexaLink = "f22300";
+                                temaEmpresa.HexaLinkHover = "f22300";
+                                temaEmpresa.HexaMenu1 = "FFFFFF";
+                                temaEmpresa.HexaMenu2 = hexSecundario;
+                                temaEmpresa.HexaMenuLabel = hexPrimario;
+                                temaEmpresa.HexaMenuIcons = hexSecundario;
+                                temaEmpresa.HexaMenuHeading = "f22300";
+                                temaEmpresa.HexaMenuDivider = hexPrimario;
+                                temaEmpresa.HexaMenuToggle = hexPrimario;
+                                temaEmpresa.HexaMenuToggleIcons = "FFFFFF";
+                                temaEmpresa.HexaMenuLabelHover = hexSecundario;
+                                temaEmpresa.HexaMenuIconHover = hexPrimario;
+                                temaEmpresa.HexaMenuLabelSelected = hexPrimario;
+                                temaEmpresa.HexaMenuIconSelected = hexSecundario;
+                                temaEmpresa.HexaSubMenu = hexPrimario;
+                                temaEmpresa.HexaSubMenuLabel = "FFFFFF";
+                                temaEmpresa.HexaSubMenuLabelSelected = hexSecundario;
+                                temaEmpresa.HexaSubMenuLabelHover = "FFFFFF";
+                                temaEmpresa.HexaSubMenuHover = hexPrimario;
+                                temaEmpresa.Heading = "FFFFFF";
+                                temaEmpresa.HexaDatosFont = hexPrimario;
+                                temaEmpresa.HexaCardFotoBorder = hexSecundario;
+                                temaEmpresa.HexaCardHeaderBackground = hexSecundario;
+                                temaEmpresa.HexaCardHeaderBorder = hexSecundario;
+                                temaEmpresa.HexaCardHeaderFont = "FFFFFF";
+                                temaEmpresa.HexaButtonFollowBackground = "f22300";
+                                temaEmpresa.HexaButtonFollowBorder = "f22300";
+                                temaEmpresa.HexaButtonFollowFont = "FFFFFF";
+                                temaEmpresa.HexaNavPillsActiveBackground = hexPrimario;
+                                temaEmpresa.HexaNavPillsHoverBackground = "FFFFFF";
+                                temaEmpresa.HexaNavPillsFont = "FFFFFF";
+                                temaEmpresa.HexaNavPillsHoverFont = "3F3F3F";
+                                temaEmpresa.HexaRegistroHeaderColor1 = hexPrimario;
+                                temaEmpresa.HexaRegistroHeaderColor2 = hexSecundario;
+                                temaEmpresa.HexaRegistroFont = hexPrimario;
+                                temaEmpresa.HexaRegistroButtonBackground = hexPrimario;
+                                temaEmpresa.HexaRegistroButtonFont = "FFFFFF";
+                                temaEmpresa.HexaFrecuenciaBannerBackgrount = hexPrimario;
+                                temaEmpresa.HexaFrecuenciaBannerFont = "FFFFFF";
+                                temaEmpresa.HexaPopupBannerBackground = hexSecundario;
+                                temaEmpresa.HexaPopupBannerFont = "FFFFFF";
+                                temaEmpresa.HexaPopupFormBackground = "FFFFFF";
+                                temaEmpresa.HexaPopupFormFont = hexPrimario;
+                                temaEmpresa.HexaPopupButtonBackground = hexPrimario;
+                                temaEmpresa.HexaPopupButtonFont = "FFFFFF";
 
                                 //Commit a la base de datos
                                 db.SaveChanges();

@@ -16,7 +16,7 @@ namespace Sistema_web.Cuenta
         protected global::System.Web.UI.WebControls.RequiredFieldValidator reqtxtCodigoClub;
         protected global::System.Web.UI.WebControls.TextBox txtNombreEmpresa;
         protected global::System.Web.UI.WebControls.RequiredFieldValidator req_txtNombreEmpresa;
-        protected global::DevExpress.Web.ASPxComboBox ddlDsciplina;
+        protected global::DevExpress.Web.ASPxComboBox ddlDisciplina;
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDSDisciplinas;
         protected global::System.Web.UI.ScriptManager ScriptManager1;
         protected global::System.Web.UI.UpdatePanel UpdatePanel1;
@@ -48,7 +48,7 @@ namespace Sistema_web.Cuenta
         protected global::System.Web.UI.WebControls.CompareValidator compare_txtConfirmarContrasenia;
         protected global::System.Web.UI.WebControls.Button btnResetearPassword;
         protected global::DevExpress.Web.ASPxColorEdit txtColorPrincipal;
-        protected global::DevExpress.Web.ASPxColorEdit txtColorScundario;
+        protected global::DevExpress.Web.ASPxColorEdit txtColorSecundario;
         protected global::System.Web.UI.WebControls.Button btnConfigurarTema;
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDSEstados;
     }
