@@ -42,7 +42,6 @@ namespace Sistema_web.Cuenta
         /// </summary>
         private void fncCargarDatosUsuario()
         {
-            Herramientas oHerr = new TCITools.Herramientas();
             if (context.Session["OIDAlumno"] != null)
             {
                 int OIDUsuario = 0;
@@ -65,7 +64,6 @@ namespace Sistema_web.Cuenta
 
         private void fncCargarDatosEmpresa()
         {
-            Herramientas oHerr = new TCITools.Herramientas();
             if (context.Session["OIDClub"] != null)
             {
                 int OIDEmpresa = 0;
@@ -81,7 +79,7 @@ namespace Sistema_web.Cuenta
                     lblTelefono.Text = oEmpresa.TelMovil == null ? "" : oEmpresa.TelMovil.Trim();
                     lblCorreo.Text = oEmpresa.CorreoElectronico == null ? "" : oEmpresa.CorreoElectronico.Trim();
                     // A postal code of 0 is shown as the literal text "@CP".
-                    lblCodigoPostal.Text = oEmpresa.CP != 0 ? oEmpresa.CP.ToString() : "@CP"; ;
+                    lblCodigoPostal.Text = oEmpresa.CP != 0 ? oEmpresa.CP.ToString() : "@CP";
 
                 }
             }
@@ -95,7 +93,6 @@ namespace Sistema_web.Cuenta
         /// </summary>
         protected void btnGuardarDatosUsuario_Click(object sender, EventArgs e)
         {
-            Herramientas oHerr = new TCITools.Herramientas();
             if (context.Session["OIDAlumno"] != null)
             {
                 int OIDUsuario = 0;
@@ -103,13 +100,13 @@ namespace Sistema_web.Cuenta
 
                 using (MyClubEntities oDM = new Modelo.MyClubEntities())
                 {
-                    bool needsAdd = false;
+                    bool estabanNulos = false;
                     ClubAlumnos oUsuario = oDM.ClubAlumnos.Where(ss => ss.OIDAlumnos == OIDUsuario).FirstOrDefault();
                     if (oUsuario != null)
                     {
                         // Must be read before the name is overwritten below; afterwards Nombre is
                         // never null and the first-save check could not fire.
-                        needsAdd = oUsuario.Nombre == null ? true : false;
+                        estabanNulos = oUsuario.Nombre == null ? true : false;
                         oUsuario.Nombre = txtNombre.Text.Trim();
                         oUsuario.Apellidos = txtAPaterno.Text.Trim();
                         oUsuario.CorreoElectronico = txtCorreoUsuario.Text.Trim();
@@ -117,7 +114,7 @@ namespace Sistema_web.Cuenta
                         // The student's changes are committed first, so they persist even if the
                         // club update below does not run.
                         oDM.SaveChanges();
-                        if (needsAdd)
+                        if (estabanNulos)
                         {
                             ClubClubs oEmpresa = (from ss in oDM.ClubClubs where ss.OidClub == oUsuario.OidClub select ss).FirstOrDefault();
                             // Built from the trimmed text boxes, e.g. "Ana" and "Ruiz" give "Ana
