@@ -141,7 +141,7 @@ namespace Sistema_web.Cuenta
                         context.Session.Timeout = 1440;
 
 
-                        fncVerificarCodigoEmpresaEmpresa();
+                        fncVerificarCodigoEmpresa();
                         fncVerificarImagenEmpresa();
 
                         if (verEstudiante && verEstudianteCompleto)
@@ -197,7 +197,7 @@ namespace Sistema_web.Cuenta
             }
         }
 
-        private void fncVerificarCodigoEmpresaEmpresa()
+        private void fncVerificarCodigoEmpresa()
         {
             try
             {

@@ -158,12 +158,11 @@ namespace Sistema_web.Cuenta
             int OIDMatrizVirtual = 0;
             string _Guid = Guid.NewGuid().ToString("N");
             DateTime fechaIngreso = DateTime.Now;
-            Herramientas hemientas = new Herramientas();
 
             // Revisar que la contraseña sea igual
             if (txtPassword.Text.Trim() == txtPasswordConfirm.Text.Trim())
             {
-                if (hemientas.VerifyFormatEmail(txtUsuario.Text.Trim()) == false)
+                if (oHerramientas.VerifyFormatEmail(txtUsuario.Text.Trim()) == false)
                 {
                     esteEsUnTelefono = true;
                 }
@@ -179,8 +178,8 @@ namespace Sistema_web.Cuenta
                         Sistema_webModelo.OpeMembresias TipoMembresia = Entity.OpeMembresias.FirstOrDefault(ss => ss.Oid == _OIDTipoMembresia);
 
                         // Variables Locales
-                        int DiasVigenciaAlumno = Convert.ToInt32(TipoMembresia.DescuentoAlumnoPorcentaje.Value);
-                        int DiasVigenciaCuota = Convert.ToInt32(TipoMembresia.DescuentoCuotaPorcentaje.Value);
+                        int DescuentoAlumnoPorcentaje = Convert.ToInt32(TipoMembresia.DescuentoAlumnoPorcentaje.Value);
+                        int DescuentoCuotaPorcentaje = Convert.ToInt32(TipoMembresia.DescuentoCuotaPorcentaje.Value);
                         int DiasVigencia = TipoMembresia.VigenciaDias.Value;
 
                         // 1) Primero crearemos la empresa 
@@ -190,8 +189,8 @@ namespace Sistema_web.Cuenta
 						nuevoClub.TipoMembresia = _OIDTipoMembresia;
 						nuevoClub.CP = Convert.ToInt32(txtCodigoPostal.Text);
 						nuevoClub.Guid = _Guid;
-                        nuevoClub.DescuentoAlumnoPorcentaje = (DiasVigenciaAlumno);
-                        nuevoClub.DescuentoCuotaPorcentaje = (DiasVigenciaCuota);
+                        nuevoClub.DescuentoAlumnoPorcentaje = DescuentoAlumnoPorcentaje;
+                        nuevoClub.DescuentoCuotaPorcentaje = DescuentoCuotaPorcentaje;
                         nuevoClub.VigenciaMembresia = DateTime.Now.AddDays(DiasVigencia);
                         nuevoClub.VigenciaDescuentoAlumno = DateTime.Now.AddDays(DiasVigencia);
                         nuevoClub.VigenciaDescuentoCuota = DateTime.Now.AddDays(DiasVigencia);
@@ -199,7 +198,7 @@ namespace Sistema_web.Cuenta
 						nuevoClub.OIDTema = Convert.ToInt32(Session["TemaTemp"].ToString());
 						nuevoClub.EsMatriz = false;	// si quieres que su plan sea matriz por default que diga que si
 						                            
-                        if (hemientas.VerifyFormatEmail(txtUsuario.Text.Trim()) == true)
+                        if (oHerramientas.VerifyFormatEmail(txtUsuario.Text.Trim()) == true)
                         {
                             nuevoClub.CorreoElectronico = txtUsuario.Text.Trim();
                         }
@@ -212,27 +211,27 @@ namespace Sistema_web.Cuenta
                         Entity.SaveChanges();
 
                         // 2) Crear rol básico predefinido:
-                        Sistema_webModelo.ClubClubs OIDEmpresa = Entity.ClubClubs.FirstOrDefault(ss => ss.Guid.Trim() == _Guid.Trim());
+                        Sistema_webModelo.ClubClubs oEmpresa = Entity.ClubClubs.FirstOrDefault(ss => ss.Guid.Trim() == _Guid.Trim());
 
-                        Entity.spCrearPermisosGenUsuariosRoles(OIDEmpresa.OidClub);
+                        Entity.spCrearPermisosGenUsuariosRoles(oEmpresa.OidClub);
 
-                        int OIDRolUsuario = Convert.ToInt32(Entity.OpeUsuariosRoles.FirstOrDefault(ss => ss.OIDEmpresa == OIDEmpresa.OidClub).idRol);
+                        int OIDRolUsuario = Entity.OpeUsuariosRoles.FirstOrDefault(ss => ss.OIDEmpresa == oEmpresa.OidClub).idRol;
 
 
-                        if (OIDEmpresa != null)
+                        if (oEmpresa != null)
                         {
-                            OIDMatrizVirtual = OIDEmpresa.OidClub;
+                            OIDMatrizVirtual = oEmpresa.OidClub;
                             // 3) Crear primer usuario Administrador
                             Sistema_webModelo.OpeUsuarios nuevoUsuario = new Sistema_webModelo.OpeUsuarios();
-                            nuevoUsuario.OIDEmpresa = OIDEmpresa.OidClub;
+                            nuevoUsuario.OIDEmpresa = oEmpresa.OidClub;
                             nuevoUsuario.OIDRol = OIDRolUsuario;
-                            nuevoUsuario.Password = hemientas.EncryptBase64(txtPassword.Text.Trim());
+                            nuevoUsuario.Password = oHerramientas.EncryptBase64(txtPassword.Text.Trim());
                             nuevoUsuario.FechaAlta = fechaIngreso;
-                            nuevoUsuario.FechaRenovacon = hemientas.DateIncrement(fechaIngreso, 1, 0, 0, 0, 0, 0); //suma un año
+                            nuevoUsuario.FechaRenovacon = oHerramientas.DateIncrement(fechaIngreso, 1, 0, 0, 0, 0, 0); //suma un año
 
                             nuevoUsuario.Activo = true;
 
-                            if (hemientas.VerifyFormatEmail(txtUsuario.Text.Trim()) == true)
+                            if (oHerramientas.VerifyFormatEmail(txtUsuario.Text.Trim()) == true)
                             {
                                 nuevoUsuario.Correo = txtUsuario.Text.Trim();
                             }
