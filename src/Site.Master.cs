@@ -115,11 +115,11 @@ namespace Sistema_web
 
         private void CerrarSesion()
         {
-            string COMPANY = context.Session["company"] != null ? context.Session["company"].ToString() : "";
+            string company = context.Session["company"] != null ? context.Session["company"].ToString() : "";
             context.Session.RemoveAll();
-            if (COMPANY != "")
+            if (company != "")
             {
-                this.Response.Redirect("~/Cuenta/iniciar-sesion.aspx?company=" + COMPANY);
+                this.Response.Redirect("~/Cuenta/iniciar-sesion.aspx?company=" + company);
             }
             else
             {

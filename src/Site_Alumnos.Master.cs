@@ -111,22 +111,22 @@ namespace Sistema_web
         }
         private void CerrarSesion()
         {
-            string companyVar;
+            string company;
 
             if (context.Session["company"] != null)
             {
-                companyVar = context.Session["company"].ToString();
+                company = context.Session["company"].ToString();
             }
             else
             {
-                companyVar = "";
+                company = "";
             }
 
 
             context.Session.RemoveAll();
-            if (companyVar != "")
+            if (company != "")
             {
-                this.Response.Redirect("~/Cuenta/iniciar-sesion-Alumnos.aspx?company=" + companyVar);
+                this.Response.Redirect("~/Cuenta/iniciar-sesion-Alumnos.aspx?company=" + company);
             }
             else
             {
@@ -155,11 +155,11 @@ namespace Sistema_web
                         imgUsuario.ImageUrl = oEmpresa.LogoTipo != null ? herramientas.ByteArrayToUrl(oEmpresa.LogoTipo) : "~/Content/img/logo-sistema.png";
                     }
 
-                    var USER = dc.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == _OIDUsuario);
-                    if (USER != null)
+                    var oUsuario = dc.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == _OIDUsuario);
+                    if (oUsuario != null)
                     {
 
-                        lblNombreUsuario.Text = USER.Nombre == null ? "Nombre del Usuario" : USER.Nombre.Trim() + " " + (USER.Apellidos != null ? USER.Apellidos.Trim() : "");
+                        lblNombreUsuario.Text = oUsuario.Nombre == null ? "Nombre del Usuario" : oUsuario.Nombre.Trim() + " " + (oUsuario.Apellidos != null ? oUsuario.Apellidos.Trim() : "");
                     }
 
                 }

@@ -113,22 +113,22 @@ namespace Sistema_web
         }
         private void CerrarSesion()
         {
-            string companyVar;
+            string company;
 
             if (context.Session["company"] != null)
             {
-                companyVar = context.Session["company"].ToString();
+                company = context.Session["company"].ToString();
             }
             else
             {
-                companyVar = "";
+                company = "";
             }
 
 
             context.Session.RemoveAll();
-            if (companyVar != "")
+            if (company != "")
             {
-                this.Response.Redirect("~/Cuenta/Iniciar-Sesion-Entrenador.aspx?company=" + companyVar);
+                this.Response.Redirect("~/Cuenta/Iniciar-Sesion-Entrenador.aspx?company=" + company);
             }
             else
             {
@@ -157,11 +157,11 @@ namespace Sistema_web
                         imgUsuario.ImageUrl = oEmpresa.LogoTipo != null ? herramientas.ByteArrayToUrl(oEmpresa.LogoTipo) : "~/Content/img/logo-sistema.png";
                     }
 
-                    var USER = dc.ClubEntrenadores.FirstOrDefault(ss => ss.Oid == _OIDUsuario);
-                    if (USER != null)
+                    var oUsuario = dc.ClubEntrenadores.FirstOrDefault(ss => ss.Oid == _OIDUsuario);
+                    if (oUsuario != null)
                     {
 
-                        lblNombreUsuario.Text = USER.Nombre == null ? "Nombre del Usuario" : USER.Nombre.Trim();
+                        lblNombreUsuario.Text = oUsuario.Nombre == null ? "Nombre del Usuario" : oUsuario.Nombre.Trim();
                     }
 
                 }
