@@ -44,13 +44,13 @@ public partial class EstadoCuentaAlumno : DevExpress.XtraReports.UI.XtraReport
         using (MyClubEntities entidad = new MyClubEntities())
         {
             // With no matching student or club row, the labels keep their designer sample text.
-            var usaurios = entidad.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == _OIDAlumno);
-            if (usaurios != null)
+            var alumno = entidad.ClubAlumnos.FirstOrDefault(ss => ss.OIDAlumnos == _OIDAlumno);
+            if (alumno != null)
             {
-                lblCorreoAlumno.Text = usaurios.CorreoElectronico != null ? usaurios.CorreoElectronico.Trim() : "";
+                lblCorreoAlumno.Text = alumno.CorreoElectronico != null ? alumno.CorreoElectronico.Trim() : "";
                 // A null Nombre leaves the whole name blank, even when Apellidos is set.
-                lblNombreAlumno.Text = usaurios.Nombre != null ? usaurios.Nombre.Trim() + " " + (usaurios.Apellidos != null ? usaurios.Apellidos.Trim() : "") : "";
-                lblTelefonoAlumno.Text = usaurios.TelMovil != null ? usaurios.TelMovil.Trim() : "";
+                lblNombreAlumno.Text = alumno.Nombre != null ? alumno.Nombre.Trim() + " " + (alumno.Apellidos != null ? alumno.Apellidos.Trim() : "") : "";
+                lblTelefonoAlumno.Text = alumno.TelMovil != null ? alumno.TelMovil.Trim() : "";
             }
 
             ClubClubs empresa = entidad.ClubClubs.FirstOrDefault(ss => ss.OidClub == _OIDClub);

@@ -1,4 +1,4 @@
-<%@ Page Title="Facturas" Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" CodeBehind="../Factutas/Facturas.aspx.cs" Inherits="Sistema_web.Factutas.Facturas" %>
+<%@ Page Title="Facturas" Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" CodeBehind="Facturas.aspx.cs" Inherits="Sistema_web.Facturas.Facturas" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1 class="text-primary">Facturas del club</h1>
     <p>Saldo pendiente: <b><asp:Label ID="lblSaldoPendienteTotal" runat="server" /></b>

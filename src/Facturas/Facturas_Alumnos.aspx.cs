@@ -44,13 +44,12 @@ namespace Sistema_web.Facturas
         protected void uploadComprobante_FileUploadComplete(object sender, FileUploadCompleteEventArgs e)
         {
             string _NameStorage = context.Session["NameStorage"].ToString();
-            string Extension = Path.GetExtension(_NameStorage);
 
             Int32 _OIDClub = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
             Int32 _OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
             Int32 _OIDPago = Convert.ToInt32(hiddenPago["hiddenPago"].ToString());
 
-            using (MyClubEntities context = new MyClubEntities())
+            using (MyClubEntities db = new MyClubEntities())
             {
                 ClubComprobantePago clubComprobante = new ClubComprobantePago();
                 clubComprobante.Archivo = _NameStorage;
@@ -59,19 +58,19 @@ namespace Sistema_web.Facturas
                 clubComprobante.OIDPagoAcademia = _OIDPago;
                 clubComprobante.OIDUsuario = _OIDUsuario;
                 clubComprobante.TipoComprobante = "A";
-                context.ClubComprobantePago.Add(clubComprobante);
-                context.SaveChanges();
+                db.ClubComprobantePago.Add(clubComprobante);
+                db.SaveChanges();
 
 
-                ClubAlumnosCargosAbonos oPagoAcademia = context.ClubAlumnosCargosAbonos.FirstOrDefault(ss => ss.OIDCargoAbono == _OIDPago && ss.OIDClub ==_OIDClub);
+                ClubAlumnosCargosAbonos oPagoAcademia = db.ClubAlumnosCargosAbonos.FirstOrDefault(ss => ss.OIDCargoAbono == _OIDPago && ss.OIDClub ==_OIDClub);
                 if (oPagoAcademia != null)
                 {
                     //Busca al usuario
-                    OpeUsuarios oUsuario = this.context.Session["UsuarioLogeado"] as OpeUsuarios;
+                    OpeUsuarios oUsuario = context.Session["UsuarioLogeado"] as OpeUsuarios;
                     oPagoAcademia.PagoVerificado = true;
                     oPagoAcademia.Usuario = oUsuario.Correo.Trim();                    
                     oPagoAcademia.Archivo = _NameStorage;
-                    context.SaveChanges();
+                    db.SaveChanges();
                     //Va a generar un nuevo registro para aumentar su saldo
                     ClubAlumnosCargosAbonos abono = new ClubAlumnosCargosAbonos();
                     abono.Usuario = oUsuario.Correo.Trim();                   
@@ -88,8 +87,8 @@ namespace Sistema_web.Facturas
                     abono.Referencia = _NameStorage;
                     abono.TipoCargo = "A";
                     abono.TipoMovimiento = "A";
-                    context.ClubAlumnosCargosAbonos.Add(abono);
-                    context.SaveChanges();
+                    db.ClubAlumnosCargosAbonos.Add(abono);
+                    db.SaveChanges();
                 }
             }
             context.Session.Remove("NameStorage");
@@ -98,8 +97,7 @@ namespace Sistema_web.Facturas
 
         protected void linkDownloadDoc_Click(object sender, EventArgs e)
         {
-            string filepath = "";
-            filepath = context.Server.MapPath("~/AlumnosySocios/Comprobantes/" + (sender as LinkButton).CommandArgument);
+            string filepath = context.Server.MapPath("~/AlumnosySocios/Comprobantes/" + (sender as LinkButton).CommandArgument);
             FileInfo file = new FileInfo(filepath);
             if (file.Exists)
             {
@@ -154,18 +152,18 @@ namespace Sistema_web.Facturas
             Int32 _OIDClub = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
             Int32 _OIDPago = Convert.ToInt32(hiddenPago["hiddenPago"].ToString());
 
-            using (MyClubEntities context = new MyClubEntities())
+            using (MyClubEntities db = new MyClubEntities())
             {
-                Int32 _OIDUsuario = context.ClubAlumnosCargosAbonos.Where(ss => ss.OIDCargoAbono == _OIDPago && ss.OIDClub == _OIDClub).Select(ss => ss.OIDAlumno).FirstOrDefault() ?? 0;
+                Int32 _OIDAlumno = db.ClubAlumnosCargosAbonos.Where(ss => ss.OIDCargoAbono == _OIDPago && ss.OIDClub == _OIDClub).Select(ss => ss.OIDAlumno).FirstOrDefault() ?? 0;
                 ClubRegistroConsultas oRegistro = new ClubRegistroConsultas();
                 oRegistro.FechaCreacion = System.DateTime.Now;
                 oRegistro.FechaDesde = _FechaDesde;
                 oRegistro.FechaHasta = _FechaHasta;
                 oRegistro.Codigo = _NIDR;
-                oRegistro.OIDAlumno = _OIDUsuario;
+                oRegistro.OIDAlumno = _OIDAlumno;
                 oRegistro.OIDClub = _OIDClub;
-                context.ClubRegistroConsultas.Add(oRegistro);
-                context.SaveChanges();
+                db.ClubRegistroConsultas.Add(oRegistro);
+                db.SaveChanges();
             }
             return _NIDR;
         }

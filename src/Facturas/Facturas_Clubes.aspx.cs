@@ -27,8 +27,7 @@ namespace Sistema_web.Facturas
         }
         protected void linkDownloadDoc_Click(object sender, EventArgs e)
         {
-            string filepath = "";
-            filepath = context.Server.MapPath("~/Facturas/Comprobantes/" + (sender as LinkButton).CommandArgument);
+            string filepath = context.Server.MapPath("~/Facturas/Comprobantes/" + (sender as LinkButton).CommandArgument);
             FileInfo file = new FileInfo(filepath);
             if (file.Exists)
             {
@@ -55,13 +54,12 @@ namespace Sistema_web.Facturas
         protected void uploadComprobante_FileUploadComplete(object sender, FileUploadCompleteEventArgs e)
         {
             string _NameStorage = context.Session["NameStorage"].ToString();
-            string Extension = Path.GetExtension(_NameStorage);
 
             int _OIDClub = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
             int _OIDUsuario = Convert.ToInt32(context.Session["OIDUsuario"].ToString());
             Int32 _OIDPago = Convert.ToInt32(hiddenPago["hiddenPago"].ToString());
 
-            using (MyClubEntities context = new MyClubEntities())
+            using (MyClubEntities db = new MyClubEntities())
             {
                 //Guarda el comprobante
                 ClubComprobantePago oComprobante = new ClubComprobantePago();
@@ -71,17 +69,17 @@ namespace Sistema_web.Facturas
                 oComprobante.OIDPagoAcademia = _OIDPago; //OJo este numero es del PAgo
                 oComprobante.OIDUsuario = _OIDUsuario; //OJO el que saco de session
                 oComprobante.TipoComprobante = "C";
-                context.ClubComprobantePago.Add(oComprobante);
-                context.SaveChanges();
+                db.ClubComprobantePago.Add(oComprobante);
+                db.SaveChanges();
 
-                OpeClubCargosAbonos oPagoAcademia = context.OpeClubCargosAbonos.FirstOrDefault(ss => ss.Oid == _OIDPago && ss.OidClub == _OIDClub);
+                OpeClubCargosAbonos oPagoAcademia = db.OpeClubCargosAbonos.FirstOrDefault(ss => ss.Oid == _OIDPago && ss.OidClub == _OIDClub);
                 if (oPagoAcademia != null)
                 {
                     //Busca al usuario
-                    OpeUsuarios oUsuario = this.context.Session["UsuarioLogeado"] as OpeUsuarios;
+                    OpeUsuarios oUsuario = context.Session["UsuarioLogeado"] as OpeUsuarios;
                     oPagoAcademia.Archivo = _NameStorage;
                     oPagoAcademia.PagoVerificado = true;
-                    context.SaveChanges();
+                    db.SaveChanges();
                     //Va a generar un nuevo registro para aumentar su saldo
                     OpeClubCargosAbonos abono = new OpeClubCargosAbonos();
                     abono.Archivo = _NameStorage;
@@ -96,8 +94,8 @@ namespace Sistema_web.Facturas
                     abono.Concepto = "Comprobante de pago";
                     abono.Fecha = System.DateTime.Now;
                     abono.FechaRegistro = System.DateTime.Now;
-                    context.OpeClubCargosAbonos.Add(abono);
-                    context.SaveChanges();
+                    db.OpeClubCargosAbonos.Add(abono);
+                    db.SaveChanges();
                 }
             }
             context.Session.Remove("NameStorage");

@@ -25,9 +25,9 @@ namespace Sistema_web.Facturas
         void CargarClub()
         {
             int _OIDClub = Convert.ToInt32(Request.QueryString["OIDClub"]);
-            using (MyClubEntities context = new MyClubEntities()) {
+            using (MyClubEntities db = new MyClubEntities()) {
 
-                ClubClubs oClub = context.ClubClubs.FirstOrDefault(ss => ss.OidClub == _OIDClub);
+                ClubClubs oClub = db.ClubClubs.FirstOrDefault(ss => ss.OidClub == _OIDClub);
                 if (oClub != null)
                 {
                     switch (oClub.OidDisciplina)
@@ -62,10 +62,10 @@ namespace Sistema_web.Facturas
             // Back from the gateway without a session (or a theme), the page shows unthemed.
             int _OIDTema = Convert.ToInt32(context.Session["OIDTema"]);
             rcss += "<style>";
-            using (MyClubEntities context = new MyClubEntities())
+            using (MyClubEntities db = new MyClubEntities())
             {
 
-                CatTemas clubTemas = context.CatTemas.FirstOrDefault(ss => ss.OIDTema == _OIDTema);
+                CatTemas clubTemas = db.CatTemas.FirstOrDefault(ss => ss.OIDTema == _OIDTema);
                 if (clubTemas != null)
                 {
                     rcss += ".btn-info{ background-color:#" + clubTemas.HexaPrincipalColor + " }";

@@ -31,10 +31,10 @@ namespace Sistema_web.Facturas
             string rcss = "";
             int _OIDTema = Convert.ToInt32(context.Session["OIDTema"].ToString());
             rcss += "<style>";
-            using (MyClubEntities context = new MyClubEntities())
+            using (MyClubEntities db = new MyClubEntities())
             {
 
-                CatTemas clubTemas = context.CatTemas.FirstOrDefault(ss => ss.OIDTema == _OIDTema);
+                CatTemas clubTemas = db.CatTemas.FirstOrDefault(ss => ss.OIDTema == _OIDTema);
                 rcss += ".btn-info{ background-color:#" + clubTemas.HexaPrincipalColor + " }";
                 rcss += ".btn-info:hover{ background-color:#" + clubTemas.HexaPrincipalColor + " }";
                 rcss += ".card-header{ background-color:#" + clubTemas.HexaCardHeaderBackground + "; color:#" + clubTemas.HexaCardHeaderFont + " }";
@@ -68,16 +68,15 @@ namespace Sistema_web.Facturas
         void BuildTable()
         {
             int _OIDClub = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
-            using (MyClubEntities context = new MyClubEntities()) { 
+            using (MyClubEntities db = new MyClubEntities()) { 
 
-                List<OpeClubCargosAbonos> _Conceptos = context.OpeClubCargosAbonos.Where(ss => ss.OidClub == _OIDClub).ToList();
+                List<OpeClubCargosAbonos> _Conceptos = db.OpeClubCargosAbonos.Where(ss => ss.OidClub == _OIDClub).ToList();
                 if (_Conceptos.Count > 0)
                 {
                     foreach (OpeClubCargosAbonos item in _Conceptos) {
-                        string __Concepto = "";
-                        __Concepto = item.Concepto.Trim().Replace("Cargo del Mes - ", "Membresía - ");
-                        __Concepto = __Concepto.Replace("Cargo del Mes por ", "");
-                        AddRow(__Concepto,item.Importe.Value.ToString("c"));
+                        string concepto = item.Concepto.Trim().Replace("Cargo del Mes - ", "Membresía - ");
+                        concepto = concepto.Replace("Cargo del Mes por ", "");
+                        AddRow(concepto,item.Importe.Value.ToString("c"));
                     }
                     
 

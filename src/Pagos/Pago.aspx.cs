@@ -29,15 +29,10 @@ namespace Sistema_web.Pagos
                     lblDescripcion.Text = "Saldo diarios elegido por uso de la academia";
                 }
 
-                //Folio
-                int Folio = 1;
-
                 int _OIDAlumno = Convert.ToInt32(context.Session["OIDAlumno"].ToString());
                 int _OIDClub = Convert.ToInt32(context.Session["OIDClub"].ToString());
                 string email = "";
                 string nombre = "";
-
-                string detrasRef = string.Format("{0,7:D7}", Folio);
 
                 string refYear = string.Format("{0,4:D4}", DateTime.Now.Year);
                 string refMonth = string.Format("{0,2:D2}", DateTime.Now.Month);
@@ -46,14 +41,14 @@ namespace Sistema_web.Pagos
 
                 using (var db = new MyClubEntities())
                 {
-                    var folfold = db.ClubAlumnosCargosAbonos.OrderByDescending(ss => ss.Folio).FirstOrDefault();
-                    if (folfold == null)
+                    var ultimoCargo = db.ClubAlumnosCargosAbonos.OrderByDescending(ss => ss.Folio).FirstOrDefault();
+                    if (ultimoCargo == null)
                     {
                         fol = 1;
                     }
                     else
                     {
-                        fol = ((int)folfold.Folio) + 1;
+                        fol = ((int)ultimoCargo.Folio) + 1;
                     }
 
                     EVDARIATools.Herramientas herramientas = new EVDARIATools.Herramientas();

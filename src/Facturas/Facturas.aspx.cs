@@ -11,7 +11,7 @@ using System.Collections.Generic;
 using EVDARIATools;
 using DevExpress.Web;
 
-namespace Sistema_web.Factutas
+namespace Sistema_web.Facturas
 {
     public partial class Facturas : System.Web.UI.Page
     {
@@ -39,28 +39,21 @@ namespace Sistema_web.Factutas
         }
         private void CargarTema()
         {
-            int _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
-            int _OIDTema = Convert.ToInt32(context.Session["OIDTema"].ToString());
-
-            using (MyClubEntities metodo = new MyClubEntities())
-            {
-                List<string> listaTooltip = new List<string>(6);
-                Temas clase = new Temas();
-                CatTemas temaBase = context.Session["BaseColors"] as CatTemas;
-                listaTooltip.Add("documents");
-                clase.fncCargarTemaBase(temaBase, gridFacturas, "tooltipFacturas", listaTooltip);
-                clase.fncCargarTemaBasePopup(temaBase, popupDocumentacion);
-                
-            }
+            List<string> listaTooltip = new List<string>(6);
+            Temas clase = new Temas();
+            CatTemas temaBase = context.Session["BaseColors"] as CatTemas;
+            listaTooltip.Add("documents");
+            clase.fncCargarTemaBase(temaBase, gridFacturas, "tooltipFacturas", listaTooltip);
+            clase.fncCargarTemaBasePopup(temaBase, popupDocumentacion);
         }
         private void CargarDatos()
         {
             int _OIDClub = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
-            using (MyClubEntities metodo = new MyClubEntities())
+            using (MyClubEntities db = new MyClubEntities())
             {
                 // The pending balance adds only entries with no verified payment; Sum returns null
                 // when none match, shown as $0.00.
-                decimal? Abono = metodo.OpeClubCargosAbonos.Where(ss=>ss.OidClub==_OIDClub && ss.PagoVerificado== null)
+                decimal? Abono = db.OpeClubCargosAbonos.Where(ss=>ss.OidClub==_OIDClub && ss.PagoVerificado== null)
                     .Select(ss => ss.Importe).Sum();
                 if(Abono.HasValue)
                 {
@@ -92,10 +85,10 @@ namespace Sistema_web.Factutas
 
 
 
-            using (MyClubEntities metodo = new MyClubEntities())
+            using (MyClubEntities db = new MyClubEntities())
             {
                 // The amount sent for payment is the pending balance: entries with no verified payment.
-                decimal? Abono = metodo.OpeClubCargosAbonos.Where(ss => ss.OidClub == _OIDClub && ss.PagoVerificado == null)
+                decimal? Abono = db.OpeClubCargosAbonos.Where(ss => ss.OidClub == _OIDClub && ss.PagoVerificado == null)
                     .Select(ss => ss.Importe).Sum();
                 if (Abono.HasValue)
                 {
@@ -106,14 +99,14 @@ namespace Sistema_web.Factutas
                     lblSaldoPendienteTotal.Text = "$0.00";
                 }
 
-                ClubClubs clubs = metodo.ClubClubs.Where(ss=>ss.OidClub==_OIDClub).FirstOrDefault();
+                ClubClubs club = db.ClubClubs.Where(ss=>ss.OidClub==_OIDClub).FirstOrDefault();
 
 
                 // The concept text joins only this month's unverified positive charges.
-                List<OpeClubCargosAbonos> Preguntas = metodo.OpeClubCargosAbonos.Where(ss => ss.OidClub == _OIDClub
+                List<OpeClubCargosAbonos> cargosDelMes = db.OpeClubCargosAbonos.Where(ss => ss.OidClub == _OIDClub
                 && ss.PagoVerificado == null && ss.Fecha.Value.Year == DateTime.Now.Year && 
                 ss.Fecha.Value.Month == DateTime.Now.Month && ss.Importe > 0).ToList();
-                foreach (OpeClubCargosAbonos item in Preguntas)
+                foreach (OpeClubCargosAbonos item in cargosDelMes)
                 {
                     string concepto = item.Concepto.Trim();
                     // Each charge's text is rewritten so that joined charges read as one list.
@@ -124,8 +117,8 @@ namespace Sistema_web.Factutas
                 }
                 // Every value is URL-encoded; with nothing pending the amount is 0, and a club
                 // registered by phone has no e-mail.
-                Response.Redirect("~/Facturas/Pago.aspx?nom=" + HttpUtility.UrlEncode(clubs.Nombre.Trim()) + "&con=" + HttpUtility.UrlEncode(Concepto) + "&ref=" +
-                    HttpUtility.UrlEncode(numeroPedido.ToString()) + "&imp=" + Abono.GetValueOrDefault().ToString() + "&ema=" + HttpUtility.UrlEncode(clubs.CorreoElectronico != null ? clubs.CorreoElectronico.Trim() : "")
+                Response.Redirect("~/Facturas/Pago.aspx?nom=" + HttpUtility.UrlEncode(club.Nombre.Trim()) + "&con=" + HttpUtility.UrlEncode(Concepto) + "&ref=" +
+                    HttpUtility.UrlEncode(numeroPedido) + "&imp=" + Abono.GetValueOrDefault().ToString() + "&ema=" + HttpUtility.UrlEncode(club.CorreoElectronico != null ? club.CorreoElectronico.Trim() : "")
                     + "&urlOk=" + url_retorno + "&urlKoo=" + url_retorno_fallo + "&autoBack=" + 1);
             }
         }
@@ -135,22 +128,22 @@ namespace Sistema_web.Factutas
             int _OIDCobro = Convert.ToInt32(hiddenCobro["OIDCobro"].ToString());
             int _OIDClub = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
 
-            EVDARIATools.Herramientas metodo = new EVDARIATools.Herramientas();
-            using (MyClubEntities mitodo =new MyClubEntities())
+            EVDARIATools.Herramientas herramientas = new EVDARIATools.Herramientas();
+            using (MyClubEntities db = new MyClubEntities())
             {
                 // The club filter limits the receipts shown to the signed-in club.
-                OpeClubCargosAbonos cargos = mitodo.OpeClubCargosAbonos.Where(ss => ss.Oid == _OIDCobro && ss.OidClub == _OIDClub).FirstOrDefault();
+                OpeClubCargosAbonos cargos = db.OpeClubCargosAbonos.Where(ss => ss.Oid == _OIDCobro && ss.OidClub == _OIDClub).FirstOrDefault();
                 if(cargos!=null)
                 {
                     if(cargos.Imagen!=null)
                     {
-                        imgDocumento.ImageUrl = cargos.Imagen == null ? "" : metodo.ByteArrayToUrl(cargos.Imagen);
+                        imgDocumento.ImageUrl = cargos.Imagen == null ? "" : herramientas.ByteArrayToUrl(cargos.Imagen);
                     }
                     if(cargos.PDF!=null)
                     {
                         // The PDF is shown inline in the iframe through a URL built from the
                         // stored bytes.
-                        iframeDocumento.Attributes.Add("src", metodo.ByteArrayToUrlPDF(cargos.PDF));
+                        iframeDocumento.Attributes.Add("src", herramientas.ByteArrayToUrlPDF(cargos.PDF));
                         iframeDocumento.Attributes.Add("width", "100%");
                         iframeDocumento.Attributes.Add("height", "100%");
                     }
@@ -169,9 +162,9 @@ namespace Sistema_web.Factutas
             // An empty upload is ignored, so the stored receipt stays as it is.
             if (uploadComprobante.FileBytes.Length != 0)
             {
-                using (MyClubEntities mitodo = new MyClubEntities())
+                using (MyClubEntities db = new MyClubEntities())
                 {
-                    OpeClubCargosAbonos cargos = mitodo.OpeClubCargosAbonos.Where(ss => ss.Oid == _OIDCobro && ss.OidClub == _OIDClub).FirstOrDefault();
+                    OpeClubCargosAbonos cargos = db.OpeClubCargosAbonos.Where(ss => ss.Oid == _OIDCobro && ss.OidClub == _OIDClub).FirstOrDefault();
                     if (cargos != null)
                     {
                         // Type 2 is saved as an image, any other value as a PDF; each upload
@@ -185,7 +178,7 @@ namespace Sistema_web.Factutas
                             cargos.PDF = uploadComprobante.FileBytes;
                         }
 
-                        mitodo.SaveChanges();
+                        db.SaveChanges();
                     }
                 }
             }

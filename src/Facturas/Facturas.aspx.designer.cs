@@ -1,4 +1,4 @@
-namespace Sistema_web.Factutas
+namespace Sistema_web.Facturas
 {
     public partial class Facturas
     {
