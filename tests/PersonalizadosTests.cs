@@ -24,8 +24,8 @@ namespace Sistema_web.Tests
 
             b.Get("/Personalizados/Entrenamientos.aspx").GridSave("gridEntrenamientos", "new", new Dictionary<string, string> { ["Nombre"] = "Fuerza", ["NumSesiones"] = "8" });
             long training = Db.Count("SELECT Oid FROM ClubPersonalizados WHERE OidClub = @p0", club);
-            b.Post(new Dictionary<string, string> { [P + "hiddenEntrenador"] = "OIDUsuario=" + training }, P + "gridEntrenadoesAsignados", "refresh");
-            b.GridSave("gridEntrenadoesAsignados", "new", new Dictionary<string, string> { ["OIDEntrenador"] = trainer.ToString() });
+            b.Post(new Dictionary<string, string> { [P + "hiddenEntrenador"] = "OIDUsuario=" + training }, P + "gridEntrenadoresAsignados", "refresh");
+            b.GridSave("gridEntrenadoresAsignados", "new", new Dictionary<string, string> { ["OIDEntrenador"] = trainer.ToString() });
 
             b.Get("/AlumnosySocios/Alumnos.aspx").GridSave("gridAlumno", "new", new Dictionary<string, string> { ["Nombre"] = "Ana", ["CorreoElectronico"] = "ana@" + email, ["FechaNacimiento"] = "2012-01-01" });
             long student = Db.Count("SELECT OIDAlumnos FROM ClubAlumnos WHERE OidClub = @p0", club);
@@ -42,7 +42,7 @@ namespace Sistema_web.Tests
             Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubPersonalizados WHERE Oid = @p0 AND NumSesiones = 8 AND CostoGeneral = 0 AND CargoAutomativo = 1 AND Activo = 1", training));
             Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubPersonalizadosEntrenadores WHERE OIDPersonalizados = @p0 AND OIDClub = @p1", training, club));
 
-            b.Get("/Personalizados/Entrenamientos.aspx").Post(new Dictionary<string, string> { [P + "hiddenEntrenador"] = "OIDUsuario=" + training }, P + "gridEntrenadoesAsignados", "refresh");
+            b.Get("/Personalizados/Entrenamientos.aspx").Post(new Dictionary<string, string> { [P + "hiddenEntrenador"] = "OIDUsuario=" + training }, P + "gridEntrenadoresAsignados", "refresh");
             Assert.Contains("<td>Carlos</td>", b.Html);
             b.Post(new Dictionary<string, string> { [P + "hiddenEntrenador"] = "OIDUsuario=" + training, [P + "btnEliminar"] = "Desactivar" });
             Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM ClubPersonalizados WHERE Oid = @p0 AND Activo = 0", training));
@@ -78,7 +78,7 @@ namespace Sistema_web.Tests
             var b = ClubWithTrainerTrainingAndEnrolment("inscripciones@club.mx");
             long training = Db.Count("SELECT Oid FROM ClubPersonalizados WHERE OidClub = @p0", Db.Club("inscripciones@club.mx"));
             Assert.Contains("<td>Fuerza</td>", b.Html);
-            Assert.Matches("<option value=\"[0-9]+\">Carlos</option>", b.Get("/Personalizados/Inscripciones.aspx").Callback(P + "callbaclEntrenadoes", new Dictionary<string, string> { [P + "hiddenInscripcion"] = "hiddenInscripcion=" + training }));
+            Assert.Matches("<option value=\"[0-9]+\">Carlos</option>", b.Get("/Personalizados/Inscripciones.aspx").Callback(P + "callbackEntrenadores", new Dictionary<string, string> { [P + "hiddenInscripcion"] = "hiddenInscripcion=" + training }));
             Assert.Contains("<td>Ana</td>", b.Get("/Entrenamientos/Alumnos.aspx").Html);
         }
 

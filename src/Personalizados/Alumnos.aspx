@@ -5,7 +5,7 @@
     <dx:ASPxGridView ID="gridAlumnosPersonalizados" runat="server" ClientInstanceName="gridAlumnosPersonalizados" DataSourceID="SqlDSAlumnosPersonalizados" KeyFieldName="Oid"
         OnInitNewRow="gridAlumnosPersonalizados_InitNewRow" OnRowInserting="gridAlumnosPersonalizados_RowInserting" OnRowUpdating="gridAlumnosPersonalizados_RowUpdating">
         <ClientSideEvents ToolbarItemClick="function(s, e) { var i = s.GetFocusedRowIndex(); if (i &lt; 0) return;
-            if (e.item.name == 'btnEliminar') popupEliminarAlumnoPeronalizado.Show();
+            if (e.item.name == 'btnEliminar') popupEliminarAlumnoPersonalizado.Show();
             if (e.item.name == 'btnHorarios') s.GetRowValues(i, 'OidPersonalizado;OidAlumno', function(v) { location.href = 'Horarios.aspx?E=' + v[0] + '&amp;A=' + v[1] + '&amp;EA=' + s.GetRowKey(i); }); }" />
         <Toolbars>
             <dx:GridViewToolbar Name="toolbarEntrenadores">
@@ -44,10 +44,10 @@
     <asp:SqlDataSource ID="SqlDSAlumnos" runat="server" ConnectionString="<%$ ConnectionStrings:MyClubConnectionString %>" ProviderName="System.Data.SQLite" SelectCommand="SELECT OIDAlumnos, TRIM(COALESCE(Nombre, '') || ' ' || COALESCE(Apellidos, '')) AS Alumno FROM ClubAlumnos WHERE OidClub = @OidClub ORDER BY Alumno">
         <SelectParameters><asp:SessionParameter Name="OidClub" SessionField="OIDEmpresa" Type="Int32" /></SelectParameters>
     </asp:SqlDataSource>
-    <dx:ASPxPopupControl ID="popupEliminarAlumnoPeronalizado" runat="server" ClientInstanceName="popupEliminarAlumnoPeronalizado" HeaderText="Eliminar">
+    <dx:ASPxPopupControl ID="popupEliminarAlumnoPersonalizado" runat="server" ClientInstanceName="popupEliminarAlumnoPersonalizado" HeaderText="Eliminar">
         <p>¿Deseas eliminar la inscripción seleccionada?</p>
         <dx:ASPxButton ID="btnEliminarAlumnoPersonalizado" runat="server" Text="Eliminar" CssClass="btn btn-primary" OnClick="btnEliminarAlumnoPersonalizado_Click" />
-        <input type="button" class="btn btn-cancelar" value="Cancelar" onclick="popupEliminarAlumnoPeronalizado.Hide();" />
+        <input type="button" class="btn btn-cancelar" value="Cancelar" onclick="popupEliminarAlumnoPersonalizado.Hide();" />
     </dx:ASPxPopupControl>
 
 </asp:Content>

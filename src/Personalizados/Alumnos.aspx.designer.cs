@@ -6,7 +6,7 @@ namespace Sistema_web.Personalizados
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDSAlumnosPersonalizados;
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDSPersonalizados;
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDSAlumnos;
-        protected global::DevExpress.Web.ASPxPopupControl popupEliminarAlumnoPeronalizado;
+        protected global::DevExpress.Web.ASPxPopupControl popupEliminarAlumnoPersonalizado;
         protected global::DevExpress.Web.ASPxButton btnEliminarAlumnoPersonalizado;
     }
 }

@@ -97,9 +97,9 @@ namespace Sistema_web.Personalizados
             using (MyClubEntities _myclub = new MyClubEntities())
             {
                 // The trainer is deactivated, and so is every one of his schedules.
-                List<ClubEntrenadoresHorarios> _entren = _myclub.ClubEntrenadoresHorarios.Where(ss => ss.OidEntrenador == _OIDEntrenador && ss.OidCentroEntrenamiento == _OIDCentro).ToList();
+                List<ClubEntrenadoresHorarios> _horarios = _myclub.ClubEntrenadoresHorarios.Where(ss => ss.OidEntrenador == _OIDEntrenador && ss.OidCentroEntrenamiento == _OIDCentro).ToList();
 
-                foreach (ClubEntrenadoresHorarios _horario in _entren)
+                foreach (ClubEntrenadoresHorarios _horario in _horarios)
                 {
                     _horario.Activo = false;
                 }

@@ -6,7 +6,7 @@
         OnInitNewRow="gridEntrenamientos_InitNewRow" OnRowInserting="gridEntrenamientos_RowInserting">
         <ClientSideEvents ToolbarItemClick="function(s, e) { var i = s.GetFocusedRowIndex(); if (i &lt; 0) return; hiddenEntrenador.Set('OIDUsuario', s.GetRowKey(i));
             if (e.item.name == 'btnEliminarEntrenamiento') popupEliminar.Show();
-            if (e.item.name == 'btnEntrenadoresAsignados') { popupEntrenadoesAsignados.Show(); gridEntrenadoesAsignados.Refresh(); } }" />
+            if (e.item.name == 'btnEntrenadoresAsignados') { popupEntrenadoresAsignados.Show(); gridEntrenadoresAsignados.Refresh(); } }" />
         <Toolbars>
             <dx:GridViewToolbar Name="toolbarEntrenamiento">
                 <Items>
@@ -43,9 +43,9 @@
         <dx:ASPxButton ID="btnEliminar" runat="server" Text="Desactivar" CssClass="btn btn-primary" OnClick="btnEliminar_Click" />
         <dx:ASPxButton ID="btnCancelar" runat="server" Text="Cancelar" CssClass="btn btn-cancelar" OnClientClick="popupEliminar.Hide(); return false;" UseSubmitBehavior="false" />
     </dx:ASPxPopupControl>
-    <dx:ASPxPopupControl ID="popupEntrenadoesAsignados" runat="server" ClientInstanceName="popupEntrenadoesAsignados" HeaderText="Entrenadores asignados">
-        <dx:ASPxGridView ID="gridEntrenadoesAsignados" runat="server" ClientInstanceName="gridEntrenadoesAsignados" DataSourceID="SqlDSEntrenadoresAsignados" KeyFieldName="OIDPersonalizadosEntrenadores"
-            OnRowInserting="gridEntrenadoesAsignados_RowInserting">
+    <dx:ASPxPopupControl ID="popupEntrenadoresAsignados" runat="server" ClientInstanceName="popupEntrenadoresAsignados" HeaderText="Entrenadores asignados">
+        <dx:ASPxGridView ID="gridEntrenadoresAsignados" runat="server" ClientInstanceName="gridEntrenadoresAsignados" DataSourceID="SqlDSEntrenadoresAsignados" KeyFieldName="OIDPersonalizadosEntrenadores"
+            OnRowInserting="gridEntrenadoresAsignados_RowInserting">
             <ClientSideEvents ToolbarItemClick="function(s, e) { if (e.item.name == 'btnEliminarEntrenadoresAsignados') s.DeleteRow(s.GetFocusedRowIndex()); }" />
             <Toolbars>
                 <dx:GridViewToolbar Name="toolbarEntrenadores">
@@ -62,7 +62,7 @@
                 </dx:GridViewDataComboBoxColumn>
             </Columns>
         </dx:ASPxGridView>
-        <input type="button" class="btn btn-cancelar" value="Cerrar" onclick="popupEntrenadoesAsignados.Hide();" />
+        <input type="button" class="btn btn-cancelar" value="Cerrar" onclick="popupEntrenadoresAsignados.Hide();" />
     </dx:ASPxPopupControl>
     <asp:SqlDataSource ID="SqlDSEntrenadoresAsignados" runat="server" ConnectionString="<%$ ConnectionStrings:MyClubConnectionString %>" ProviderName="System.Data.SQLite"
         SelectCommand="SELECT OIDPersonalizadosEntrenadores, OIDEntrenador FROM ClubPersonalizadosEntrenadores WHERE OIDClub = @OIDClub AND OIDPersonalizados = @OIDPersonalizados"

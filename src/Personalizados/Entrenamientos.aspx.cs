@@ -64,8 +64,8 @@ namespace Sistema_web.Personalizados
 
 
             colorTemas.fncCargarTemaBase(temaColore, gridEntrenamientos , "toolbarEntrenamiento", listaOscuros);
-            colorTemas.fncCargarTemaBasePopup(temaColore, popupEntrenadoesAsignados);
-            colorTemas.fncCargarTemaBase(temaColore, gridEntrenadoesAsignados, "toolbarEntrenadores", listaOscurosEntrenadores);
+            colorTemas.fncCargarTemaBasePopup(temaColore, popupEntrenadoresAsignados);
+            colorTemas.fncCargarTemaBase(temaColore, gridEntrenadoresAsignados, "toolbarEntrenadores", listaOscurosEntrenadores);
         }
 
         #endregion
@@ -108,7 +108,7 @@ namespace Sistema_web.Personalizados
 
         #region GRID ENTRENADORES ASIGNADOS
 
-        protected void gridEntrenadoesAsignados_RowInserting(object sender, ASPxDataInsertingEventArgs e)
+        protected void gridEntrenadoresAsignados_RowInserting(object sender, ASPxDataInsertingEventArgs e)
         {
             
             e.NewValues["OIDClub"] = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());

@@ -4,7 +4,7 @@ namespace Sistema_web.Personalizados
     {
         protected global::DevExpress.Web.ASPxHiddenField hiddenEntrenador;
         protected global::DevExpress.Web.ASPxGridView gridEntrenamientos;
-        protected global::DevExpress.Web.ASPxPopupControl popupEntrenadoesAsignados;
-        protected global::DevExpress.Web.ASPxGridView gridEntrenadoesAsignados;
+        protected global::DevExpress.Web.ASPxPopupControl popupEntrenadoresAsignados;
+        protected global::DevExpress.Web.ASPxGridView gridEntrenadoresAsignados;
     }
 }

@@ -11,7 +11,7 @@
     <asp:Repeater ID="repeaterHorarios" runat="server">
         <HeaderTemplate><table class="table"><tr><th>Horario</th><th>Tipo</th><th></th></tr></HeaderTemplate>
         <ItemTemplate><tr><td><%# Eval("Descripcion") %></td><td><%# Eval("TipoEntrenamiento") %></td>
-            <td><asp:Button runat="server" Text="Reservar" CssClass="btn btn-primary" CommandName='<%# Eval("Oid") %>' OnClick="Unnamed_Click" /></td></tr></ItemTemplate>
+            <td><asp:Button runat="server" Text="Reservar" CssClass="btn btn-primary" CommandName='<%# Eval("Oid") %>' OnClick="btnReservar_Click" /></td></tr></ItemTemplate>
         <FooterTemplate></table></FooterTemplate>
     </asp:Repeater>
     <h3>Reservaciones del alumno</h3>

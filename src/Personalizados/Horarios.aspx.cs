@@ -54,14 +54,12 @@ namespace Sistema_web.Personalizados
         protected void ddlEntrenador_TextChanged(object sender, EventArgs e)
         {
             //Se obteiene el OID del Entrenador seleccionado
-            string OIDEntrenador = ddlEntrenador.SelectedItem.Value.ToString();
-
-            int _OIDEntrenadorSeleccionado = Convert.ToInt32(OIDEntrenador);
+            int _OIDEntrenadorSeleccionado = Convert.ToInt32(ddlEntrenador.SelectedItem.Value);
 
             using (MyClubEntities _myclub = new MyClubEntities())
             {
                 //Cargamos los horario que estan disponible con el entrenador seleccionado y carcaremos el combo de dias del entrenador PARA PODER HACER RESERVACIONES
-                string[] _imagenes = new string[7];
+                string[] _dias = new string[7];
 
                 int _posicion = 0;
 
@@ -75,25 +73,25 @@ namespace Sistema_web.Personalizados
                     switch (_dia)
                     {
                         case 1:
-                            _imagenes[_posicion] = "Lunes";
+                            _dias[_posicion] = "Lunes";
                             break;
                         case 2:
-                            _imagenes[_posicion] = "Martes";
+                            _dias[_posicion] = "Martes";
                             break;
                         case 3:
-                            _imagenes[_posicion] = "Miercoles";
+                            _dias[_posicion] = "Miercoles";
                             break;
                         case 4:
-                            _imagenes[_posicion] = "Jueves";
+                            _dias[_posicion] = "Jueves";
                             break;
                         case 5:
-                            _imagenes[_posicion] = "Viernes";
+                            _dias[_posicion] = "Viernes";
                             break;
                         case 6:
-                            _imagenes[_posicion] = "Sabado";
+                            _dias[_posicion] = "Sabado";
                             break;
                         case 7:
-                            _imagenes[_posicion] = "Domingo";
+                            _dias[_posicion] = "Domingo";
                             break;
                         default:
                             break;
@@ -105,7 +103,7 @@ namespace Sistema_web.Personalizados
 
                 //Guardamos todos los dias habilitados para hacer reservacion
 
-                context.Session["DiasHabiltesTemp"] = _imagenes;
+                context.Session["DiasHabiltesTemp"] = _dias;
             }
         }
 
@@ -266,9 +264,9 @@ namespace Sistema_web.Personalizados
         /// <summary>
         /// Obtiene el dia de la semana y convertirlo a numero
         /// </summary>
-        private int ObtenerDiaSemana(string __NombreDia)
+        private int ObtenerDiaSemana(string _NombreDia)
         {
-            switch (__NombreDia)
+            switch (_NombreDia)
             {
                 case "Monday":
                     return 1;
@@ -289,14 +287,13 @@ namespace Sistema_web.Personalizados
             }
         }
 
-        protected void Unnamed_Click(object sender, EventArgs e)
+        protected void btnReservar_Click(object sender, EventArgs e)
         {
             //Recuperamos la fecha de reservacion seleccionada
             DateTime _FechaSeleccionada = Convert.ToDateTime(dateFechas.Value);
 
             Button _btn = sender as Button;
-            string _OIDEnencabezadoHorario = _btn.CommandName;
-            int _OIDHorarioEntrenador = Convert.ToInt32(_OIDEnencabezadoHorario);
+            int _OIDHorarioEntrenador = Convert.ToInt32(_btn.CommandName);
 
             //Recuperamos el Id de la reservacion
             int _OIDPersonalizadoAlumno = Convert.ToInt32(Request.QueryString["EA"]);

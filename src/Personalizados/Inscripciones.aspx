@@ -6,8 +6,8 @@
     <dx:ASPxGridView ID="gridAlumnosPersonalizados" runat="server" ClientInstanceName="gridAlumnosPersonalizados" DataSourceID="SqlDSAlumnosPersonalizados" KeyFieldName="Oid"
         OnInitNewRow="gridAlumnosPersonalizados_InitNewRow" OnRowInserting="gridAlumnosPersonalizados_RowInserting" OnRowUpdating="gridAlumnosPersonalizados_RowUpdating">
         <ClientSideEvents ToolbarItemClick="function(s, e) { var i = s.GetFocusedRowIndex(); if (i &lt; 0) return;
-            if (e.item.name == 'btnEliminar') popupEliminarAlumnoPeronalizado.Show();
-            if (e.item.name == 'btnHorarios') s.GetRowValues(i, 'OidPersonalizado;OidAlumno', function(v) { hiddenInscripcion.Set('hiddenInscripcion', v[0]); hiddenEntrenador.Set('hiddenEntrenador', s.GetRowKey(i)); document.getElementById('linkHorario').href = 'Horarios.aspx?E=' + v[0] + '&amp;A=' + v[1] + '&amp;EA=' + s.GetRowKey(i); popupSeleccionEntrenadorH.Show(); callbaclEntrenadoes.PerformCallback(''); }); }" />
+            if (e.item.name == 'btnEliminar') popupEliminarAlumnoPersonalizado.Show();
+            if (e.item.name == 'btnHorarios') s.GetRowValues(i, 'OidPersonalizado;OidAlumno', function(v) { hiddenInscripcion.Set('hiddenInscripcion', v[0]); hiddenEntrenador.Set('hiddenEntrenador', s.GetRowKey(i)); document.getElementById('linkHorario').href = 'Horarios.aspx?E=' + v[0] + '&amp;A=' + v[1] + '&amp;EA=' + s.GetRowKey(i); popupSeleccionEntrenadorH.Show(); callbackEntrenadores.PerformCallback(''); }); }" />
         <Toolbars>
             <dx:GridViewToolbar Name="toolbarEntrenadores">
                 <Items>
@@ -45,18 +45,18 @@
     <asp:SqlDataSource ID="SqlDSAlumnos" runat="server" ConnectionString="<%$ ConnectionStrings:MyClubConnectionString %>" ProviderName="System.Data.SQLite" SelectCommand="SELECT OIDAlumnos, TRIM(COALESCE(Nombre, '') || ' ' || COALESCE(Apellidos, '')) AS Alumno FROM ClubAlumnos WHERE OidClub = @OidClub ORDER BY Alumno">
         <SelectParameters><asp:SessionParameter Name="OidClub" SessionField="OIDEmpresa" Type="Int32" /></SelectParameters>
     </asp:SqlDataSource>
-    <dx:ASPxPopupControl ID="popupEliminarAlumnoPeronalizado" runat="server" ClientInstanceName="popupEliminarAlumnoPeronalizado" HeaderText="Eliminar">
+    <dx:ASPxPopupControl ID="popupEliminarAlumnoPersonalizado" runat="server" ClientInstanceName="popupEliminarAlumnoPersonalizado" HeaderText="Eliminar">
         <p>¿Deseas eliminar la inscripción seleccionada?</p>
         <dx:ASPxButton ID="btnEliminarAlumnoPersonalizado" runat="server" Text="Eliminar" CssClass="btn btn-primary" OnClick="btnEliminarAlumnoPersonalizado_Click" />
-        <input type="button" class="btn btn-cancelar" value="Cancelar" onclick="popupEliminarAlumnoPeronalizado.Hide();" />
+        <input type="button" class="btn btn-cancelar" value="Cancelar" onclick="popupEliminarAlumnoPersonalizado.Hide();" />
     </dx:ASPxPopupControl>
     <dx:ASPxPopupControl ID="popupSeleccionEntrenadorH" runat="server" ClientInstanceName="popupSeleccionEntrenadorH" HeaderText="Entrenadores del entrenamiento">
         <asp:ScriptManager ID="ScriptManager1" runat="server" />
-        <dx:ASPxCallbackPanel ID="callbaclEntrenadoes" runat="server" ClientInstanceName="callbaclEntrenadoes" OnCallback="ASPxCallbackPanel1_Callback">
+        <dx:ASPxCallbackPanel ID="callbackEntrenadores" runat="server" ClientInstanceName="callbackEntrenadores" OnCallback="callbackEntrenadores_Callback">
             <asp:UpdatePanel ID="UpdatePanel1" runat="server" OnUnload="UpdatePanel1_Unload">
                 <ContentTemplate>
                     <label>Entrenador</label>
-                    <asp:DropDownList ID="ddlEntrenadores" runat="server" CssClass="form-control" AutoPostBack="true" OnSelectedIndexChanged="ddlEntrenadox_SelectedIndexChanged" OnTextChanged="ddlEntrenadores_TextChanged" />
+                    <asp:DropDownList ID="ddlEntrenadores" runat="server" CssClass="form-control" AutoPostBack="true" OnSelectedIndexChanged="ddlEntrenadores_SelectedIndexChanged" OnTextChanged="ddlEntrenadores_TextChanged" />
                     <label>Fecha</label>
                     <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" CssClass="form-control" OnCalendarCustomDisabledDate="ASPxDateEdit1_CalendarCustomDisabledDate" />
                 </ContentTemplate>

@@ -35,7 +35,7 @@ namespace Sistema_web.Personalizados
         private void CargarTemaBase()
         {
             List<string> toolbarButtons = new List<string>(6);
-            Sistema_web.Class.Temas clsDecrypt = new Sistema_web.Class.Temas();
+            Sistema_web.Class.Temas temas = new Sistema_web.Class.Temas();
             CatTemas baseTema = context.Session["BaseColors"] as CatTemas;
 
             toolbarButtons.Add("btnNuevo");
@@ -43,7 +43,7 @@ namespace Sistema_web.Personalizados
             toolbarButtons.Add("btnEliminar");
             toolbarButtons.Add("btnHorarios");
 
-            clsDecrypt.fncCargarTemaBase(baseTema,
+            temas.fncCargarTemaBase(baseTema,
                 gridAlumnosPersonalizados, "toolbarEntrenadores", toolbarButtons);
 
         }
@@ -96,11 +96,10 @@ namespace Sistema_web.Personalizados
         {
         }
 
-        protected void ddlEntrenadox_SelectedIndexChanged(object sender, EventArgs e)
+        protected void ddlEntrenadores_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            string aa = ddlEntrenadores.SelectedItem.Value;
-            int _OIDEntrenadorSeleccionado = Convert.ToInt32(aa);
+            int _OIDEntrenadorSeleccionado = Convert.ToInt32(ddlEntrenadores.SelectedItem.Value);
             using (var db = new MyClubEntities())
             {
 
@@ -108,7 +107,6 @@ namespace Sistema_web.Personalizados
                 string[] arrDatos = new string[7];
 
 
-                int iArrDatos = 0;
                 List<ClubEntrenadoresHorarios> colDatos = db.ClubEntrenadoresHorarios.Where(ss => ss.OidEntrenador == _OIDEntrenadorSeleccionado).ToList();
                 foreach (var item in colDatos)
                 {
@@ -136,15 +134,15 @@ namespace Sistema_web.Personalizados
                 new object[] { panel });
 
         }
-        protected void ASPxCallbackPanel1_Callback(object sender, CallbackEventArgsBase e)
+        protected void callbackEntrenadores_Callback(object sender, CallbackEventArgsBase e)
         {
-            var hidden = Convert.ToInt32(hiddenInscripcion["hiddenInscripcion"]);
+            var _OIDPersonalizado = Convert.ToInt32(hiddenInscripcion["hiddenInscripcion"]);
             var _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"]);
 
             using (var db = new MyClubEntities())
             {
-                var item = db.spEntrenadoresPersonalizados(_OIDEmpresa, hidden).ToList();
-                ddlEntrenadores.DataSource = item;
+                var entrenadores = db.spEntrenadoresPersonalizados(_OIDEmpresa, _OIDPersonalizado).ToList();
+                ddlEntrenadores.DataSource = entrenadores;
                 ddlEntrenadores.DataValueField = "Oid";
                 ddlEntrenadores.DataTextField = "Nombre";
                 ddlEntrenadores.DataBind();

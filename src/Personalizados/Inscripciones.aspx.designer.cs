@@ -8,10 +8,10 @@ namespace Sistema_web.Personalizados
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDSAlumnosPersonalizados;
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDSPersonalizados;
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDSAlumnos;
-        protected global::DevExpress.Web.ASPxPopupControl popupEliminarAlumnoPeronalizado;
+        protected global::DevExpress.Web.ASPxPopupControl popupEliminarAlumnoPersonalizado;
         protected global::DevExpress.Web.ASPxButton btnEliminarAlumnoPersonalizado;
         protected global::DevExpress.Web.ASPxPopupControl popupSeleccionEntrenadorH;
-        protected global::DevExpress.Web.ASPxCallbackPanel callbaclEntrenadoes;
+        protected global::DevExpress.Web.ASPxCallbackPanel callbackEntrenadores;
         protected global::System.Web.UI.ScriptManager ScriptManager1;
         protected global::System.Web.UI.UpdatePanel UpdatePanel1;
         protected global::System.Web.UI.WebControls.DropDownList ddlEntrenadores;
