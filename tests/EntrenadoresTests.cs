@@ -39,13 +39,13 @@ namespace Sistema_web.Tests
             Db.Scalar("UPDATE ClubClubs SET CodigoClub = 'ASIST' WHERE OidClub = @p0", club);
             var b = SignIn("ASIST", "carlos@asistencias@club.mx", "1234");
 
-            b.Post(new Dictionary<string, string> { [P + "ddlEntremientos"] = training.ToString() }, P + "ddlEntremientos");
+            b.Post(new Dictionary<string, string> { [P + "ddlEntrenamientos"] = training.ToString() }, P + "ddlEntrenamientos");
             Assert.Contains("Ana", b.Html);
             string sql = "SELECT COUNT(*) FROM ClubPersonalizadosAsistencias WHERE OIDClub = @p0 AND date(DiaAsistencia) = date('now', 'localtime')";
             Assert.Equal(1, Db.Count(sql, club));
-            b.Post(new Dictionary<string, string> { [b.Name("chkAsistenciaHoy")] = "on", [P + "btnGuardarAsietencias"] = "Guardar" });
+            b.Post(new Dictionary<string, string> { [b.Name("chkAsistenciaHoy")] = "on", [P + "btnGuardarAsistencias"] = "Guardar" });
 
-            b.Get("/Entrenamientos/Asistencias.aspx").Post(new Dictionary<string, string> { [P + "ddlEntremientos"] = training.ToString() }, P + "ddlEntremientos");
+            b.Get("/Entrenamientos/Asistencias.aspx").Post(new Dictionary<string, string> { [P + "ddlEntrenamientos"] = training.ToString() }, P + "ddlEntrenamientos");
             Assert.Matches("<input[^>]*chkAsistenciaHoy[^>]*checked", b.Html);
             Assert.Equal(1, Db.Count(sql, club));
             Assert.Equal(1, Db.Count(sql + " AND Asistio = 1", club));

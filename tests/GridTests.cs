@@ -54,8 +54,8 @@ namespace Sistema_web.Tests
             b.Get("/Gastos/Gastos.aspx").GridSave("gridGastos", "new", new Dictionary<string, string> { ["Descripcion"] = "Conos", ["OIDTipoGasto"] = material.ToString(), ["Importe"] = "10" });
             Assert.Contains("<td>Material</td>", b.Html);
 
-            b.Get("/Gastos/Gastos_tipo.aspx").Delete("hiddenTipoGastos", "hiddenTipoGastos", material, "btnEliminarAlumnos");
-            b.Delete("hiddenTipoGastos", "hiddenTipoGastos", renta, "btnEliminarAlumnos");
+            b.Get("/Gastos/Gastos_tipo.aspx").Delete("hiddenTipoGastos", "hiddenTipoGastos", material, "btnEliminarTipoGasto");
+            b.Delete("hiddenTipoGastos", "hiddenTipoGastos", renta, "btnEliminarTipoGasto");
             Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM CATTipoGasto WHERE OIDTipoGasto = @p0", material));
             Assert.Equal(0, Db.Count("SELECT COUNT(*) FROM CATTipoGasto WHERE OIDTipoGasto = @p0", renta));
         }

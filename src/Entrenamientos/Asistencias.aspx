@@ -2,8 +2,8 @@
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1 class="text-primary">Asistencias de hoy</h1>
     <label>Entrenamiento</label>
-    <asp:DropDownList ID="ddlEntremientos" runat="server" CssClass="form-control" DataSourceID="SqlDSEntrenamientos" DataValueField="Oid" DataTextField="Nombre"
-        AppendDataBoundItems="true" AutoPostBack="true" OnSelectedIndexChanged="ddlEntremientos_SelectedIndexChanged">
+    <asp:DropDownList ID="ddlEntrenamientos" runat="server" CssClass="form-control" DataSourceID="SqlDSEntrenamientos" DataValueField="Oid" DataTextField="Nombre"
+        AppendDataBoundItems="true" AutoPostBack="true" OnSelectedIndexChanged="ddlEntrenamientos_SelectedIndexChanged">
         <asp:ListItem Text="Selecciona un entrenamiento" Value="0" />
     </asp:DropDownList>
     <asp:SqlDataSource ID="SqlDSEntrenamientos" runat="server" ConnectionString="<%$ ConnectionStrings:MyClubConnectionString %>" ProviderName="System.Data.SQLite"
@@ -15,5 +15,5 @@
         <ItemTemplate><tr><td><asp:CheckBox ID="chkAsistenciaHoy" runat="server" Checked='<%# Eval("Asistio") %>' ToolTip='<%# Eval("OIDAsistencia") %>' /></td><td><%# Eval("Nombre") %></td></tr></ItemTemplate>
         <FooterTemplate></table></FooterTemplate>
     </asp:Repeater>
-    <asp:Button ID="btnGuardarAsietencias" runat="server" Text="Guardar asistencias" CssClass="btn btn-primary" OnClick="btnGuardarAsietencias_Click" />
+    <asp:Button ID="btnGuardarAsistencias" runat="server" Text="Guardar asistencias" CssClass="btn btn-primary" OnClick="btnGuardarAsistencias_Click" />
 </asp:Content>

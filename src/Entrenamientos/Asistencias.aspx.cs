@@ -22,21 +22,19 @@ namespace Sistema_web.Entrenamientos
         {
             int _OIDClub = Convert.ToInt32(context.Session["OIDClub"]);
             int _OIDUsuario = Convert.ToInt32(context.Session["OIDEntrenador"]);
-            if (ddlEntremientos.SelectedItem != null)
+            if (ddlEntrenamientos.SelectedItem != null)
             {
-                int _OIDPersonalizado = Convert.ToInt32(ddlEntremientos.SelectedItem.Value);
-                using (MyClubEntities context = new MyClubEntities()) {
-
-                    ClubPersonalizadosEntrenadores clubPersona = context.ClubPersonalizadosEntrenadores.FirstOrDefault(ss => ss.OIDEntrenador == _OIDUsuario);
+                int _OIDPersonalizado = Convert.ToInt32(ddlEntrenamientos.SelectedItem.Value);
+                using (MyClubEntities db = new MyClubEntities()) {
 
                     DateTime _Hoy = DateTime.Now;
-                    IQueryable<ClubPersonalizadosAsistencias> _DelDia = context.ClubPersonalizadosAsistencias.Where(ss => ss.OIDClub == _OIDClub && ss.OIDEntrenadorUsuario == _OIDUsuario && ss.OIDPersonalizado == _OIDPersonalizado && ss.DiaAsistencia.Year == _Hoy.Year && ss.DiaAsistencia.Month == _Hoy.Month && ss.DiaAsistencia.Day == _Hoy.Day);
+                    IQueryable<ClubPersonalizadosAsistencias> _DelDia = db.ClubPersonalizadosAsistencias.Where(ss => ss.OIDClub == _OIDClub && ss.OIDEntrenadorUsuario == _OIDUsuario && ss.OIDPersonalizado == _OIDPersonalizado && ss.DiaAsistencia.Year == _Hoy.Year && ss.DiaAsistencia.Month == _Hoy.Month && ss.DiaAsistencia.Day == _Hoy.Day);
                     List<ClubPersonalizadosAsistencias> _TodasAsistencias = _DelDia.ToList();
                     if (_TodasAsistencias.Count == 0) {// La lista del dia se genera una sola vez y se lee de nuevo ya generada
-                        GenerarAsistencias(_OIDPersonalizado,context);
+                        GenerarAsistencias(_OIDPersonalizado,db);
                         _TodasAsistencias = _DelDia.ToList();
                     }
-                    MostrarAsistencias(_TodasAsistencias,context);
+                    MostrarAsistencias(_TodasAsistencias,db);
                 }
                 
 
@@ -48,9 +46,9 @@ namespace Sistema_web.Entrenamientos
             int _OIDClub = Convert.ToInt32(context.Session["OIDClub"]);
             int _OIDUsuario = Convert.ToInt32(context.Session["OIDEntrenador"]);
             {
-                MyClubEntities context = _oContext; // Prestado por quien llama, que lo sigue usando: no se libera aqui
+                MyClubEntities db = _oContext; // Prestado por quien llama, que lo sigue usando: no se libera aqui
                 DateTime dt = System.DateTime.Now;
-                List<spLitadoAsistencia_Result>_Asistencias = context.spLitadoAsistencia(oIDPersonalizado, _OIDUsuario, dt).ToList();
+                List<spLitadoAsistencia_Result>_Asistencias = db.spLitadoAsistencia(oIDPersonalizado, _OIDUsuario, dt).ToList();
                 foreach (spLitadoAsistencia_Result item in _Asistencias) {
                     ClubPersonalizadosAsistencias clubPersonalA = new ClubPersonalizadosAsistencias();
                     clubPersonalA.Asistio = false;
@@ -59,8 +57,8 @@ namespace Sistema_web.Entrenamientos
                     clubPersonalA.OIDClub = _OIDClub;
                     clubPersonalA.OIDEntrenadorUsuario = _OIDUsuario;
                     clubPersonalA.OIDPersonalizado = item.OIDPersonalizado;
-                    context.ClubPersonalizadosAsistencias.Add(clubPersonalA);
-                    context.SaveChanges();
+                    db.ClubPersonalizadosAsistencias.Add(clubPersonalA);
+                    db.SaveChanges();
 
                 }
 
@@ -70,16 +68,15 @@ namespace Sistema_web.Entrenamientos
         {
             int _OIDClub = Convert.ToInt32(context.Session["OIDClub"]);
             int _OIDUsuario = Convert.ToInt32(context.Session["OIDEntrenador"]);
-            int _OIDPersonalizado = Convert.ToInt32(ddlEntremientos.SelectedItem.Value);
+            int _OIDPersonalizado = Convert.ToInt32(ddlEntrenamientos.SelectedItem.Value);
        
             List<spAsistenciasListado_Result> _Asistencias = new List<spAsistenciasListado_Result>();
 
-            using (MyClubEntities context = _oContext)
+            using (MyClubEntities db = _oContext)
             {
                 for (int i = 0; i < oAlumnos.Count; i++) {
-                    int _OIDAlumno = 0;
-                    _OIDAlumno = oAlumnos[i].OIDAlumno;
-                    spAsistenciasListado_Result _Asistencia = context.spAsistenciasListado(_OIDAlumno, _OIDClub, _OIDUsuario, _OIDPersonalizado, DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).FirstOrDefault();
+                    int _OIDAlumno = oAlumnos[i].OIDAlumno;
+                    spAsistenciasListado_Result _Asistencia = db.spAsistenciasListado(_OIDAlumno, _OIDClub, _OIDUsuario, _OIDPersonalizado, DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).FirstOrDefault();
                     _Asistencias.Add(_Asistencia);
                
                 }
@@ -94,21 +91,18 @@ namespace Sistema_web.Entrenamientos
 
         }
 
-        protected void btnGuardarAsietencias_Click(object sender, EventArgs e)
+        protected void btnGuardarAsistencias_Click(object sender, EventArgs e)
         {
-            int _OIDClub = Convert.ToInt32(context.Session["OIDClub"]);
-            int _OIDUsuario = Convert.ToInt32(context.Session["OIDEntrenador"]);
-            int _OIDPersonalizado = Convert.ToInt32(ddlEntremientos.SelectedItem.Value);
+            int _OIDPersonalizado = Convert.ToInt32(ddlEntrenamientos.SelectedItem.Value);
             foreach (RepeaterItem item in repeatAsistencias.Items) {
-                using (MyClubEntities context = new MyClubEntities()) {
+                using (MyClubEntities db = new MyClubEntities()) {
                     CheckBox chkAsistencia = ((CheckBox)item.FindControl("chkAsistenciaHoy"));
-                    bool _Asistencia = chkAsistencia.Checked;//Aqui esta el checkbox el estatus
                     string _OIDAsistencia = chkAsistencia.ToolTip;// Aqui esta el OIDAsistencia en el tooltip
-                    int _OIDAlumno = Convert.ToInt32(_OIDAsistencia);
-                    ClubPersonalizadosAsistencias clubAsistencia = context.ClubPersonalizadosAsistencias.FirstOrDefault(ss => ss.OIDAsistencia == _OIDAlumno);
+                    int _IDAsistencia = Convert.ToInt32(_OIDAsistencia);
+                    ClubPersonalizadosAsistencias clubAsistencia = db.ClubPersonalizadosAsistencias.FirstOrDefault(ss => ss.OIDAsistencia == _IDAsistencia);
                     if (clubAsistencia!= null) {
                         clubAsistencia.Asistio = chkAsistencia.Checked;
-                        context.SaveChanges();
+                        db.SaveChanges();
                     }
                     
                    
@@ -119,7 +113,7 @@ namespace Sistema_web.Entrenamientos
 
         }
 
-        protected void ddlEntremientos_SelectedIndexChanged(object sender, EventArgs e)
+        protected void ddlEntrenamientos_SelectedIndexChanged(object sender, EventArgs e)
         {
             CargarAsistencias();
         }

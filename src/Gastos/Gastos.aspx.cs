@@ -28,13 +28,13 @@ namespace Sistema_web.Gastos
         }
         private void CargarTemaBase()
         {
-            Temas metodo = new Temas();
+            Temas temas = new Temas();
             CatTemas temaBase = context.Session["BaseColors"] as CatTemas;
             List<string> listaTooltip = new List<string>(3);
             listaTooltip.Add("Nuevo");
             listaTooltip.Add("Editar");
             listaTooltip.Add("Eliminar");
-            metodo.fncCargarTemaBase(temaBase, gridGastos, "toolbarGastos", listaTooltip);
+            temas.fncCargarTemaBase(temaBase, gridGastos, "toolbarGastos", listaTooltip);
         }
 
         /// <summary>
@@ -43,20 +43,20 @@ namespace Sistema_web.Gastos
         /// </summary>
         protected void gridGastos_InitNewRow(object sender, DevExpress.Web.Data.ASPxDataInitNewRowEventArgs e)
         {
-            using (MyClubEntities metodo = new MyClubEntities())
+            using (MyClubEntities db = new MyClubEntities())
             {
                 int _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
                 int? Folio=0;
-                var OIDFolio = metodo.ClubGastos.OrderByDescending(s => s.Folio).Select(b => new { b.Folio, b.OIDClub })
+                var ultimoGasto = db.ClubGastos.OrderByDescending(s => s.Folio).Select(b => new { b.Folio, b.OIDClub })
                   .FirstOrDefault(ss => ss.OIDClub == _OIDEmpresa);
-                if (OIDFolio == null)
+                if (ultimoGasto == null)
                 {
                     Folio  = 0;
                 }
                 else
                 {
                     // A row with a null folio ranking first would make .Value throw here.
-                    Folio = OIDFolio.Folio.Value;
+                    Folio = ultimoGasto.Folio.Value;
                 }
                 e.NewValues["Folio"] = Folio+1;
                 e.NewValues["OIDClub"] = _OIDEmpresa;
@@ -82,15 +82,15 @@ namespace Sistema_web.Gastos
             int _OIDRegistro = Convert.ToInt32(hiddenGastos["hiddenGastos"].ToString());
             int _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
 
-            using (MyClubEntities metodo = new MyClubEntities())
+            using (MyClubEntities db = new MyClubEntities())
             {
                 // The club filter limits deletion to this club's own expenses; an unknown id does
                 // nothing.
-                ClubGastos gasto = metodo.ClubGastos.Where(ss => ss.OIDGasto == _OIDRegistro && ss.OIDClub == _OIDEmpresa).FirstOrDefault();
+                ClubGastos gasto = db.ClubGastos.Where(ss => ss.OIDGasto == _OIDRegistro && ss.OIDClub == _OIDEmpresa).FirstOrDefault();
                 if (gasto != null)
                 {
-                    metodo.ClubGastos.Remove(gasto);
-                    metodo.SaveChanges();
+                    db.ClubGastos.Remove(gasto);
+                    db.SaveChanges();
                 }
             }
 

@@ -27,7 +27,7 @@
     </asp:SqlDataSource>
     <dx:ASPxPopupControl ID="popupEliminar" runat="server" ClientInstanceName="popupEliminar" HeaderText="Eliminar tipo de gasto">
         <p>¿Deseas eliminar el tipo de gasto seleccionado? Un tipo que algún gasto usa no se elimina.</p>
-        <dx:ASPxButton ID="btnEliminarAlumnos" runat="server" Text="Eliminar" CssClass="btn btn-primary" OnClick="btnEliminarAlumnos_Click" />
+        <dx:ASPxButton ID="btnEliminarTipoGasto" runat="server" Text="Eliminar" CssClass="btn btn-primary" OnClick="btnEliminarTipoGasto_Click" />
         <dx:ASPxButton ID="btnCancelar" runat="server" Text="Cancelar" CssClass="btn btn-cancelar" OnClientClick="popupEliminar.Hide(); return false;" UseSubmitBehavior="false" />
     </dx:ASPxPopupControl>
 </asp:Content>

@@ -37,33 +37,33 @@ namespace Sistema_web.Gastos
         private void CargarTemaBase()
         {
             
-            Temas metodo = new Temas();
+            Temas temas = new Temas();
             CatTemas temaBase = context.Session["BaseColors"] as CatTemas;
             List<string> listaTooltip = new List<string>(3);
             listaTooltip.Add("NuevoTipo");
             listaTooltip.Add("EditarTipo");
             listaTooltip.Add("EliminarTipo");
-            metodo.fncCargarTemaBase(temaBase, gridGastosTipo, "toolbarGastos", listaTooltip);
+            temas.fncCargarTemaBase(temaBase, gridGastosTipo, "toolbarGastos", listaTooltip);
         }
-        protected void btnEliminarAlumnos_Click(object sender, EventArgs e)
+        protected void btnEliminarTipoGasto_Click(object sender, EventArgs e)
         {
 
             // The client stores the id of the type picked for deletion in this hidden field.
             int _OIDTipoGasto = Convert.ToInt32(hiddenTipoGastos["hiddenTipoGastos"].ToString());
             int _OIDEmpresa = Convert.ToInt32(context.Session["OIDEmpresa"].ToString());
-            using (MyClubEntities metodo = new MyClubEntities())
+            using (MyClubEntities db = new MyClubEntities())
             {
                 // A type that any expense still uses is never deleted; the check finds matching
                 // expenses without filtering by club.
-                List<ClubGastos> lista = metodo.ClubGastos.Where(ss => ss.OIDTipoGasto == _OIDTipoGasto).ToList();
+                List<ClubGastos> lista = db.ClubGastos.Where(ss => ss.OIDTipoGasto == _OIDTipoGasto).ToList();
                 if(lista.Count==0)
                 {
                     // The club filter stops one club from deleting another club's types.
-                    CATTipoGasto gasto = metodo.CATTipoGasto.Where(ss => ss.OIDTipoGasto == _OIDTipoGasto && ss.OIDClub == _OIDEmpresa).FirstOrDefault();
-                    if (gasto != null)
+                    CATTipoGasto tipoGasto = db.CATTipoGasto.Where(ss => ss.OIDTipoGasto == _OIDTipoGasto && ss.OIDClub == _OIDEmpresa).FirstOrDefault();
+                    if (tipoGasto != null)
                     {
-                        metodo.CATTipoGasto.Remove(gasto);
-                        metodo.SaveChanges();
+                        db.CATTipoGasto.Remove(tipoGasto);
+                        db.SaveChanges();
                     }
                 }
             }
