@@ -25,7 +25,7 @@ namespace Sistema_web {
         }
 
         protected void Application_Error(object sender, EventArgs e) {
-            string err = sender.ToString();
+
         }
 
         protected void Session_End(object sender, EventArgs e) {

@@ -7,81 +7,81 @@ namespace Sistema_web.Class
 {
     public class Temas
     {
-        public void fncCargarTemaBase(CatTemas Temas,DevExpress.Web.ASPxGridView gridView,string toolbarName,List<string> tooltipList)
+        public void fncCargarTemaBase(CatTemas tema,DevExpress.Web.ASPxGridView gridView,string toolbarName,List<string> tooltipList)
         {
-            gridView.Styles.Header.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPrincipalColor);
+            gridView.Styles.Header.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPrincipalColor);
             gridView.Styles.Header.ForeColor = System.Drawing.ColorTranslator.FromHtml("#ffffff");
 
-            gridView.Styles.PagerBottomPanel.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPrincipalColor);
+            gridView.Styles.PagerBottomPanel.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPrincipalColor);
             gridView.StylesPager.Pager.ForeColor = System.Drawing.ColorTranslator.FromHtml("#ffffff");
-            gridView.StylesPager.PageNumber.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaSecondColor);
-            gridView.StylesPager.CurrentPageNumber.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaSecondColor);
+            gridView.StylesPager.PageNumber.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaSecondColor);
+            gridView.StylesPager.CurrentPageNumber.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaSecondColor);
 
-            gridView.Styles.FocusedRow.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaSecondColor);
+            gridView.Styles.FocusedRow.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaSecondColor);
 
-            gridView.Styles.GroupRow.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaSecondColor);
+            gridView.Styles.GroupRow.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaSecondColor);
             gridView.Styles.GroupRow.ForeColor = System.Drawing.ColorTranslator.FromHtml("#ffffff");
 
-            gridView.StylesPopup.EditForm.Header.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPopupBannerBackground);
-            gridView.StylesPopup.EditForm.Header.Border.BorderColor= System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPopupBannerBackground);
+            gridView.StylesPopup.EditForm.Header.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPopupBannerBackground);
+            gridView.StylesPopup.EditForm.Header.Border.BorderColor= System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPopupBannerBackground);
 
-            gridView.StylesPopup.EditForm.Header.ForeColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPopupBannerFont);
+            gridView.StylesPopup.EditForm.Header.ForeColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPopupBannerFont);
 
             DevExpress.Web.GridViewToolbar toolbar = gridView.Toolbars.FindByName(toolbarName);
 
             foreach(string tip in tooltipList)
             {
-                toolbar.Items.FindByName(tip).ItemStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaSecondColor);
-                toolbar.Items.FindByName(tip).ItemStyle.BorderColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaSecondColor);
+                toolbar.Items.FindByName(tip).ItemStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaSecondColor);
+                toolbar.Items.FindByName(tip).ItemStyle.BorderColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaSecondColor);
                 toolbar.Items.FindByName(tip).ItemStyle.ForeColor = System.Drawing.ColorTranslator.FromHtml("#ffffff");
-                toolbar.Items.FindByName(tip).ItemStyle.HoverStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPrincipalColor);
-                toolbar.Items.FindByName(tip).ItemStyle.HoverStyle.Border.BorderColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPrincipalColor);
+                toolbar.Items.FindByName(tip).ItemStyle.HoverStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPrincipalColor);
+                toolbar.Items.FindByName(tip).ItemStyle.HoverStyle.Border.BorderColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPrincipalColor);
                 toolbar.Items.FindByName(tip).ItemStyle.HoverStyle.ForeColor = System.Drawing.ColorTranslator.FromHtml("#ffffff");
             }
         }
 
-        public void fncCargarTemaBase(CatTemas Temas, DevExpress.Web.ASPxGridView gridView)
+        public void fncCargarTemaBase(CatTemas tema, DevExpress.Web.ASPxGridView gridView)
         {
-            gridView.Styles.Header.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPrincipalColor);
+            gridView.Styles.Header.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPrincipalColor);
             gridView.Styles.Header.ForeColor = System.Drawing.ColorTranslator.FromHtml("#ffffff");
 
-            gridView.Styles.PagerBottomPanel.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPrincipalColor);
+            gridView.Styles.PagerBottomPanel.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPrincipalColor);
             gridView.StylesPager.Pager.ForeColor = System.Drawing.ColorTranslator.FromHtml("#ffffff");
-            gridView.StylesPager.PageNumber.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaSecondColor);
-            gridView.StylesPager.CurrentPageNumber.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaSecondColor);
+            gridView.StylesPager.PageNumber.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaSecondColor);
+            gridView.StylesPager.CurrentPageNumber.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaSecondColor);
 
-            gridView.Styles.FocusedRow.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaSecondColor);
+            gridView.Styles.FocusedRow.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaSecondColor);
 
-            gridView.Styles.GroupRow.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaSecondColor);
+            gridView.Styles.GroupRow.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaSecondColor);
             gridView.Styles.GroupRow.ForeColor = System.Drawing.ColorTranslator.FromHtml("#ffffff");
 
-            gridView.StylesPopup.EditForm.Header.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPopupBannerBackground);
-            gridView.StylesPopup.EditForm.Header.Border.BorderColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPopupBannerBackground);
+            gridView.StylesPopup.EditForm.Header.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPopupBannerBackground);
+            gridView.StylesPopup.EditForm.Header.Border.BorderColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPopupBannerBackground);
 
-            gridView.StylesPopup.EditForm.Header.ForeColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPopupBannerFont);
+            gridView.StylesPopup.EditForm.Header.ForeColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPopupBannerFont);
         }
 
-        public void fncCargarTemaBaseBotones(CatTemas Temas,System.Web.UI.WebControls.Button button)
+        public void fncCargarTemaBaseBotones(CatTemas tema,System.Web.UI.WebControls.Button button)
         {
-            button.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPopupButtonBackground);
-            button.BorderColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPopupButtonBackground);
-            button.ForeColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPopupButtonFont);
+            button.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPopupButtonBackground);
+            button.BorderColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPopupButtonBackground);
+            button.ForeColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPopupButtonFont);
         }
 
-        public void fncCargarTemaBaseBotones(CatTemas Temas, DevExpress.Web.ASPxButton button)
+        public void fncCargarTemaBaseBotones(CatTemas tema, DevExpress.Web.ASPxButton button)
         {
-            button.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPopupButtonBackground);
-            button.Border.BorderColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPopupButtonBackground);
-            button.ForeColor = System.Drawing.ColorTranslator.FromHtml("#" + Temas.HexaPopupButtonFont);
+            button.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPopupButtonBackground);
+            button.Border.BorderColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPopupButtonBackground);
+            button.ForeColor = System.Drawing.ColorTranslator.FromHtml("#" + tema.HexaPopupButtonFont);
         }
 
-        public void fncCargarTemaBasePopup(CatTemas Temas, DevExpress.Web.ASPxPopupControl popupControl)
+        public void fncCargarTemaBasePopup(CatTemas tema, DevExpress.Web.ASPxPopupControl popupControl)
         {
-            popupControl.HeaderStyle.BackColor = ColorTranslator.FromHtml("#" + Temas.HexaPopupBannerBackground);
-            popupControl.HeaderStyle.ForeColor = ColorTranslator.FromHtml("#" + Temas.HexaPopupBannerFont);
+            popupControl.HeaderStyle.BackColor = ColorTranslator.FromHtml("#" + tema.HexaPopupBannerBackground);
+            popupControl.HeaderStyle.ForeColor = ColorTranslator.FromHtml("#" + tema.HexaPopupBannerFont);
 
-            popupControl.ControlStyle.BackColor= ColorTranslator.FromHtml("#" + Temas.HexaPopupFormBackground);
-            popupControl.ControlStyle.ForeColor = ColorTranslator.FromHtml("#" + Temas.HexaPopupFormFont);
+            popupControl.ControlStyle.BackColor= ColorTranslator.FromHtml("#" + tema.HexaPopupFormBackground);
+            popupControl.ControlStyle.ForeColor = ColorTranslator.FromHtml("#" + tema.HexaPopupFormFont);
         }
 
         public void fncVisibilidadTooltips(DevExpress.Web.ASPxGridView gridView,string toolbarName, string tooltipName,bool visibilidad)
